@@ -1,0 +1,8 @@
+namespace Model
+{
+    public class ComboData
+    {
+        public string value { get; set; }
+        public string text { get; set; }
+    }
+}
