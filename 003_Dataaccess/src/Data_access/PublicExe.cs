@@ -15,7 +15,7 @@ namespace Data_access
             error_log_model.fun_module = fun_module;
             error_log_model.obj_id = obj_id;
             IPHostEntry IPhost = Dns.GetHostEntry(Dns.GetHostName());
-            string ipaddress = IPhost.AddressList[1].ToString();
+            string ipaddress = IPhost.AddressList[IPhost.AddressList.Length > 1 ? 1 : 0].ToString();
             error_log_model.opr_ip = ipaddress;
             error_log_model.opr_time = DateTime.Now;
             error_log_model.userName = "DEMO";

@@ -560,7 +560,7 @@ namespace Data_access
                  }
                  catch (Exception ex)  
                 { 
-                     DataAccess.Common.PublicExe.createErrorLog(log1, "获取凭证及明细账分类列表 ", ex.Message);  
+                     Data_access.PublicExe.createErrorLog(log1, "获取凭证及明细账分类列表 ", ex.Message);  
                  }
                  return Modelvoucher; 
              }
@@ -597,7 +597,7 @@ namespace Data_access
                  }
                  catch (Exception ex)  
                  { 
-                     DataAccess.Common.PublicExe.createErrorLog(log1, "获取整合凭证号列表 ", ex.Message);  
+                     Data_access.PublicExe.createErrorLog(log1, "获取整合凭证号列表 ", ex.Message);  
                  }
                  return Modelvoucher; 
              }
@@ -660,7 +660,7 @@ namespace Data_access
                  }
                  catch (Exception ex)  
                 { 
-                     DataAccess.Common.PublicExe.createErrorLog(log1, "获取" + "明细表" + "列表 ", ex.Message);  
+                     Data_access.PublicExe.createErrorLog(log1, "获取" + "明细表" + "列表 ", ex.Message);  
                  }
                  return Modelvoucher; 
              }
@@ -829,7 +829,7 @@ namespace Data_access
                  }
                  catch (Exception ex)  
                 { 
-                     DataAccess.Common.PublicExe.createErrorLog(log1, "获取" + "序时账" + "列表 ", ex.Message);  
+                     Data_access.PublicExe.createErrorLog(log1, "获取" + "序时账" + "列表 ", ex.Message);  
                  }
                  return Modelvoucher; 
              }
@@ -956,7 +956,7 @@ namespace Data_access
                  }
                  catch (Exception ex)  
                 { 
-                     DataAccess.Common.PublicExe.createErrorLog(log1, "获取" + "多辅助核算汇总" + "列表 ", ex.Message);
+                     Data_access.PublicExe.createErrorLog(log1, "获取" + "多辅助核算汇总" + "列表 ", ex.Message);
                  }
                  return Modelvoucher;
              }
@@ -1033,7 +1033,7 @@ namespace Data_access
                  }
                  catch (Exception ex)  
                  { 
-                     DataAccess.Common.PublicExe.createErrorLog(log1, "获取" + log1, ex.Message);  
+                     Data_access.PublicExe.createErrorLog(log1, "获取" + log1, ex.Message);  
                  }  
                  return vouc;
              }
@@ -1065,7 +1065,7 @@ namespace Data_access
             }
             catch (Exception ex)
             {
-                DataAccess.Common.PublicExe.createErrorLog(log1, "返回指定科目和包括年的会计期间合计值 ", ex.Message);
+                Data_access.PublicExe.createErrorLog(log1, "返回指定科目和包括年的会计期间合计值 ", ex.Message);
             }
             return iresult;
         }
@@ -1088,7 +1088,7 @@ namespace Data_access
             }
             catch (Exception ex)
             {
-                DataAccess.Common.PublicExe.createErrorLog(log1, "返回指定会计期间内的最大凭证号 ", ex.Message);
+                Data_access.PublicExe.createErrorLog(log1, "返回指定会计期间内的最大凭证号 ", ex.Message);
             }
             return sresult;
         }
@@ -1111,7 +1111,7 @@ namespace Data_access
                  }
                  catch (Exception ex)  
                  { 
-                     DataAccess.Common.PublicExe.createErrorLog(log1, "执行sql语句 ", ex.Message);
+                     Data_access.PublicExe.createErrorLog(log1, "执行sql语句 ", ex.Message);
                  }
                  return IsFlag;  
         }
@@ -1134,7 +1134,7 @@ namespace Data_access
             }
             catch (Exception ex)
             {
-                DataAccess.Common.PublicExe.createErrorLog(log1, "返回执行sql语句数量 ", ex.Message);
+                Data_access.PublicExe.createErrorLog(log1, "返回执行sql语句数量 ", ex.Message);
             }
             return iresult;
         }
@@ -1193,7 +1193,7 @@ namespace Data_access
             }
             catch (Exception ex)
             {
-                DataAccess.Common.PublicExe.createErrorLog(log1, "获取根据sql语句列表", ex.Message);
+                Data_access.PublicExe.createErrorLog(log1, "获取根据sql语句列表", ex.Message);
             }
             return Modelvoucher;  
         }
@@ -1253,7 +1253,7 @@ namespace Data_access
             }
             catch (Exception ex)
             {
-                DataAccess.Common.PublicExe.createErrorLog(log1, "获取根据sql语句人员列表 ", ex.Message);
+                Data_access.PublicExe.createErrorLog(log1, "获取根据sql语句人员列表 ", ex.Message);
             }
             return Modelvoucher;  
         }
@@ -1305,7 +1305,7 @@ namespace Data_access
             }
             catch (Exception ex)
             {
-                DataAccess.Common.PublicExe.createErrorLog(log1, "获取凭证里面已经发生的年、月，作为查询条件 ", ex.Message);
+                Data_access.PublicExe.createErrorLog(log1, "获取凭证里面已经发生的年、月，作为查询条件 ", ex.Message);
             }
             return ResultList;  
         }
@@ -1336,7 +1336,7 @@ namespace Data_access
             }
             catch (Exception ex)
             {
-                DataAccess.Common.PublicExe.createErrorLog(log1, "根据凭证号和行号查询摘要", ex.Message);
+                Data_access.PublicExe.createErrorLog(log1, "根据凭证号和行号查询摘要", ex.Message);
             }
             return iresult;
         }
