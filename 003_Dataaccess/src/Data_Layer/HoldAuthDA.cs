@@ -51,7 +51,7 @@ namespace Data_access
                 }
                 if (entity.cUser_Id != null)
                 {
-                    DbObject.AddInParameter(cmd, "@cUser_Id ", DbType.String, entity.cUser_Id);
+                    DbObject.AddInParameter(cmd, "@cUser_Id", DbType.String, entity.cUser_Id);
                 }
                 if (entity.cAuth_Id != null)
                 {
@@ -87,7 +87,7 @@ namespace Data_access
                 }
                 if (entity.cUser_Id != null)
                 {
-                    DbObject.AddInParameter(cmd, "@cUser_Id ", DbType.String, entity.cUser_Id);
+                    DbObject.AddInParameter(cmd, "@cUser_Id", DbType.String, entity.cUser_Id);
                 }
                 if (entity.cAuth_Id != null)
                 {
@@ -157,7 +157,7 @@ namespace Data_access
 
                         pentity.cAcc_Id = DbFieldHelper.GetString(reader, "cAcc_Id");
                         pentity.iYear = DbFieldHelper.GetString(reader, "iYear");
-                        pentity.cUser_Id = DbFieldHelper.GetString(reader, "cUser_Id ");
+                        pentity.cUser_Id = DbFieldHelper.GetString(reader, "cUser_Id");
                         pentity.cAuth_Id = DbFieldHelper.GetString(reader, "cAuth_Id");
 
                         aList.Add(pentity);
@@ -200,7 +200,7 @@ namespace Data_access
                     {
                         pentity.cAcc_Id = DbFieldHelper.GetString(reader, "cAcc_Id");
                         pentity.iYear = DbFieldHelper.GetString(reader, "iYear");
-                        pentity.cUser_Id = DbFieldHelper.GetString(reader, "cUser_Id ");
+                        pentity.cUser_Id = DbFieldHelper.GetString(reader, "cUser_Id");
                         pentity.cAuth_Id = DbFieldHelper.GetString(reader, "cAuth_Id");
                     }
                 }
