@@ -61,3 +61,556 @@ AS
 UPDATE error_log SET opr_time = @opr_time, fun_module = @fun_module, obj_id = @obj_id, erro_text = @erro_text, opr_ip = @opr_ip
 WHERE userName = @userName
 GO
+
+-- ===== B. Waybills and their follow-up =====
+CREATE TABLE PrintOrder (
+    cPOrderCode nvarchar(50) PRIMARY KEY,
+    motherOrderCode nvarchar(50),
+    cPiaohao nvarchar(50),
+    cCusCode nvarchar(50),
+    cConsignee nvarchar(100),
+    cConsigneePhone nvarchar(50),
+    cConsigneeHand nvarchar(50),
+    cConAddress nvarchar(200),
+    cDeliverAddr nvarchar(200),
+    cProName nvarchar(100),
+    iNumber int,
+    iStock int,
+    dWeight decimal(18,2),
+    dCube decimal(18,2),
+    cPacking nvarchar(50),
+    cInsured decimal(18,2),
+    mFreight decimal(18,2),
+    mPaidFreight decimal(18,2),
+    mInsurance decimal(18,2),
+    mshf decimal(18,2),
+    mdf decimal(18,2),
+    mdfxf bit,
+    mywf decimal(18,2),
+    mjhf decimal(18,2),
+    mbf decimal(18,2),
+    mgbf decimal(18,2),
+    mhksxf decimal(18,2),
+    mhksxfdf bit,
+    mqtfy decimal(18,2),
+    mqtdk decimal(18,2),
+    mhdf decimal(18,2),
+    mSum decimal(18,2),
+    rPayType int,
+    cPayTypeName nvarchar(50),
+    rDelType int,
+    dCongiDate datetime,
+    cDeliverMen nvarchar(50),
+    cDeliverPhone nvarchar(50),
+    cDeliverID nvarchar(50),
+    cRemark1 nvarchar(500),
+    bHomeDeli int,
+    cHomeDelCode nvarchar(50),
+    bEntrust int,
+    cEntrustName nvarchar(100),
+    cEntrust_NO nvarchar(50),
+    dEntrustDate datetime,
+    csettle nvarchar(50),
+    cn_id nvarchar(50),
+    dt_date datetime,
+    cStartDot nvarchar(50),
+    cEndDot nvarchar(50),
+    cCurrentDot nvarchar(50),
+    contractualCustomer int,
+    cConsigneeID nvarchar(50),
+    cdestination nvarchar(100),
+    cConsigneeDot nvarchar(50),
+    cPaymentGoods decimal(18,2),
+    cPaymentGoodsType nvarchar(50),
+    cCardholder nvarchar(50),
+    cBank nvarchar(100),
+    cCardNumber nvarchar(50),
+    cReceivingDriver nvarchar(50),
+    cRecording nvarchar(50),
+    cMakeDate datetime,
+    iReturnNumber int,
+    cReturnAsk nvarchar(200),
+    csalesman nvarchar(50),
+    cVenCode nvarchar(50),
+    cVenAbbName nvarchar(100),
+    hkState int,
+    waybillState int,
+    transportState int,
+    bend int,
+    bSupplier int,
+    bTransferSend int,
+    dTransferSendDate datetime,
+    cTransferSendWorker nvarchar(50)
+)
+GO
+CREATE PROCEDURE AddPrintOrder @hkState int = NULL, @cPOrderCode nvarchar(50) = NULL, @motherOrderCode nvarchar(50) = NULL,
+    @cCusCode nvarchar(50) = NULL, @cConsignee nvarchar(100) = NULL, @cConsigneePhone nvarchar(50) = NULL,
+    @cConsigneeHand nvarchar(50) = NULL, @cConAddress nvarchar(200) = NULL, @cDeliverAddr nvarchar(200) = NULL,
+    @mFreight decimal(18,2) = NULL, @mPaidFreight decimal(18,2) = NULL, @mInsurance decimal(18,2) = NULL, @rPayType int = NULL,
+    @rDelType int = NULL, @dCongiDate datetime = NULL, @cDeliverMen nvarchar(50) = NULL, @cDeliverPhone nvarchar(50) = NULL,
+    @cRemark1 nvarchar(500) = NULL, @bHomeDeli int = NULL, @cCurrentDot nvarchar(50) = NULL, @cHomeDelCode nvarchar(50) = NULL,
+    @bEntrust int = NULL, @cEntrustName nvarchar(100) = NULL, @cEntrust_NO nvarchar(50) = NULL, @dEntrustDate datetime = NULL,
+    @csettle nvarchar(50) = NULL, @cn_id nvarchar(50) = NULL, @dt_date datetime = NULL, @cEndDot nvarchar(50) = NULL,
+    @cStartDot nvarchar(50) = NULL, @mshf decimal(18,2) = NULL, @mdf decimal(18,2) = NULL, @mdfxf bit = NULL,
+    @mywf decimal(18,2) = NULL, @mjhf decimal(18,2) = NULL, @mbf decimal(18,2) = NULL, @mgbf decimal(18,2) = NULL,
+    @mhksxf decimal(18,2) = NULL, @mhksxfdf bit = NULL, @mqtfy decimal(18,2) = NULL, @mqtdk decimal(18,2) = NULL,
+    @mSum decimal(18,2) = NULL, @cDeliverID nvarchar(50) = NULL, @contractualCustomer int = NULL, @cConsigneeID nvarchar(50) = NULL,
+    @cdestination nvarchar(100) = NULL, @cConsigneeDot nvarchar(50) = NULL, @cPaymentGoods decimal(18,2) = NULL,
+    @cPaymentGoodsType nvarchar(50) = NULL, @cCardholder nvarchar(50) = NULL, @cBank nvarchar(100) = NULL,
+    @cCardNumber nvarchar(50) = NULL, @cReceivingDriver nvarchar(50) = NULL, @cRecording nvarchar(50) = NULL,
+    @cMakeDate datetime = NULL, @cPacking nvarchar(50) = NULL, @cInsured decimal(18,2) = NULL, @iStock int = NULL,
+    @cProName nvarchar(100) = NULL, @iNumber int = NULL, @dWeight decimal(18,2) = NULL, @dCube decimal(18,2) = NULL,
+    @iReturnNumber int = NULL, @mhdf decimal(18,2) = NULL, @csalesman nvarchar(50) = NULL, @cReturnAsk nvarchar(200) = NULL,
+    @cVenCode nvarchar(50) = NULL, @cVenAbbName nvarchar(100) = NULL, @cPiaohao nvarchar(50) = NULL, @waybillState int = NULL,
+    @transportState int = NULL
+AS
+INSERT INTO PrintOrder (hkState, cPOrderCode, motherOrderCode, cCusCode, cConsignee, cConsigneePhone, cConsigneeHand, cConAddress,
+    cDeliverAddr, mFreight, mPaidFreight, mInsurance, rPayType, rDelType, dCongiDate, cDeliverMen, cDeliverPhone, cRemark1,
+    bHomeDeli, cCurrentDot, cHomeDelCode, bEntrust, cEntrustName, cEntrust_NO, dEntrustDate, csettle, cn_id, dt_date, cEndDot,
+    cStartDot, mshf, mdf, mdfxf, mywf, mjhf, mbf, mgbf, mhksxf, mhksxfdf, mqtfy, mqtdk, mSum, cDeliverID, contractualCustomer,
+    cConsigneeID, cdestination, cConsigneeDot, cPaymentGoods, cPaymentGoodsType, cCardholder, cBank, cCardNumber,
+    cReceivingDriver, cRecording, cMakeDate, cPacking, cInsured, iStock, cProName, iNumber, dWeight, dCube, iReturnNumber, mhdf,
+    csalesman, cReturnAsk, cVenCode, cVenAbbName, cPiaohao, waybillState, transportState)
+VALUES (@hkState, @cPOrderCode, @motherOrderCode, @cCusCode, @cConsignee, @cConsigneePhone, @cConsigneeHand, @cConAddress,
+    @cDeliverAddr, @mFreight, @mPaidFreight, @mInsurance, @rPayType, @rDelType, @dCongiDate, @cDeliverMen, @cDeliverPhone, @cRemark1,
+    @bHomeDeli, @cCurrentDot, @cHomeDelCode, @bEntrust, @cEntrustName, @cEntrust_NO, @dEntrustDate, @csettle, @cn_id, @dt_date, @cEndDot,
+    @cStartDot, @mshf, @mdf, @mdfxf, @mywf, @mjhf, @mbf, @mgbf, @mhksxf, @mhksxfdf, @mqtfy, @mqtdk, @mSum, @cDeliverID, @contractualCustomer,
+    @cConsigneeID, @cdestination, @cConsigneeDot, @cPaymentGoods, @cPaymentGoodsType, @cCardholder, @cBank, @cCardNumber,
+    @cReceivingDriver, @cRecording, @cMakeDate, @cPacking, @cInsured, @iStock, @cProName, @iNumber, @dWeight, @dCube, @iReturnNumber, @mhdf,
+    @csalesman, @cReturnAsk, @cVenCode, @cVenAbbName, @cPiaohao, @waybillState, @transportState)
+GO
+CREATE PROCEDURE UpdatePrintOrder @cPOrderCode nvarchar(50) = NULL, @cConsignee nvarchar(100) = NULL, @cCusCode nvarchar(50) = NULL,
+    @cConsigneePhone nvarchar(50) = NULL, @cConsigneeHand nvarchar(50) = NULL, @cConAddress nvarchar(200) = NULL,
+    @cDeliverAddr nvarchar(200) = NULL, @mFreight decimal(18,2) = NULL, @mPaidFreight decimal(18,2) = NULL,
+    @mInsurance decimal(18,2) = NULL, @rPayType int = NULL, @rDelType int = NULL, @dCongiDate datetime = NULL,
+    @cDeliverMen nvarchar(50) = NULL, @cDeliverPhone nvarchar(50) = NULL, @cRemark1 nvarchar(500) = NULL, @bHomeDeli int = NULL,
+    @cCurrentDot nvarchar(50) = NULL, @cHomeDelCode nvarchar(50) = NULL, @bEntrust int = NULL, @cEntrustName nvarchar(100) = NULL,
+    @cEntrust_NO nvarchar(50) = NULL, @dEntrustDate datetime = NULL, @csettle nvarchar(50) = NULL, @cn_id nvarchar(50) = NULL,
+    @dt_date datetime = NULL, @cEndDot nvarchar(50) = NULL, @cStartDot nvarchar(50) = NULL, @mshf decimal(18,2) = NULL,
+    @mdf decimal(18,2) = NULL, @mdfxf bit = NULL, @mywf decimal(18,2) = NULL, @mjhf decimal(18,2) = NULL, @mbf decimal(18,2) = NULL,
+    @mgbf decimal(18,2) = NULL, @mhksxf decimal(18,2) = NULL, @mhksxfdf bit = NULL, @mqtfy decimal(18,2) = NULL,
+    @mqtdk decimal(18,2) = NULL, @mSum decimal(18,2) = NULL, @cDeliverID nvarchar(50) = NULL, @contractualCustomer int = NULL,
+    @cConsigneeID nvarchar(50) = NULL, @cdestination nvarchar(100) = NULL, @cConsigneeDot nvarchar(50) = NULL,
+    @cPaymentGoods decimal(18,2) = NULL, @cPaymentGoodsType nvarchar(50) = NULL, @cCardholder nvarchar(50) = NULL,
+    @cBank nvarchar(100) = NULL, @cCardNumber nvarchar(50) = NULL, @cReceivingDriver nvarchar(50) = NULL,
+    @cRecording nvarchar(50) = NULL, @cMakeDate datetime = NULL, @cPacking nvarchar(50) = NULL, @cInsured decimal(18,2) = NULL,
+    @iStock int = NULL, @cProName nvarchar(100) = NULL, @iNumber int = NULL, @dWeight decimal(18,2) = NULL,
+    @dCube decimal(18,2) = NULL, @iReturnNumber int = NULL, @mhdf decimal(18,2) = NULL, @csalesman nvarchar(50) = NULL,
+    @cReturnAsk nvarchar(200) = NULL
+AS
+UPDATE PrintOrder SET cConsignee = @cConsignee, cCusCode = @cCusCode, cConsigneePhone = @cConsigneePhone,
+    cConsigneeHand = @cConsigneeHand, cConAddress = @cConAddress, cDeliverAddr = @cDeliverAddr, mFreight = @mFreight,
+    mPaidFreight = @mPaidFreight, mInsurance = @mInsurance, rPayType = @rPayType, rDelType = @rDelType, dCongiDate = @dCongiDate,
+    cDeliverMen = @cDeliverMen, cDeliverPhone = @cDeliverPhone, cRemark1 = @cRemark1, bHomeDeli = @bHomeDeli,
+    cCurrentDot = @cCurrentDot, cHomeDelCode = @cHomeDelCode, bEntrust = @bEntrust, cEntrustName = @cEntrustName,
+    cEntrust_NO = @cEntrust_NO, dEntrustDate = @dEntrustDate, csettle = @csettle, cn_id = @cn_id, dt_date = @dt_date,
+    cEndDot = @cEndDot, cStartDot = @cStartDot, mshf = @mshf, mdf = @mdf, mdfxf = @mdfxf, mywf = @mywf, mjhf = @mjhf, mbf = @mbf,
+    mgbf = @mgbf, mhksxf = @mhksxf, mhksxfdf = @mhksxfdf, mqtfy = @mqtfy, mqtdk = @mqtdk, mSum = @mSum, cDeliverID = @cDeliverID,
+    contractualCustomer = @contractualCustomer, cConsigneeID = @cConsigneeID, cdestination = @cdestination,
+    cConsigneeDot = @cConsigneeDot, cPaymentGoods = @cPaymentGoods, cPaymentGoodsType = @cPaymentGoodsType,
+    cCardholder = @cCardholder, cBank = @cBank, cCardNumber = @cCardNumber, cReceivingDriver = @cReceivingDriver,
+    cRecording = @cRecording, cMakeDate = @cMakeDate, cPacking = @cPacking, cInsured = @cInsured, iStock = @iStock,
+    cProName = @cProName, iNumber = @iNumber, dWeight = @dWeight, dCube = @dCube, iReturnNumber = @iReturnNumber, mhdf = @mhdf,
+    csalesman = @csalesman, cReturnAsk = @cReturnAsk
+WHERE cPOrderCode = @cPOrderCode
+GO
+CREATE TABLE PrintOrders (
+    cPrintsOrder nvarchar(50) PRIMARY KEY,
+    cPOrderCode nvarchar(50),
+    inid int,
+    cProName nvarchar(100),
+    iNumber int,
+    dWeight decimal(18,2),
+    dCube decimal(18,2),
+    cPacking nvarchar(50),
+    cInsured decimal(18,2),
+    iReturnNumber smallint,
+    cReturnAsk nvarchar(200),
+    cRemark nvarchar(500)
+)
+GO
+CREATE PROCEDURE AddPrintOrders @cPrintsOrder nvarchar(50) = NULL, @cProName nvarchar(100) = NULL, @iNumber int = NULL,
+    @dWeight decimal(18,2) = NULL, @dCube decimal(18,2) = NULL, @inid int = NULL, @cPOrderCode nvarchar(50) = NULL,
+    @cRemark nvarchar(500) = NULL, @cPacking nvarchar(50) = NULL, @cInsured decimal(18,2) = NULL, @iReturnNumber smallint = NULL,
+    @cReturnAsk nvarchar(200) = NULL
+AS
+INSERT INTO PrintOrders (cPrintsOrder, cProName, iNumber, dWeight, dCube, inid, cPOrderCode, cRemark, cPacking, cInsured,
+    iReturnNumber, cReturnAsk)
+VALUES (@cPrintsOrder, @cProName, @iNumber, @dWeight, @dCube, @inid, @cPOrderCode, @cRemark, @cPacking, @cInsured,
+    @iReturnNumber, @cReturnAsk)
+GO
+CREATE PROCEDURE UpdatePrintOrders @cPrintsOrder nvarchar(50) = NULL, @cProName nvarchar(100) = NULL, @iNumber int = NULL,
+    @dWeight decimal(18,2) = NULL, @dCube decimal(18,2) = NULL, @inid int = NULL, @cPOrderCode nvarchar(50) = NULL,
+    @cRemark nvarchar(500) = NULL, @cPacking nvarchar(50) = NULL, @cInsured decimal(18,2) = NULL, @iReturnNumber smallint = NULL,
+    @cReturnAsk nvarchar(200) = NULL
+AS
+UPDATE PrintOrders SET cProName = @cProName, iNumber = @iNumber, dWeight = @dWeight, dCube = @dCube, inid = @inid,
+    cPOrderCode = @cPOrderCode, cRemark = @cRemark, cPacking = @cPacking, cInsured = @cInsured, iReturnNumber = @iReturnNumber,
+    cReturnAsk = @cReturnAsk
+WHERE cPrintsOrder = @cPrintsOrder
+GO
+CREATE TABLE Stowage (
+    cDotOperCode nvarchar(50),
+    cPOrderCode nvarchar(50),
+    cOperDot nvarchar(50),
+    bOwn int,
+    bCarrier int,
+    cDriver nvarchar(50),
+    cOwnPhone nvarchar(50),
+    cCarrierName nvarchar(100),
+    cCarrierMen nvarchar(50),
+    cCarrierPhone nvarchar(50),
+    dStoDate datetime,
+    cCarCode nvarchar(50),
+    clicense nvarchar(50),
+    bArrival int,
+    dArrivalDate datetime,
+    bStart int,
+    cStartBatch nvarchar(50),
+    dStartDate datetime,
+    bSto int,
+    cArrivalWorker nvarchar(50),
+    iArrivalNum int,
+    cStoWorker nvarchar(50),
+    cStartWorker nvarchar(50),
+    cStartNum int,
+    cStartRemark nvarchar(500),
+    cArrivalRemark nvarchar(500),
+    cStoRemark nvarchar(500),
+    cNextDot nvarchar(50),
+    bStartDot int,
+    bChangedDot int,
+    bEndDot int,
+    dWeight decimal(18,2),
+    dCube decimal(18,2)
+)
+GO
+CREATE PROCEDURE AddStowage @cDotOperCode nvarchar(50) = NULL, @cPOrderCode nvarchar(50) = NULL, @bOwn int = NULL,
+    @bCarrier int = NULL, @cDriver nvarchar(50) = NULL, @cOwnPhone nvarchar(50) = NULL, @cCarrierName nvarchar(100) = NULL,
+    @cCarrierMen nvarchar(50) = NULL, @cCarrierPhone nvarchar(50) = NULL, @dStoDate datetime = NULL, @cCarCode nvarchar(50) = NULL,
+    @clicense nvarchar(50) = NULL, @cOperDot nvarchar(50) = NULL, @bArrival int = NULL, @dArrivalDate datetime = NULL,
+    @bStart int = NULL, @cStartBatch nvarchar(50) = NULL, @dStartDate datetime = NULL, @bSto int = NULL,
+    @cStartRemark nvarchar(500) = NULL, @cArrivalRemark nvarchar(500) = NULL, @cNextDot nvarchar(50) = NULL,
+    @cArrivalWorker nvarchar(50) = NULL, @iArrivalNum int = NULL, @dWeight decimal(18,2) = NULL, @dCube decimal(18,2) = NULL,
+    @bStartDot int = NULL, @bChangedDot int = NULL, @bEndDot int = NULL
+AS
+INSERT INTO Stowage (cDotOperCode, cPOrderCode, bOwn, bCarrier, cDriver, cOwnPhone, cCarrierName, cCarrierMen, cCarrierPhone,
+    dStoDate, cCarCode, clicense, cOperDot, bArrival, dArrivalDate, bStart, cStartBatch, dStartDate, bSto, cStartRemark,
+    cArrivalRemark, cNextDot, cArrivalWorker, iArrivalNum, dWeight, dCube, bStartDot, bChangedDot, bEndDot)
+VALUES (@cDotOperCode, @cPOrderCode, @bOwn, @bCarrier, @cDriver, @cOwnPhone, @cCarrierName, @cCarrierMen, @cCarrierPhone,
+    @dStoDate, @cCarCode, @clicense, @cOperDot, @bArrival, @dArrivalDate, @bStart, @cStartBatch, @dStartDate, @bSto, @cStartRemark,
+    @cArrivalRemark, @cNextDot, @cArrivalWorker, @iArrivalNum, @dWeight, @dCube, @bStartDot, @bChangedDot, @bEndDot)
+GO
+CREATE PROCEDURE UpdateStowage @cDotOperCode nvarchar(50) = NULL, @cPOrderCode nvarchar(50) = NULL, @bOwn int = NULL,
+    @bCarrier int = NULL, @cDriver nvarchar(50) = NULL, @cOwnPhone nvarchar(50) = NULL, @cCarrierName nvarchar(100) = NULL,
+    @cCarrierMen nvarchar(50) = NULL, @cCarrierPhone nvarchar(50) = NULL, @dStoDate datetime = NULL, @cCarCode nvarchar(50) = NULL,
+    @clicense nvarchar(50) = NULL, @cOperDot nvarchar(50) = NULL, @bArrival int = NULL, @dArrivalDate datetime = NULL,
+    @bStart int = NULL, @cStartBatch nvarchar(50) = NULL, @dStartDate datetime = NULL, @bSto int = NULL,
+    @cStartRemark nvarchar(500) = NULL, @cArrivalRemark nvarchar(500) = NULL, @cNextDot nvarchar(50) = NULL,
+    @iArrivalNum int = NULL, @cStoRemark nvarchar(500) = NULL, @cStoWorker nvarchar(50) = NULL, @cStartWorker nvarchar(50) = NULL,
+    @dWeight decimal(18,2) = NULL, @dCube decimal(18,2) = NULL, @bStartDot int = NULL, @bChangedDot int = NULL, @bEndDot int = NULL
+AS
+UPDATE Stowage SET cDotOperCode = @cDotOperCode, bOwn = @bOwn, bCarrier = @bCarrier, cDriver = @cDriver, cOwnPhone = @cOwnPhone,
+    cCarrierName = @cCarrierName, cCarrierMen = @cCarrierMen, cCarrierPhone = @cCarrierPhone, dStoDate = @dStoDate,
+    cCarCode = @cCarCode, clicense = @clicense, bArrival = @bArrival, dArrivalDate = @dArrivalDate, bStart = @bStart,
+    cStartBatch = @cStartBatch, dStartDate = @dStartDate, bSto = @bSto, cStartRemark = @cStartRemark,
+    cArrivalRemark = @cArrivalRemark, cNextDot = @cNextDot, iArrivalNum = @iArrivalNum, cStoRemark = @cStoRemark,
+    cStoWorker = @cStoWorker, cStartWorker = @cStartWorker, dWeight = @dWeight, dCube = @dCube, bStartDot = @bStartDot,
+    bChangedDot = @bChangedDot, bEndDot = @bEndDot
+WHERE cPOrderCode = @cPOrderCode AND cOperDot = @cOperDot
+GO
+CREATE TABLE Shipping (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    cStartBatch nvarchar(50),
+    cPOrderCode nvarchar(50),
+    LoadingNumber int,
+    InputNumber int,
+    ScanningNumber int,
+    UniNumber int,
+    UniInputNumber int,
+    UniScanningNumber int,
+    ActualNumber int,
+    AddTime datetime,
+    DealMan nvarchar(50),
+    Remark nvarchar(500)
+)
+GO
+CREATE TABLE ShippingMain (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    cStartBatch nvarchar(50),
+    TrainCode nvarchar(50),
+    CarNumber nvarchar(50),
+    Driver nvarchar(50),
+    Dots nvarchar(500),
+    IState int,
+    StartDate datetime,
+    ArriveDate datetime,
+    Remark nvarchar(500),
+    StartMan nvarchar(50),
+    ArriveMan nvarchar(50),
+    OperDot nvarchar(50),
+    DFMoney decimal(18,2),
+    YFMoney decimal(18,2),
+    XFMoney decimal(18,2),
+    HDFMoney decimal(18,2),
+    YJMoney decimal(18,2),
+    DFType int,
+    HDFType int,
+    XFType int,
+    YJType int,
+    startDot nvarchar(50),
+    endDot nvarchar(50)
+)
+GO
+CREATE TABLE Sign (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    cPOrderCode nvarchar(50),
+    cSigner nvarchar(50),
+    cSignRemark nvarchar(500),
+    cSignWorker nvarchar(50),
+    dSignDate datetime,
+    bSign bit,
+    cqsPhone nvarchar(50),
+    cqsID nvarchar(50),
+    Remark1 nvarchar(500),
+    Remark2 nvarchar(500)
+)
+GO
+CREATE TABLE Receipt (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    POrderCode nvarchar(50),
+    DealDot nvarchar(50),
+    BillSignMan nvarchar(50),
+    SignDate datetime,
+    BeSign bit,
+    HdSignMan nvarchar(50),
+    HdDealDot nvarchar(50),
+    HdSignDate datetime,
+    HdState bit,
+    SendMan nvarchar(50),
+    SendDot nvarchar(50),
+    SendDate datetime,
+    SendRemark nvarchar(500),
+    BackMan nvarchar(50),
+    BackDot nvarchar(50),
+    BackDate datetime,
+    BackState bit,
+    GiveMan nvarchar(50),
+    GiveDot nvarchar(50),
+    GiveDate datetime,
+    GiveState bit,
+    GiveRemark nvarchar(500),
+    receiptState int,
+    iReturnNumber int,
+    cReturnAsk nvarchar(200),
+    mhdf decimal(18,2)
+)
+GO
+CREATE TABLE Transfer (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    cPOrderCode nvarchar(50),
+    dTransferDate datetime,
+    cTransferCode nvarchar(50),
+    mTransfer decimal(18,2),
+    cTransferDot nvarchar(50),
+    cTransferNumber nvarchar(50),
+    bTransferReturn bit,
+    cTransferSendWorker nvarchar(50),
+    ctsPhone nvarchar(50),
+    ctsdMan nvarchar(50),
+    ctsdPhone nvarchar(50),
+    ctsType int,
+    ctsCheckOut bit,
+    ctsRemark nvarchar(500),
+    ctsDealMan nvarchar(50),
+    istate int
+)
+GO
+CREATE TABLE Transport (
+    cPOrderCode nvarchar(50) PRIMARY KEY,
+    cConsigneePhone nvarchar(50),
+    cVenCode nvarchar(50),
+    dTransportDate datetime,
+    cTransportWorker nvarchar(50),
+    cTransportRemark nvarchar(500),
+    bTransport int,
+    cTransportNumber nvarchar(50),
+    bTransportReturn int,
+    cTransportReturnCode nvarchar(50),
+    dTransportReturnDate datetime,
+    cTransportReturnWorker nvarchar(50),
+    cTransportReturnRemark nvarchar(500),
+    bTransportPay int,
+    dTransportPayDate datetime,
+    cTransportPayRemark nvarchar(500),
+    mTransport decimal(18,2),
+    mPaidTransport decimal(18,2),
+    cTransortPayWorker nvarchar(50),
+    cTransportDot nvarchar(50),
+    bCollection int,
+    mCollection decimal(18,2)
+)
+GO
+CREATE PROCEDURE AddTransport @cPOrderCode nvarchar(50) = NULL, @cConsigneePhone nvarchar(50) = NULL, @cVenCode nvarchar(50) = NULL,
+    @dTransportDate datetime = NULL, @cTransportWorker nvarchar(50) = NULL, @cTransportRemark nvarchar(500) = NULL,
+    @bTransport int = NULL, @cTransportNumber nvarchar(50) = NULL, @bTransportReturn int = NULL,
+    @cTransportReturnCode nvarchar(50) = NULL, @dTransportReturnDate datetime = NULL, @cTransportReturnWorker nvarchar(50) = NULL,
+    @cTransportReturnRemark nvarchar(500) = NULL, @bTransportPay int = NULL, @dTransportPayDate datetime = NULL,
+    @cTransportPayRemark nvarchar(500) = NULL, @mTransport decimal(18,2) = NULL, @cTransportDot nvarchar(50) = NULL,
+    @bCollection int = NULL, @mCollection decimal(18,2) = NULL
+AS
+INSERT INTO Transport (cPOrderCode, cConsigneePhone, cVenCode, dTransportDate, cTransportWorker, cTransportRemark, bTransport,
+    cTransportNumber, bTransportReturn, cTransportReturnCode, dTransportReturnDate, cTransportReturnWorker, cTransportReturnRemark,
+    bTransportPay, dTransportPayDate, cTransportPayRemark, mTransport, cTransportDot, bCollection, mCollection)
+VALUES (@cPOrderCode, @cConsigneePhone, @cVenCode, @dTransportDate, @cTransportWorker, @cTransportRemark, @bTransport,
+    @cTransportNumber, @bTransportReturn, @cTransportReturnCode, @dTransportReturnDate, @cTransportReturnWorker, @cTransportReturnRemark,
+    @bTransportPay, @dTransportPayDate, @cTransportPayRemark, @mTransport, @cTransportDot, @bCollection, @mCollection)
+GO
+CREATE PROCEDURE UpdateTransport @cPOrderCode nvarchar(50) = NULL, @cConsigneePhone nvarchar(50) = NULL, @cVenCode nvarchar(50) = NULL,
+    @dTransportDate datetime = NULL, @cTransportWorker nvarchar(50) = NULL, @cTransportRemark nvarchar(500) = NULL,
+    @bTransport int = NULL, @cTransportNumber nvarchar(50) = NULL, @bTransportReturn int = NULL,
+    @cTransportReturnCode nvarchar(50) = NULL, @dTransportReturnDate datetime = NULL, @cTransportReturnWorker nvarchar(50) = NULL,
+    @cTransportReturnRemark nvarchar(500) = NULL, @bTransportPay int = NULL, @dTransportPayDate datetime = NULL,
+    @cTransportPayRemark nvarchar(500) = NULL, @mTransport decimal(18,2) = NULL, @cTransportDot nvarchar(50) = NULL,
+    @bCollection int = NULL, @mCollection decimal(18,2) = NULL, @mPaidTransport decimal(18,2) = NULL,
+    @cTransortPayWorker nvarchar(50) = NULL
+AS
+UPDATE Transport SET cConsigneePhone = @cConsigneePhone, cVenCode = @cVenCode, dTransportDate = @dTransportDate,
+    cTransportWorker = @cTransportWorker, cTransportRemark = @cTransportRemark, bTransport = @bTransport,
+    cTransportNumber = @cTransportNumber, bTransportReturn = @bTransportReturn, cTransportReturnCode = @cTransportReturnCode,
+    dTransportReturnDate = @dTransportReturnDate, cTransportReturnWorker = @cTransportReturnWorker,
+    cTransportReturnRemark = @cTransportReturnRemark, bTransportPay = @bTransportPay, dTransportPayDate = @dTransportPayDate,
+    cTransportPayRemark = @cTransportPayRemark, mTransport = @mTransport, cTransportDot = @cTransportDot,
+    bCollection = @bCollection, mCollection = @mCollection, mPaidTransport = @mPaidTransport,
+    cTransortPayWorker = @cTransortPayWorker
+WHERE cPOrderCode = @cPOrderCode
+GO
+CREATE TABLE TrackingRecord (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    Type int,
+    DealTime datetime,
+    DealAction nvarchar(200),
+    DealNote nvarchar(500),
+    Remark nvarchar(500),
+    WaybillNO nvarchar(50),
+    Iindex int
+)
+GO
+CREATE TABLE WayBillLog (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    cPOrderCode nvarchar(50),
+    DealDot nvarchar(50),
+    LogType int,
+    ChangeNote nvarchar(500),
+    ChangeBefore nvarchar(4000),
+    ChangeAfter nvarchar(4000),
+    DealMan nvarchar(50),
+    DealDate datetime,
+    Remark nvarchar(500),
+    CheckState bit,
+    action nvarchar(50)
+)
+GO
+CREATE TABLE HomeDeli (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    CstartBacth nvarchar(50),
+    License nvarchar(50),
+    DeliveryDot int,
+    yds int,
+    hwjs int,
+    shfhj decimal(18,2),
+    shlwf decimal(18,2),
+    DealMan nvarchar(50),
+    DealDate datetime,
+    Remark nvarchar(500),
+    Driver nvarchar(50)
+)
+GO
+CREATE TABLE HomeDelivery (
+    cHomeDelCode nvarchar(50) PRIMARY KEY,
+    cDeliverMen nvarchar(50),
+    cDeliverPhone nvarchar(50),
+    cDeliverAddress nvarchar(200),
+    cProName nvarchar(100),
+    dEstiWeight decimal(18,2),
+    dContactDate datetime,
+    cRemark1 nvarchar(500),
+    cRemark2 nvarchar(500),
+    cRemark3 nvarchar(500),
+    bUsed int DEFAULT 0
+)
+GO
+CREATE PROCEDURE AddHomeDelivery @cHomeDelCode nvarchar(50) = NULL, @cDeliverMen nvarchar(50) = NULL,
+    @cDeliverPhone nvarchar(50) = NULL, @cDeliverAddress nvarchar(200) = NULL, @cProName nvarchar(100) = NULL,
+    @dEstiWeight decimal(18,2) = NULL, @dContactDate datetime = NULL, @cRemark1 nvarchar(500) = NULL,
+    @cRemark2 nvarchar(500) = NULL, @cRemark3 nvarchar(500) = NULL
+AS
+INSERT INTO HomeDelivery (cHomeDelCode, cDeliverMen, cDeliverPhone, cDeliverAddress, cProName, dEstiWeight, dContactDate,
+    cRemark1, cRemark2, cRemark3)
+VALUES (@cHomeDelCode, @cDeliverMen, @cDeliverPhone, @cDeliverAddress, @cProName, @dEstiWeight, @dContactDate,
+    @cRemark1, @cRemark2, @cRemark3)
+GO
+CREATE PROCEDURE UpdateHomeDelivery @cHomeDelCode nvarchar(50) = NULL, @cDeliverMen nvarchar(50) = NULL,
+    @cDeliverPhone nvarchar(50) = NULL, @cDeliverAddress nvarchar(200) = NULL, @cProName nvarchar(100) = NULL,
+    @dEstiWeight decimal(18,2) = NULL, @dContactDate datetime = NULL, @cRemark1 nvarchar(500) = NULL,
+    @cRemark2 nvarchar(500) = NULL, @cRemark3 nvarchar(500) = NULL
+AS
+UPDATE HomeDelivery SET cDeliverMen = @cDeliverMen, cDeliverPhone = @cDeliverPhone, cDeliverAddress = @cDeliverAddress,
+    cProName = @cProName, dEstiWeight = @dEstiWeight, dContactDate = @dContactDate, cRemark1 = @cRemark1,
+    cRemark2 = @cRemark2, cRemark3 = @cRemark3
+WHERE cHomeDelCode = @cHomeDelCode
+GO
+CREATE TABLE GoodsPay (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    cPOrderCode nvarchar(50),
+    RecoverMan nvarchar(50),
+    RecoverDate datetime,
+    RecoverSaleman nvarchar(50),
+    PayTypeR int,
+    PayNOR nvarchar(50),
+    PayBankR int,
+    PayNoteR nvarchar(500),
+    GiveMan nvarchar(50),
+    GiveDate datetime,
+    GiveSaleman nvarchar(50),
+    PayTypeG int,
+    PayNOG nvarchar(50),
+    PayBankG int,
+    PayNoteG nvarchar(500),
+    Remark1 nvarchar(500),
+    Remark2 nvarchar(500)
+)
+GO
+CREATE TABLE Peers (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    Name nvarchar(100),
+    WeightUnit decimal(18,2),
+    VolumeUnit decimal(18,2),
+    NumberUnit decimal(18,2),
+    BelongDot nvarchar(50),
+    LocalMan nvarchar(50),
+    LocalPhone nvarchar(50),
+    ArriveMan nvarchar(50),
+    ArrivePhone nvarchar(50),
+    LocalAddress nvarchar(200),
+    ArriveAddress nvarchar(200),
+    DeliveryRatio decimal(18,2),
+    FreightRatio decimal(18,2),
+    Remark1 nvarchar(500),
+    Remark2 nvarchar(500)
+)
+GO
+CREATE TABLE Dots (
+    transSection nvarchar(50),
+    id nvarchar(50),
+    name nvarchar(100)
+)
+GO
+CREATE PROCEDURE AddDots @transSection nvarchar(50) = NULL, @id nvarchar(50) = NULL, @name nvarchar(100) = NULL
+AS
+INSERT INTO Dots (transSection, id, name) VALUES (@transSection, @id, @name)
+GO
+CREATE PROCEDURE UpdateDots @transSection nvarchar(50) = NULL, @id nvarchar(50) = NULL, @name nvarchar(100) = NULL
+AS
+UPDATE Dots SET name = @name WHERE transSection = @transSection AND id = @id
+GO

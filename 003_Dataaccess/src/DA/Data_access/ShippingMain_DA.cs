@@ -96,7 +96,6 @@ namespace Data_access
                         ShippingMain_Model map = new ShippingMain_Model();
                         map.CarNumber = DbFieldHelper.GetString(dataReader, "CarNumber");
                         map.Driver = DbFieldHelper.GetString(dataReader, "Driver");
-                        map.Dots = DbFieldHelper.GetString(dataReader, "Dots");
                         map.DFMoney = DbFieldHelper.GetDecimal(dataReader, "DFMoney");
                         map.YFMoney = DbFieldHelper.GetDecimal(dataReader, "YFMoney");
                         map.XFMoney = DbFieldHelper.GetDecimal(dataReader, "XFMoney");

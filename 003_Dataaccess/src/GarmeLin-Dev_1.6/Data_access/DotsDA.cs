@@ -40,7 +40,7 @@ namespace Data_access
                 {
                     base.DbObject.AddInParameter(cmd, "@name", DbType.String, entity.name);
                 }
-                result = !(base.ExecuteReturnValue(cmd) == 0);
+                result = (base.ExecuteReturnValue(cmd) == 0);
             }
             catch (Exception ex)
             {
@@ -72,7 +72,7 @@ namespace Data_access
                 {
                     base.DbObject.AddInParameter(cmd, "@name", DbType.String, entity.name);
                 }
-                result = !(base.ExecuteReturnValue(cmd) == 0);
+                result = (base.ExecuteReturnValue(cmd) == 0);
             }
             catch (Exception ex)
             {
@@ -109,7 +109,7 @@ namespace Data_access
                 {
                     base.DbObject.AddInParameter(cmd, "@transSection", DbType.String, entity.transSection);
                 }
-                result = !(base.ExecuteReturnValue(cmd) == 0);
+                result = (base.ExecuteReturnValue(cmd) == 0);
             }
             catch (Exception ex)
             {
