@@ -622,6 +622,7 @@ CREATE PROCEDURE UpdateHoldAuth @cAcc_Id nvarchar(50) = NULL, @iYear nvarchar(50
 AS
 UPDATE HoldAuth SET cAcc_Id = @cAcc_Id, iYear = @iYear, cAuth_Id = @cAuth_Id
 WHERE cUser_Id = @cUser_Id
+GO
 -- ===== B. Waybills and their follow-up =====
 CREATE TABLE PrintOrder (
     cPOrderCode nvarchar(50) PRIMARY KEY,
