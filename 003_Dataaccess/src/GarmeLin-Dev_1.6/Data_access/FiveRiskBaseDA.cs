@@ -28,7 +28,7 @@ namespace Data_access
                 DbCommand cmd = base.DbObject.GetStoredProcCommand("AddFiveRiskBase");
                 base.DbObject.AddInParameter(cmd, "@bBasic", DbType.Int32, entity.bBasic);
                 base.DbObject.AddInParameter(cmd, "@bFull", DbType.Int32, entity.bFull);
-                result = !(base.ExecuteReturnValue(cmd) == 0);
+                result = (base.ExecuteReturnValue(cmd) == 0);
             }
             catch (Exception ex)
             {
@@ -50,7 +50,7 @@ namespace Data_access
                 DbCommand cmd = base.DbObject.GetStoredProcCommand("UpdateFiveRiskBase");
                 base.DbObject.AddInParameter(cmd, "@bBasic", DbType.Int32, entity.bBasic);
                 base.DbObject.AddInParameter(cmd, "@bFull", DbType.Int32, entity.bFull);
-                result = !(base.ExecuteReturnValue(cmd) == 0);
+                result = (base.ExecuteReturnValue(cmd) == 0);
             }
             catch (Exception ex)
             {
@@ -71,7 +71,7 @@ namespace Data_access
             {
                 DbCommand cmd = base.DbObject.GetSqlStringCommand("delete from FiveRiskBase where bBasic=@bBasic");
                 base.DbObject.AddInParameter(cmd, "@bBasic", DbType.Int32, entity.bBasic);
-                result = !(base.ExecuteReturnValue(cmd) == 0);
+                result = (base.ExecuteReturnValue(cmd) == 0);
             }
             catch (Exception ex)
             {
