@@ -1174,6 +1174,7 @@ GO
 CREATE PROCEDURE UpdateDots @transSection nvarchar(50) = NULL, @id nvarchar(50) = NULL, @name nvarchar(100) = NULL
 AS
 UPDATE Dots SET name = @name WHERE transSection = @transSection AND id = @id
+GO
 -- ===== E. Report settings, tax and payroll =====
 CREATE TABLE CarryoverCatalog (
     ctran_id nvarchar(50) PRIMARY KEY,
