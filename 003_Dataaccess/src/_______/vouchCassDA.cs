@@ -497,23 +497,23 @@ namespace Data_access
                 string queryString = "";
                 if (moneyType == "QC")
                 {
-                    queryString = string.Format("select  mb from GL_accass  {0}", where);
+                    queryString = string.Format("select  mb from VouchCass  {0}", where);
                 }
                 else if (moneyType == "JF")
                 {
-                    queryString = string.Format("select SUM(md) as mb from GL_accass  {0}", where);
+                    queryString = string.Format("select SUM(md) as mb from VouchCass  {0}", where);
                 }
                 else if (moneyType == "DF")
                 {
-                    queryString = string.Format("select SUM(mc) as mb from GL_accass  {0}", where);
+                    queryString = string.Format("select SUM(mc) as mb from VouchCass  {0}", where);
                 }
                 else if (moneyType == "QM")
                 {
-                    queryString = string.Format("select me as mb from GL_accass  {0}", where);
+                    queryString = string.Format("select me as mb from VouchCass  {0}", where);
                 }
                 else if (moneyType == "JE")
                 {
-                    queryString = string.Format("select sum(md)-sum(mc) as mb from GL_accass  {0}", where);
+                    queryString = string.Format("select sum(md)-sum(mc) as mb from VouchCass  {0}", where);
                 }
 
                 DbCommand cmd = DbObject.GetSqlStringCommand(queryString);
@@ -541,7 +541,7 @@ namespace Data_access
 
             try
             {
-                string sqlString = "select (SUM(md)-SUM(mc)) as mo  from GL_accass  where iYPeriod=@iYPeriod and  ccode=@ccode  group by ccode";
+                string sqlString = "select (SUM(md)-SUM(mc)) as mo  from VouchCass  where iYPeriod=@iYPeriod and  ccode=@ccode  group by ccode";
 
                 DbCommand cmd = DbObject.GetSqlStringCommand(sqlString);
                 DbObject.AddInParameter(cmd, "@iYPeriod", DbType.String, iYPeriod);
