@@ -284,7 +284,7 @@ namespace Data_access
                     {
 
                         item.citemcode = DbFieldHelper.GetString(reader, "citemcode");
-                        item.i_id = DbFieldHelper.GetInt(reader, "i_id ");
+                        item.i_id = DbFieldHelper.GetInt(reader, "i_id");
                         item.citemname = DbFieldHelper.GetString(reader, "citemname");
                         item.citemccode = DbFieldHelper.GetString(reader, "citemccode");
                         item.cDirection = DbFieldHelper.GetString(reader, "cDirection");

@@ -42,7 +42,7 @@ namespace Data_access
                 {
                     base.DbObject.AddInParameter(cmd, "@used", DbType.Int32, entity.used);
                 }
-                result = !(base.ExecuteReturnValue(cmd) == 0);
+                result = (base.ExecuteReturnValue(cmd) == 0);
             }
             catch (Exception ex)
             {
@@ -78,7 +78,7 @@ namespace Data_access
                 {
                     base.DbObject.AddInParameter(cmd, "@used", DbType.Int32, entity.used);
                 }
-                result = !(base.ExecuteReturnValue(cmd) == 0);
+                result = (base.ExecuteReturnValue(cmd) == 0);
             }
             catch (Exception ex)
             {
@@ -99,7 +99,7 @@ namespace Data_access
             {
                 DbCommand cmd = base.DbObject.GetSqlStringCommand("delete from dsign where csign=@csign");
                 base.DbObject.AddInParameter(cmd, "@csign", DbType.String, entity.csign);
-                result = !(base.ExecuteReturnValue(cmd) == 0);
+                result = (base.ExecuteReturnValue(cmd) == 0);
             }
             catch (Exception ex)
             {

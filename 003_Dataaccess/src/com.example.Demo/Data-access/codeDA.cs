@@ -637,7 +637,7 @@ namespace Data_access
                 var where_sql = "  where 1=1  ";
                 if (ccode != null && !string.IsNullOrEmpty(ccode))
                 {
-                    where_sql += " and  ccode like  @ccode + '%'  and bend>1 ";
+                    where_sql += " and  ccode like  @ccode + '%'  and bend=1 ";
                 }
                 var cmdText = string.Format(@"select ccode from code   {0}", where_sql);
 
