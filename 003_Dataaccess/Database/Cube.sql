@@ -1619,6 +1619,7 @@ UPDATE Wage SET cPsnCode = @cPsnCode, cPsnName = @cPsnName, mBasePay = @mBasePay
     mTaxReturns = @mTaxReturns, mObjectAmount = @mObjectAmount, mIndivInTax = @mIndivInTax, mAfterTax = @mAfterTax,
     rWageType = @rWageType, iYPeriod = @iYPeriod
 WHERE cWageCode = @cWageCode
+GO
 -- ===== D. General ledger =====
 CREATE TABLE voucher (
     i_id int IDENTITY(1,1) PRIMARY KEY,
