@@ -61,3 +61,601 @@ AS
 UPDATE error_log SET opr_time = @opr_time, fun_module = @fun_module, obj_id = @obj_id, erro_text = @erro_text, opr_ip = @opr_ip
 WHERE userName = @userName
 GO
+-- ===== F. People, users and settings =====
+CREATE TABLE Person (
+    cPsn_Num nvarchar(50) PRIMARY KEY,
+    cPsn_Name nvarchar(50),
+    cDept_num nvarchar(50),
+    rSex nvarchar(20),
+    dBirthDate datetime,
+    rIDType nvarchar(20),
+    vIDNo nvarchar(50),
+    dEnterDate datetime,
+    cPsn_NameEN nvarchar(100),
+    rEmployState nvarchar(20),
+    cJobCode nvarchar(50),
+    cPsnBankCode nvarchar(50),
+    cPsnAccount nvarchar(50),
+    cPsnMobilePhone nvarchar(50),
+    cPsnEmail nvarchar(100),
+    cAccumulationFund nvarchar(50),
+    cSchool nvarchar(100),
+    cProfessional nvarchar(100),
+    cWage decimal(18,2),
+    remark1 nvarchar(200),
+    remark2 nvarchar(200),
+    remark3 nvarchar(200),
+    cPsnPostAddr nvarchar(200),
+    beSystemUser bit,
+    psd nvarchar(100)
+)
+GO
+CREATE PROCEDURE AddPerson @cPsn_Num nvarchar(50) = NULL, @cPsn_Name nvarchar(50) = NULL,
+    @cDept_num nvarchar(50) = NULL, @rSex nvarchar(20) = NULL, @dBirthDate datetime = NULL,
+    @rIDType nvarchar(20) = NULL, @vIDNo nvarchar(50) = NULL, @dEnterDate datetime = NULL,
+    @cPsn_NameEN nvarchar(100) = NULL, @rEmployState nvarchar(20) = NULL, @cJobCode nvarchar(50) = NULL,
+    @cPsnBankCode nvarchar(50) = NULL, @cPsnAccount nvarchar(50) = NULL, @cPsnMobilePhone nvarchar(50) = NULL,
+    @cPsnEmail nvarchar(100) = NULL, @cAccumulationFund nvarchar(50) = NULL, @cSchool nvarchar(100) = NULL,
+    @cProfessional nvarchar(100) = NULL, @cWage decimal(18,2) = NULL, @remark1 nvarchar(200) = NULL,
+    @remark2 nvarchar(200) = NULL, @remark3 nvarchar(200) = NULL, @cPsnPostAddr nvarchar(200) = NULL,
+    @beSystemUser bit = NULL, @psd nvarchar(100) = NULL
+AS
+INSERT INTO Person (cPsn_Num, cPsn_Name, cDept_num, rSex, dBirthDate, rIDType, vIDNo, dEnterDate, cPsn_NameEN,
+    rEmployState, cJobCode, cPsnBankCode, cPsnAccount, cPsnMobilePhone, cPsnEmail, cAccumulationFund, cSchool,
+    cProfessional, cWage, remark1, remark2, remark3, cPsnPostAddr, beSystemUser, psd)
+VALUES (@cPsn_Num, @cPsn_Name, @cDept_num, @rSex, @dBirthDate, @rIDType, @vIDNo, @dEnterDate, @cPsn_NameEN,
+    @rEmployState, @cJobCode, @cPsnBankCode, @cPsnAccount, @cPsnMobilePhone, @cPsnEmail, @cAccumulationFund, @cSchool,
+    @cProfessional, @cWage, @remark1, @remark2, @remark3, @cPsnPostAddr, @beSystemUser, @psd)
+GO
+CREATE PROCEDURE UpdatePerson @cPsn_Num nvarchar(50) = NULL, @cPsn_Name nvarchar(50) = NULL,
+    @cDept_num nvarchar(50) = NULL, @rSex nvarchar(20) = NULL, @dBirthDate datetime = NULL,
+    @vIDNo nvarchar(50) = NULL, @dEnterDate datetime = NULL, @cPsn_NameEN nvarchar(100) = NULL,
+    @rEmployState nvarchar(20) = NULL, @cJobCode nvarchar(50) = NULL, @cPsnBankCode nvarchar(50) = NULL,
+    @cPsnAccount nvarchar(50) = NULL, @cPsnMobilePhone nvarchar(50) = NULL, @cPsnEmail nvarchar(100) = NULL,
+    @cAccumulationFund nvarchar(50) = NULL, @cSchool nvarchar(100) = NULL, @cProfessional nvarchar(100) = NULL,
+    @cWage decimal(18,2) = NULL, @remark1 nvarchar(200) = NULL, @remark2 nvarchar(200) = NULL,
+    @remark3 nvarchar(200) = NULL, @cPsnPostAddr nvarchar(200) = NULL, @beSystemUser bit = NULL,
+    @psd nvarchar(100) = NULL
+AS
+UPDATE Person SET cPsn_Name = @cPsn_Name, cDept_num = @cDept_num, rSex = @rSex, dBirthDate = @dBirthDate,
+    vIDNo = @vIDNo, dEnterDate = @dEnterDate, cPsn_NameEN = @cPsn_NameEN, rEmployState = @rEmployState,
+    cJobCode = @cJobCode, cPsnBankCode = @cPsnBankCode, cPsnAccount = @cPsnAccount,
+    cPsnMobilePhone = @cPsnMobilePhone, cPsnEmail = @cPsnEmail, cAccumulationFund = @cAccumulationFund,
+    cSchool = @cSchool, cProfessional = @cProfessional, cWage = @cWage, remark1 = @remark1, remark2 = @remark2,
+    remark3 = @remark3, cPsnPostAddr = @cPsnPostAddr, beSystemUser = @beSystemUser, psd = @psd
+WHERE cPsn_Num = @cPsn_Num
+GO
+CREATE TABLE Department (
+    cDepCode nvarchar(50) PRIMARY KEY,
+    bDepEnd int,
+    cDepName nvarchar(100),
+    iDepGrade int,
+    cDepPerson nvarchar(50),
+    cDepPhone nvarchar(50),
+    cDepAddress nvarchar(200),
+    dDepBeginDate datetime,
+    cDepFax nvarchar(50),
+    cDepEmail nvarchar(100),
+    cDepNameEn nvarchar(100),
+    cRemark1 nvarchar(200),
+    cRemark2 nvarchar(200),
+    cRemark3 nvarchar(200),
+    rDepType int,
+    cProvice nvarchar(50),
+    cTity nvarchar(50),
+    cArea nvarchar(50)
+)
+GO
+CREATE PROCEDURE AddDepartment @cDepCode nvarchar(50) = NULL, @bDepEnd int = NULL, @cDepName nvarchar(100) = NULL,
+    @iDepGrade int = NULL, @cDepPerson nvarchar(50) = NULL, @cDepPhone nvarchar(50) = NULL,
+    @cDepAddress nvarchar(200) = NULL, @dDepBeginDate datetime = NULL, @cDepFax nvarchar(50) = NULL,
+    @cDepEmail nvarchar(100) = NULL, @cDepNameEn nvarchar(100) = NULL, @cRemark1 nvarchar(200) = NULL,
+    @cRemark2 nvarchar(200) = NULL, @cRemark3 nvarchar(200) = NULL, @rDepType int = NULL,
+    @cProvice nvarchar(50) = NULL, @cTity nvarchar(50) = NULL, @cArea nvarchar(50) = NULL
+AS
+INSERT INTO Department (cDepCode, bDepEnd, cDepName, iDepGrade, cDepPerson, cDepPhone, cDepAddress, dDepBeginDate,
+    cDepFax, cDepEmail, cDepNameEn, cRemark1, cRemark2, cRemark3, rDepType, cProvice, cTity, cArea)
+VALUES (@cDepCode, @bDepEnd, @cDepName, @iDepGrade, @cDepPerson, @cDepPhone, @cDepAddress, @dDepBeginDate, @cDepFax,
+    @cDepEmail, @cDepNameEn, @cRemark1, @cRemark2, @cRemark3, @rDepType, @cProvice, @cTity, @cArea)
+GO
+CREATE PROCEDURE UpdateDepartment @cDepCode nvarchar(50) = NULL, @bDepEnd int = NULL, @cDepName nvarchar(100) = NULL,
+    @iDepGrade int = NULL, @cDepPerson nvarchar(50) = NULL, @cDepPhone nvarchar(50) = NULL,
+    @cDepAddress nvarchar(200) = NULL, @dDepBeginDate datetime = NULL, @cDepFax nvarchar(50) = NULL,
+    @cDepEmail nvarchar(100) = NULL, @cDepNameEn nvarchar(100) = NULL, @cRemark1 nvarchar(200) = NULL,
+    @cRemark2 nvarchar(200) = NULL, @cRemark3 nvarchar(200) = NULL, @rDepType int = NULL,
+    @cProvice nvarchar(50) = NULL, @cTity nvarchar(50) = NULL, @cArea nvarchar(50) = NULL
+AS
+UPDATE Department SET bDepEnd = @bDepEnd, cDepName = @cDepName, iDepGrade = @iDepGrade, cDepPerson = @cDepPerson,
+    cDepPhone = @cDepPhone, cDepAddress = @cDepAddress, dDepBeginDate = @dDepBeginDate, cDepFax = @cDepFax,
+    cDepEmail = @cDepEmail, cDepNameEn = @cDepNameEn, cRemark1 = @cRemark1, cRemark2 = @cRemark2,
+    cRemark3 = @cRemark3, rDepType = @rDepType, cProvice = @cProvice, cTity = @cTity, cArea = @cArea
+WHERE cDepCode = @cDepCode
+GO
+CREATE TABLE DepartScope (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    Name nvarchar(100),
+    Igrade int,
+    [Index] int,
+    Remark nvarchar(200)
+)
+GO
+CREATE TABLE duty (
+    cDutycode nvarchar(50) PRIMARY KEY,
+    dutyname nvarchar(100),
+    remark nvarchar(200),
+    cType nvarchar(50)
+)
+GO
+CREATE PROCEDURE Addduty @cDutycode nvarchar(50) = NULL, @dutyname nvarchar(100) = NULL, @remark nvarchar(200) = NULL,
+    @cType nvarchar(50) = NULL
+AS
+INSERT INTO duty (cDutycode, dutyname, remark, cType)
+VALUES (@cDutycode, @dutyname, @remark, @cType)
+GO
+CREATE PROCEDURE Updateduty @cDutycode nvarchar(50) = NULL, @dutyname nvarchar(100) = NULL,
+    @remark nvarchar(200) = NULL, @cType nvarchar(50) = NULL
+AS
+UPDATE duty SET dutyname = @dutyname, remark = @remark, cType = @cType
+WHERE cDutycode = @cDutycode
+GO
+CREATE TABLE SystemUser (
+    cUser_Id nvarchar(50) PRIMARY KEY,
+    cUser_Name nvarchar(50),
+    cPassword nvarchar(100),
+    iAdmin int,
+    cDept nvarchar(50),
+    cBelongGrp nvarchar(50),
+    iState int,
+    cUserEmail nvarchar(100),
+    cUserHand nvarchar(50),
+    bLogined int,
+    iErrorCount int,
+    dCrDate datetime,
+    iUserType int
+)
+GO
+CREATE PROCEDURE AddSystemUser @cUser_Id nvarchar(50) = NULL, @cUser_Name nvarchar(50) = NULL,
+    @cPassword nvarchar(100) = NULL, @iAdmin int = NULL, @cDept nvarchar(50) = NULL, @cBelongGrp nvarchar(50) = NULL,
+    @iState int = NULL, @cUserEmail nvarchar(100) = NULL, @cUserHand nvarchar(50) = NULL, @bLogined int = NULL,
+    @iErrorCount int = NULL, @dCrDate datetime = NULL, @iUserType int = NULL
+AS
+INSERT INTO SystemUser (cUser_Id, cUser_Name, cPassword, iAdmin, cDept, cBelongGrp, iState, cUserEmail, cUserHand,
+    bLogined, iErrorCount, dCrDate, iUserType)
+VALUES (@cUser_Id, @cUser_Name, @cPassword, @iAdmin, @cDept, @cBelongGrp, @iState, @cUserEmail, @cUserHand, @bLogined,
+    @iErrorCount, @dCrDate, @iUserType)
+GO
+CREATE PROCEDURE UpdateSystemUser @cUser_Id nvarchar(50) = NULL, @cUser_Name nvarchar(50) = NULL,
+    @cPassword nvarchar(100) = NULL, @iAdmin int = NULL, @cDept nvarchar(50) = NULL, @cBelongGrp nvarchar(50) = NULL,
+    @iState int = NULL, @cUserEmail nvarchar(100) = NULL, @cUserHand nvarchar(50) = NULL, @bLogined int = NULL,
+    @iErrorCount int = NULL, @dCrDate datetime = NULL, @iUserType int = NULL
+AS
+UPDATE SystemUser SET cUser_Name = @cUser_Name, cPassword = @cPassword, iAdmin = @iAdmin, cDept = @cDept,
+    cBelongGrp = @cBelongGrp, iState = @iState, cUserEmail = @cUserEmail, cUserHand = @cUserHand,
+    bLogined = @bLogined, iErrorCount = @iErrorCount, dCrDate = @dCrDate, iUserType = @iUserType
+WHERE cUser_Id = @cUser_Id
+GO
+CREATE TABLE SysUser (
+    cPersonEN nvarchar(50) PRIMARY KEY,
+    cPassword nvarchar(100),
+    cRoleCode nvarchar(50),
+    cDataPower nvarchar(200)
+)
+GO
+CREATE PROCEDURE AddSysUser @cPersonEN nvarchar(50) = NULL, @cPassword nvarchar(100) = NULL,
+    @cRoleCode nvarchar(50) = NULL, @cDataPower nvarchar(200) = NULL
+AS
+INSERT INTO SysUser (cPersonEN, cPassword, cRoleCode, cDataPower)
+VALUES (@cPersonEN, @cPassword, @cRoleCode, @cDataPower)
+GO
+CREATE PROCEDURE UpdateSysUser @cPersonEN nvarchar(50) = NULL, @cPassword nvarchar(100) = NULL,
+    @cRoleCode nvarchar(50) = NULL, @cDataPower nvarchar(200) = NULL
+AS
+UPDATE SysUser SET cPassword = @cPassword, cRoleCode = @cRoleCode, cDataPower = @cDataPower
+WHERE cPersonEN = @cPersonEN
+GO
+CREATE TABLE UAGroup (
+    cGroup_Id nvarchar(50) PRIMARY KEY,
+    cGroup_Name nvarchar(100),
+    cRemark nvarchar(200)
+)
+GO
+CREATE PROCEDURE AddUAGroup @cGroup_Id nvarchar(50) = NULL, @cGroup_Name nvarchar(100) = NULL,
+    @cRemark nvarchar(200) = NULL
+AS
+INSERT INTO UAGroup (cGroup_Id, cGroup_Name, cRemark)
+VALUES (@cGroup_Id, @cGroup_Name, @cRemark)
+GO
+CREATE PROCEDURE UpdateUAGroup @cGroup_Id nvarchar(50) = NULL, @cGroup_Name nvarchar(100) = NULL,
+    @cRemark nvarchar(200) = NULL
+AS
+UPDATE UAGroup SET cGroup_Name = @cGroup_Name, cRemark = @cRemark
+WHERE cGroup_Id = @cGroup_Id
+GO
+CREATE TABLE Auth (
+    cAuth_Id nvarchar(50) PRIMARY KEY,
+    cAuth_Name nvarchar(100),
+    cSub_Id nvarchar(50),
+    iGrade int,
+    cSupAuth_Id nvarchar(50),
+    bEndGrade int,
+    iOrder int,
+    cAcc_Id nvarchar(50)
+)
+GO
+CREATE PROCEDURE AddAuth @cAuth_Id nvarchar(50) = NULL, @cAuth_Name nvarchar(100) = NULL,
+    @cSub_Id nvarchar(50) = NULL, @iGrade int = NULL, @cSupAuth_Id nvarchar(50) = NULL, @bEndGrade int = NULL,
+    @iOrder int = NULL, @cAcc_Id nvarchar(50) = NULL
+AS
+INSERT INTO Auth (cAuth_Id, cAuth_Name, cSub_Id, iGrade, cSupAuth_Id, bEndGrade, iOrder, cAcc_Id)
+VALUES (@cAuth_Id, @cAuth_Name, @cSub_Id, @iGrade, @cSupAuth_Id, @bEndGrade, @iOrder, @cAcc_Id)
+GO
+CREATE PROCEDURE UpdateAuth @cAuth_Id nvarchar(50) = NULL, @cAuth_Name nvarchar(100) = NULL,
+    @cSub_Id nvarchar(50) = NULL, @iGrade int = NULL, @cSupAuth_Id nvarchar(50) = NULL, @bEndGrade int = NULL,
+    @iOrder int = NULL, @cAcc_Id nvarchar(50) = NULL
+AS
+UPDATE Auth SET cAuth_Name = @cAuth_Name, cSub_Id = @cSub_Id, iGrade = @iGrade, cSupAuth_Id = @cSupAuth_Id,
+    bEndGrade = @bEndGrade, iOrder = @iOrder, cAcc_Id = @cAcc_Id
+WHERE cAuth_Id = @cAuth_Id
+GO
+CREATE TABLE Auth_base (
+    cAuth_Id nvarchar(50) PRIMARY KEY,
+    cAllSupAuths nvarchar(200),
+    bEndGrade int,
+    cSub_Id nvarchar(50),
+    cSupAuth_Id nvarchar(50),
+    iOrder int,
+    cAcc_Id nvarchar(50),
+    iGrade int
+)
+GO
+CREATE PROCEDURE AddAuth_base @cAuth_Id nvarchar(50) = NULL, @cAllSupAuths nvarchar(200) = NULL,
+    @bEndGrade int = NULL, @cSub_Id nvarchar(50) = NULL, @cSupAuth_Id nvarchar(50) = NULL, @iOrder int = NULL,
+    @cAcc_Id nvarchar(50) = NULL, @iGrade int = NULL
+AS
+INSERT INTO Auth_base (cAuth_Id, cAllSupAuths, bEndGrade, cSub_Id, cSupAuth_Id, iOrder, cAcc_Id, iGrade)
+VALUES (@cAuth_Id, @cAllSupAuths, @bEndGrade, @cSub_Id, @cSupAuth_Id, @iOrder, @cAcc_Id, @iGrade)
+GO
+CREATE PROCEDURE UpdateAuth_base @cAuth_Id nvarchar(50) = NULL, @cAllSupAuths nvarchar(200) = NULL,
+    @bEndGrade int = NULL, @cSub_Id nvarchar(50) = NULL, @cSupAuth_Id nvarchar(50) = NULL, @iOrder int = NULL,
+    @cAcc_Id nvarchar(50) = NULL, @iGrade int = NULL
+AS
+UPDATE Auth_base SET cAllSupAuths = @cAllSupAuths, bEndGrade = @bEndGrade, cSub_Id = @cSub_Id,
+    cSupAuth_Id = @cSupAuth_Id, iOrder = @iOrder, cAcc_Id = @cAcc_Id, iGrade = @iGrade
+WHERE cAuth_Id = @cAuth_Id
+GO
+CREATE TABLE LoginState (
+    cLoginCode nvarchar(50) PRIMARY KEY,
+    cMAC nvarchar(50),
+    cUser nvarchar(50),
+    cPassword nvarchar(100),
+    cDot nvarchar(50),
+    rState int,
+    dLastLoginDate datetime
+)
+GO
+CREATE PROCEDURE AddLoginState @cLoginCode nvarchar(50) = NULL, @cMAC nvarchar(50) = NULL, @cUser nvarchar(50) = NULL,
+    @cPassword nvarchar(100) = NULL, @cDot nvarchar(50) = NULL, @rState int = NULL, @dLastLoginDate datetime = NULL
+AS
+INSERT INTO LoginState (cLoginCode, cMAC, cUser, cPassword, cDot, rState, dLastLoginDate)
+VALUES (@cLoginCode, @cMAC, @cUser, @cPassword, @cDot, @rState, @dLastLoginDate)
+GO
+CREATE PROCEDURE UpdateLoginState @cLoginCode nvarchar(50) = NULL, @cMAC nvarchar(50) = NULL,
+    @cUser nvarchar(50) = NULL, @cPassword nvarchar(100) = NULL, @cDot nvarchar(50) = NULL, @rState int = NULL
+AS
+UPDATE LoginState SET cMAC = @cMAC, cUser = @cUser, cPassword = @cPassword, cDot = @cDot, rState = @rState
+WHERE cLoginCode = @cLoginCode
+GO
+CREATE TABLE CustomerPay (
+    cCusPayCode nvarchar(50) PRIMARY KEY,
+    rPayType int,
+    cCusCode nvarchar(50),
+    cCusName nvarchar(100),
+    mm decimal(18,2),
+    cProNot nvarchar(50),
+    cMen nvarchar(50),
+    dDate datetime,
+    cPOrderCode nvarchar(50),
+    cPayRemark nvarchar(200)
+)
+GO
+CREATE PROCEDURE AddCustomerPay @cCusPayCode nvarchar(50) = NULL, @rPayType int = NULL, @cCusCode nvarchar(50) = NULL,
+    @cCusName nvarchar(100) = NULL, @mm decimal(18,2) = NULL, @cProNot nvarchar(50) = NULL, @cMen nvarchar(50) = NULL,
+    @dDate datetime = NULL, @cPOrderCode nvarchar(50) = NULL, @cPayRemark nvarchar(200) = NULL
+AS
+INSERT INTO CustomerPay (cCusPayCode, rPayType, cCusCode, cCusName, mm, cProNot, cMen, dDate, cPOrderCode, cPayRemark)
+VALUES (@cCusPayCode, @rPayType, @cCusCode, @cCusName, @mm, @cProNot, @cMen, @dDate, @cPOrderCode, @cPayRemark)
+GO
+CREATE PROCEDURE UpdateCustomerPay @cCusPayCode nvarchar(50) = NULL, @rPayType int = NULL,
+    @cCusCode nvarchar(50) = NULL, @cCusName nvarchar(100) = NULL, @mm decimal(18,2) = NULL,
+    @cProNot nvarchar(50) = NULL, @cMen nvarchar(50) = NULL, @dDate datetime = NULL, @cPOrderCode nvarchar(50) = NULL,
+    @cPayRemark nvarchar(200) = NULL
+AS
+UPDATE CustomerPay SET rPayType = @rPayType, cCusCode = @cCusCode, cCusName = @cCusName, mm = @mm, cProNot = @cProNot,
+    cMen = @cMen, dDate = @dDate, cPOrderCode = @cPOrderCode, cPayRemark = @cPayRemark
+WHERE cCusPayCode = @cCusPayCode
+GO
+CREATE TABLE Supplier (
+    cVenCode nvarchar(50) PRIMARY KEY,
+    cVenName nvarchar(100),
+    cVenAbbName nvarchar(100),
+    fRegistFund nvarchar(50),
+    cVenBank nvarchar(100),
+    cVenAccount nvarchar(50),
+    iVenTaxRate int,
+    cVenBankCode nvarchar(50),
+    cVenPerson nvarchar(50),
+    cVenPhone nvarchar(50),
+    cVenHand nvarchar(50),
+    dVenCreateDatetime datetime,
+    cVenDefine1 nvarchar(100),
+    cVenDefine2 nvarchar(100),
+    cVenDefine3 nvarchar(100),
+    rType int,
+    cUseDot nvarchar(50)
+)
+GO
+CREATE PROCEDURE AddSupplier @cVenCode nvarchar(50) = NULL, @cVenName nvarchar(100) = NULL,
+    @cVenAbbName nvarchar(100) = NULL, @fRegistFund nvarchar(50) = NULL, @cVenBank nvarchar(100) = NULL,
+    @cVenAccount nvarchar(50) = NULL, @iVenTaxRate int = NULL, @cVenBankCode nvarchar(50) = NULL,
+    @cVenPerson nvarchar(50) = NULL, @cVenPhone nvarchar(50) = NULL, @cVenHand nvarchar(50) = NULL,
+    @dVenCreateDatetime datetime = NULL, @cVenDefine1 nvarchar(100) = NULL, @cVenDefine2 nvarchar(100) = NULL,
+    @cVenDefine3 nvarchar(100) = NULL, @rType int = NULL, @cUseDot nvarchar(50) = NULL
+AS
+INSERT INTO Supplier (cVenCode, cVenName, cVenAbbName, fRegistFund, cVenBank, cVenAccount, iVenTaxRate, cVenBankCode,
+    cVenPerson, cVenPhone, cVenHand, dVenCreateDatetime, cVenDefine1, cVenDefine2, cVenDefine3, rType, cUseDot)
+VALUES (@cVenCode, @cVenName, @cVenAbbName, @fRegistFund, @cVenBank, @cVenAccount, @iVenTaxRate, @cVenBankCode,
+    @cVenPerson, @cVenPhone, @cVenHand, @dVenCreateDatetime, @cVenDefine1, @cVenDefine2, @cVenDefine3, @rType,
+    @cUseDot)
+GO
+CREATE PROCEDURE UpdateSupplier @cVenCode nvarchar(50) = NULL, @cVenName nvarchar(100) = NULL,
+    @cVenAbbName nvarchar(100) = NULL, @fRegistFund nvarchar(50) = NULL, @cVenBank nvarchar(100) = NULL,
+    @cVenAccount nvarchar(50) = NULL, @iVenTaxRate int = NULL, @cVenBankCode nvarchar(50) = NULL,
+    @cVenPerson nvarchar(50) = NULL, @cVenPhone nvarchar(50) = NULL, @cVenHand nvarchar(50) = NULL,
+    @dVenCreateDatetime datetime = NULL, @cVenDefine1 nvarchar(100) = NULL, @cVenDefine2 nvarchar(100) = NULL,
+    @cVenDefine3 nvarchar(100) = NULL, @rType int = NULL, @cUseDot nvarchar(50) = NULL
+AS
+UPDATE Supplier SET cVenName = @cVenName, cVenAbbName = @cVenAbbName, fRegistFund = @fRegistFund,
+    cVenBank = @cVenBank, cVenAccount = @cVenAccount, iVenTaxRate = @iVenTaxRate, cVenBankCode = @cVenBankCode,
+    cVenPerson = @cVenPerson, cVenPhone = @cVenPhone, cVenHand = @cVenHand, dVenCreateDatetime = @dVenCreateDatetime,
+    cVenDefine1 = @cVenDefine1, cVenDefine2 = @cVenDefine2, cVenDefine3 = @cVenDefine3, rType = @rType,
+    cUseDot = @cUseDot
+WHERE cVenCode = @cVenCode
+GO
+CREATE TABLE OwnCompany (
+    cOwnCompName nvarchar(100) PRIMARY KEY,
+    cOwnCompAbbName nvarchar(100),
+    cLegalPerson nvarchar(50),
+    cHeadPhone nvarchar(50),
+    cEmail nvarchar(100),
+    cFax nvarchar(50),
+    cAddress nvarchar(200),
+    cRoadTransOperateNum nvarchar(50),
+    cVenRegCode nvarchar(50),
+    cRemark1 nvarchar(200),
+    cRemark2 nvarchar(200),
+    cRemark3 nvarchar(200)
+)
+GO
+CREATE PROCEDURE AddOwnCompany @cOwnCompName nvarchar(100) = NULL, @cOwnCompAbbName nvarchar(100) = NULL,
+    @cLegalPerson nvarchar(50) = NULL, @cHeadPhone nvarchar(50) = NULL, @cEmail nvarchar(100) = NULL,
+    @cFax nvarchar(50) = NULL, @cAddress nvarchar(200) = NULL, @cRoadTransOperateNum nvarchar(50) = NULL,
+    @cVenRegCode nvarchar(50) = NULL, @cRemark1 nvarchar(200) = NULL, @cRemark2 nvarchar(200) = NULL,
+    @cRemark3 nvarchar(200) = NULL
+AS
+INSERT INTO OwnCompany (cOwnCompName, cOwnCompAbbName, cLegalPerson, cHeadPhone, cEmail, cFax, cAddress,
+    cRoadTransOperateNum, cVenRegCode, cRemark1, cRemark2, cRemark3)
+VALUES (@cOwnCompName, @cOwnCompAbbName, @cLegalPerson, @cHeadPhone, @cEmail, @cFax, @cAddress, @cRoadTransOperateNum,
+    @cVenRegCode, @cRemark1, @cRemark2, @cRemark3)
+GO
+CREATE PROCEDURE UpdateOwnCompany @cOwnCompName nvarchar(100) = NULL, @cOwnCompAbbName nvarchar(100) = NULL,
+    @cLegalPerson nvarchar(50) = NULL, @cHeadPhone nvarchar(50) = NULL, @cEmail nvarchar(100) = NULL,
+    @cFax nvarchar(50) = NULL, @cAddress nvarchar(200) = NULL, @cRoadTransOperateNum nvarchar(50) = NULL,
+    @cVenRegCode nvarchar(50) = NULL, @cRemark1 nvarchar(200) = NULL, @cRemark2 nvarchar(200) = NULL,
+    @cRemark3 nvarchar(200) = NULL
+AS
+UPDATE OwnCompany SET cOwnCompAbbName = @cOwnCompAbbName, cLegalPerson = @cLegalPerson, cHeadPhone = @cHeadPhone,
+    cEmail = @cEmail, cFax = @cFax, cAddress = @cAddress, cRoadTransOperateNum = @cRoadTransOperateNum,
+    cVenRegCode = @cVenRegCode, cRemark1 = @cRemark1, cRemark2 = @cRemark2, cRemark3 = @cRemark3
+WHERE cOwnCompName = @cOwnCompName
+GO
+CREATE TABLE companyInfo (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    Name nvarchar(100),
+    Phone nvarchar(50),
+    ShortName nvarchar(50),
+    Address nvarchar(200),
+    Culture nvarchar(4000),
+    LogoPic nvarchar(200)
+)
+GO
+CREATE TABLE provinces (
+    id int PRIMARY KEY,
+    provinceid nvarchar(20),
+    province nvarchar(50)
+)
+GO
+CREATE TABLE cities (
+    id int PRIMARY KEY,
+    cityid nvarchar(20),
+    city nvarchar(50),
+    provinceid nvarchar(20)
+)
+GO
+CREATE TABLE areas (
+    id int PRIMARY KEY,
+    areaid nvarchar(20),
+    area nvarchar(50),
+    cityid nvarchar(20)
+)
+GO
+CREATE TABLE SystemSet (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    localVersion nvarchar(50),
+    lastUdpate datetime,
+    secretKey nvarchar(200),
+    number1 nvarchar(50),
+    number2 nvarchar(50),
+    remark nvarchar(200),
+    remark1 nvarchar(200),
+    remark2 nvarchar(200)
+)
+GO
+CREATE TABLE SMS (
+    cServiceProCode int PRIMARY KEY,
+    cServiceProName nvarchar(100),
+    cUser nvarchar(50),
+    cPassword nvarchar(100),
+    cAPIName nvarchar(100),
+    cAPIPassword nvarchar(100),
+    state int
+)
+GO
+CREATE PROCEDURE AddSMS @cServiceProCode int = NULL, @cServiceProName nvarchar(100) = NULL,
+    @cUser nvarchar(50) = NULL, @cPassword nvarchar(100) = NULL, @cAPIName nvarchar(100) = NULL,
+    @cAPIPassword nvarchar(100) = NULL, @state int = NULL
+AS
+INSERT INTO SMS (cServiceProCode, cServiceProName, cUser, cPassword, cAPIName, cAPIPassword, state)
+VALUES (@cServiceProCode, @cServiceProName, @cUser, @cPassword, @cAPIName, @cAPIPassword, @state)
+GO
+CREATE PROCEDURE UpdateSMS @cServiceProCode int = NULL, @cServiceProName nvarchar(100) = NULL,
+    @cUser nvarchar(50) = NULL, @cPassword nvarchar(100) = NULL, @cAPIName nvarchar(100) = NULL,
+    @cAPIPassword nvarchar(100) = NULL, @state int = NULL
+AS
+UPDATE SMS SET cServiceProName = @cServiceProName, cUser = @cUser, cPassword = @cPassword, cAPIName = @cAPIName,
+    cAPIPassword = @cAPIPassword, state = @state
+WHERE cServiceProCode = @cServiceProCode
+GO
+CREATE TABLE SendMsgContent (
+    cSendMsgCtCode nvarchar(50) PRIMARY KEY,
+    cSendMsgCtName nvarchar(100),
+    cSendMsgCtDesp nvarchar(500)
+)
+GO
+CREATE PROCEDURE AddSendMsgContent @cSendMsgCtCode nvarchar(50) = NULL, @cSendMsgCtName nvarchar(100) = NULL,
+    @cSendMsgCtDesp nvarchar(500) = NULL
+AS
+INSERT INTO SendMsgContent (cSendMsgCtCode, cSendMsgCtName, cSendMsgCtDesp)
+VALUES (@cSendMsgCtCode, @cSendMsgCtName, @cSendMsgCtDesp)
+GO
+CREATE PROCEDURE UpdateSendMsgContent @cSendMsgCtCode nvarchar(50) = NULL, @cSendMsgCtName nvarchar(100) = NULL,
+    @cSendMsgCtDesp nvarchar(500) = NULL
+AS
+UPDATE SendMsgContent SET cSendMsgCtName = @cSendMsgCtName, cSendMsgCtDesp = @cSendMsgCtDesp
+WHERE cSendMsgCtCode = @cSendMsgCtCode
+GO
+CREATE TABLE Columnset (
+    cKey nvarchar(50) PRIMARY KEY,
+    cFld nvarchar(4000),
+    cCaption nvarchar(4000)
+)
+GO
+CREATE PROCEDURE AddColumnset @cKey nvarchar(50) = NULL, @cFld nvarchar(4000) = NULL, @cCaption nvarchar(4000) = NULL
+AS
+INSERT INTO Columnset (cKey, cFld, cCaption)
+VALUES (@cKey, @cFld, @cCaption)
+GO
+CREATE PROCEDURE UpdateColumnset @cKey nvarchar(50) = NULL, @cFld nvarchar(4000) = NULL,
+    @cCaption nvarchar(4000) = NULL
+AS
+UPDATE Columnset SET cFld = @cFld, cCaption = @cCaption
+WHERE cKey = @cKey
+GO
+CREATE TABLE AutoRecommend (
+    cAutoReCode nvarchar(50) PRIMARY KEY,
+    cTypeName nvarchar(100),
+    iClick int,
+    cUser nvarchar(50),
+    cTypeText nvarchar(200),
+    cClass nvarchar(50)
+)
+GO
+CREATE PROCEDURE AddAutoRecommend @cAutoReCode nvarchar(50) = NULL, @cTypeName nvarchar(100) = NULL,
+    @iClick int = NULL, @cUser nvarchar(50) = NULL, @cTypeText nvarchar(200) = NULL, @cClass nvarchar(50) = NULL
+AS
+INSERT INTO AutoRecommend (cAutoReCode, cTypeName, iClick, cUser, cTypeText, cClass)
+VALUES (@cAutoReCode, @cTypeName, @iClick, @cUser, @cTypeText, @cClass)
+GO
+CREATE PROCEDURE UpdateAutoRecommend @cAutoReCode nvarchar(50) = NULL, @cTypeName nvarchar(100) = NULL,
+    @iClick int = NULL, @cUser nvarchar(50) = NULL, @cTypeText nvarchar(200) = NULL, @cClass nvarchar(50) = NULL
+AS
+UPDATE AutoRecommend SET cTypeName = @cTypeName, iClick = @iClick, cUser = @cUser, cTypeText = @cTypeText,
+    cClass = @cClass
+WHERE cAutoReCode = @cAutoReCode
+GO
+CREATE TABLE PrintSet (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    Name nvarchar(100),
+    printer nvarchar(100),
+    PrintMode int,
+    PrintTemplateID int,
+    PrintDirection int,
+    Pages int,
+    Remark nvarchar(200)
+)
+GO
+CREATE TABLE PrintSize (
+    cPriSizeCode nvarchar(50) PRIMARY KEY,
+    iLength int,
+    iWidth int,
+    iPixLength int,
+    iPixWidth int
+)
+GO
+CREATE PROCEDURE AddPrintSize @cPriSizeCode nvarchar(50) = NULL, @iLength int = NULL, @iWidth int = NULL,
+    @iPixLength int = NULL, @iPixWidth int = NULL
+AS
+INSERT INTO PrintSize (cPriSizeCode, iLength, iWidth, iPixLength, iPixWidth)
+VALUES (@cPriSizeCode, @iLength, @iWidth, @iPixLength, @iPixWidth)
+GO
+CREATE PROCEDURE UpdatePrintSize @cPriSizeCode nvarchar(50) = NULL, @iLength int = NULL, @iWidth int = NULL,
+    @iPixLength int = NULL, @iPixWidth int = NULL
+AS
+UPDATE PrintSize SET iLength = @iLength, iWidth = @iWidth, iPixLength = @iPixLength, iPixWidth = @iPixWidth
+WHERE cPriSizeCode = @cPriSizeCode
+GO
+CREATE TABLE PrintTemplate (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    TemplateName nvarchar(100),
+    Remark nvarchar(200),
+    ColumnText nvarchar(200),
+    ColumnValue nvarchar(200),
+    FontSize decimal(18,2),
+    X int,
+    Y int,
+    ColumnType int,
+    LineDirection int,
+    LineLength int,
+    LineWidth int,
+    TemplateWidth int,
+    TemplateHeight int,
+    ptCode nvarchar(50)
+)
+GO
+CREATE TABLE operation_Log (
+    id int,
+    userName nvarchar(50),
+    opr_time datetime,
+    opr_ip nvarchar(50),
+    fun_module nvarchar(100),
+    opr_button nvarchar(100),
+    result nvarchar(200),
+    action nvarchar(200),
+    dot int,
+    waybill nvarchar(50)
+)
+GO
+CREATE PROCEDURE Addoperation_Log @id int = NULL, @userName nvarchar(50) = NULL, @opr_time datetime = NULL,
+    @opr_ip nvarchar(50) = NULL, @fun_module nvarchar(100) = NULL, @opr_button nvarchar(100) = NULL,
+    @result nvarchar(200) = NULL, @action nvarchar(200) = NULL, @dot int = NULL, @waybill nvarchar(50) = NULL
+AS
+INSERT INTO operation_Log (id, userName, opr_time, opr_ip, fun_module, opr_button, result, action, dot, waybill)
+VALUES (@id, @userName, @opr_time, @opr_ip, @fun_module, @opr_button, @result, @action, @dot, @waybill)
+GO
+CREATE PROCEDURE Updateoperation_Log @id int = NULL, @userName nvarchar(50) = NULL, @opr_time datetime = NULL,
+    @opr_ip nvarchar(50) = NULL, @fun_module nvarchar(100) = NULL, @opr_button nvarchar(100) = NULL,
+    @result nvarchar(200) = NULL, @action nvarchar(200) = NULL, @dot int = NULL, @waybill nvarchar(50) = NULL
+AS
+UPDATE operation_Log SET userName = @userName, opr_time = @opr_time, opr_ip = @opr_ip, fun_module = @fun_module,
+    opr_button = @opr_button, result = @result, action = @action, dot = @dot, waybill = @waybill
+WHERE id = @id
+GO
