@@ -37,7 +37,7 @@ namespace Data_access
                 }
                 if (entity.cAllSupAuths != null)
                 {
-                    DbObject.AddInParameter(dbCmd, "@cAllSupAuths ", DbType.String, entity.cAllSupAuths);
+                    DbObject.AddInParameter(dbCmd, "@cAllSupAuths", DbType.String, entity.cAllSupAuths);
                 }
                 if (entity.bEndGrade != null)
                 {
@@ -102,7 +102,7 @@ namespace Data_access
                 }
                 if (entity.cAllSupAuths != null)
                 {
-                    DbObject.AddInParameter(dbCmd, "@cAllSupAuths ", DbType.String, entity.cAllSupAuths);
+                    DbObject.AddInParameter(dbCmd, "@cAllSupAuths", DbType.String, entity.cAllSupAuths);
                 }
                 if (entity.bEndGrade != null)
                 {
@@ -205,7 +205,7 @@ namespace Data_access
                         Auth_baseML result = new Auth_baseML();
 
                         result.cAuth_Id = DbFieldHelper.GetString(dataReader, "cAuth_Id");
-                        result.cAllSupAuths = DbFieldHelper.GetString(dataReader, "cAllSupAuths ");
+                        result.cAllSupAuths = DbFieldHelper.GetString(dataReader, "cAllSupAuths");
                         result.bEndGrade = DbFieldHelper.GetInt(dataReader, "bEndGrade");
                         result.cSub_Id = DbFieldHelper.GetString(dataReader, "cSub_Id");
                         result.cSupAuth_Id = DbFieldHelper.GetString(dataReader, "cSupAuth_Id");
@@ -251,7 +251,7 @@ namespace Data_access
                     while (dataReader.Read())
                     {
                         result.cAuth_Id = DbFieldHelper.GetString(dataReader, "cAuth_Id");
-                        result.cAllSupAuths = DbFieldHelper.GetString(dataReader, "cAllSupAuths ");
+                        result.cAllSupAuths = DbFieldHelper.GetString(dataReader, "cAllSupAuths");
                         result.bEndGrade = DbFieldHelper.GetInt(dataReader, "bEndGrade");
                         result.cSub_Id = DbFieldHelper.GetString(dataReader, "cSub_Id");
                         result.cSupAuth_Id = DbFieldHelper.GetString(dataReader, "cSupAuth_Id");

@@ -41,7 +41,7 @@ namespace Data_access
                 }
                 if (entity.cUser_Name != null)
                 {
-                    DbObject.AddInParameter(dbCmd, "@cUser_Name ", System.Data.DbType.String, entity.cUser_Name);
+                    DbObject.AddInParameter(dbCmd, "@cUser_Name", System.Data.DbType.String, entity.cUser_Name);
                 }
                 if (entity.cPassword != null)
                 {
@@ -113,7 +113,7 @@ namespace Data_access
                 }
                 if (entity.cUser_Name != null)
                 {
-                    DbObject.AddInParameter(dbCmd, "@cUser_Name ", System.Data.DbType.String, entity.cUser_Name);
+                    DbObject.AddInParameter(dbCmd, "@cUser_Name", System.Data.DbType.String, entity.cUser_Name);
                 }
                 if (entity.cPassword != null)
                 {
