@@ -222,6 +222,9 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 
         static SqliteCommand NewCommand(SqliteConnection connection, string sql, IDictionary<string, object> values)
         {
+            // T-SQL parameter names are case-insensitive; SQLite's are not: each is written as it was added.
+            foreach (KeyValuePair<string, object> value in values)
+                sql = Regex.Replace(sql, Regex.Escape(value.Key) + @"\b", value.Key.Replace("$", "$$"), RegexOptions.IgnoreCase);
             SqliteCommand command = new SqliteCommand(sql, connection);
             foreach (KeyValuePair<string, object> value in values)
                 if (Regex.IsMatch(sql, Regex.Escape(value.Key) + @"\b", RegexOptions.IgnoreCase))
