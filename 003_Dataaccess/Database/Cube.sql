@@ -279,6 +279,7 @@ CREATE TABLE Car (
     ccoverLeasePhone nvarchar(50),
     ileaseYears int,
     mm decimal(18,2),
+GO
 -- ===== F. People, users and settings =====
 CREATE TABLE Person (
     cPsn_Num nvarchar(50) PRIMARY KEY,
