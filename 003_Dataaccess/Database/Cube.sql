@@ -62,938 +62,6 @@ UPDATE error_log SET opr_time = @opr_time, fun_module = @fun_module, obj_id = @o
 WHERE userName = @userName
 GO
 
--- ===== C. Costs, settlement and fleet =====
-CREATE TABLE CostB (
-    ID int IDENTITY(1,1) PRIMARY KEY,
-    CostType int,
-    CostTypeName nvarchar(100),
-    CostDirection int,
-    DealMan int,
-    DealDate datetime,
-    cPOrderCode nvarchar(50),
-    DealDot int,
-    Mvalue decimal(18,2),
-    Remark1 nvarchar(200),
-    Remark2 nvarchar(200)
-)
-GO
-CREATE TABLE CostChangeRecord (
-    ID int IDENTITY(1,1) PRIMARY KEY,
-    Waybill nvarchar(50),
-    State int,
-    DealDate datetime,
-    DealNote nvarchar(500),
-    Remark nvarchar(200),
-    ApplyCode nvarchar(50),
-    DealDot nvarchar(50),
-    DealMan nvarchar(50),
-    ApplyExplain nvarchar(500),
-    CheckDate datetime,
-    CheckMan nvarchar(50),
-    CheckExplain nvarchar(500),
-    ChangeAfter decimal(18,2),
-    ChangeBefore decimal(18,2),
-    ChangeNote nvarchar(500)
-)
-GO
-CREATE TABLE CostRule (
-    ID int IDENTITY(1,1) PRIMARY KEY,
-    Name nvarchar(100),
-    CountType int,
-    ellipsisType int,
-    ObjectType int,
-    Dots nvarchar(4000),
-    Customers nvarchar(4000),
-    Remark1 nvarchar(200),
-    Remark2 nvarchar(200)
-)
-GO
-CREATE TABLE CostRuleSub (
-    ID int IDENTITY(1,1) PRIMARY KEY,
-    FID int,
-    CostStart decimal(18,2),
-    CostEnd decimal(18,2),
-    CostValue decimal(18,2),
-    Remark1 nvarchar(200),
-    Remark2 nvarchar(200)
-)
-GO
-CREATE TABLE CostWriteOff (
-    ID int IDENTITY(1,1) PRIMARY KEY,
-    POrderCode nvarchar(50),
-    BePayment bit,
-    BeHasPayment bit,
-    BeHasXF bit,
-    BeXF bit,
-    BeHasTF bit,
-    BeTF bit,
-    BeHasYJ bit,
-    BeYJ bit,
-    BeHasHDF bit,
-    BeHDF bit,
-    BeHasHKK bit,
-    BeHKK bit,
-    BeHasYWF bit,
-    BeYWF bit,
-    BeDF bit,
-    BeHasDF bit,
-    BeSHF bit,
-    BeHasSHF bit,
-    BeZZF bit,
-    BeHasZZF bit,
-    BeJHF bit,
-    BeHasJHF bit,
-    BeCFYF bit,
-    BeHasCFYF bit,
-    BeCFDF bit,
-    BeHasCFDF bit,
-    BeCFHF bit,
-    BeHasCFHF bit,
-    BeHKSH bit,
-    BeHasHKSH bit,
-    BeHKFF bit,
-    BeHasHKFF bit,
-    Beywyjk bit,
-    BeHasywyjk bit,
-    cStartBatch nvarchar(50),
-    hkffType int,
-    hkffjybm nvarchar(50),
-    hkffsm nvarchar(200),
-    hkshType int,
-    hkshjybm nvarchar(50),
-    hkshsm nvarchar(200)
-)
-GO
-CREATE TABLE WriteOffRecord (
-    ID int IDENTITY(1,1) PRIMARY KEY,
-    Waybills nvarchar(4000),
-    Voucher nvarchar(50),
-    Subject nvarchar(100),
-    DealMan nvarchar(50),
-    DealDate datetime,
-    BeCancel bit,
-    CancelMan nvarchar(50),
-    CancelDate datetime,
-    Remark nvarchar(200),
-    Title nvarchar(200),
-    WType int,
-    IDirection int,
-    Entrys int,
-    WriteDot nvarchar(50),
-    Bcheck bit,
-    CheckMan nvarchar(50),
-    CheckDate datetime,
-    CheckDot nvarchar(50),
-    MSum decimal(18,2),
-    cStartBatch nvarchar(50)
-)
-GO
-CREATE TABLE SettleStyle (
-    cSSCode nvarchar(50) PRIMARY KEY,
-    cSSName nvarchar(100),
-    bSSFlag int,
-    iSSGrade int,
-    bSSEnd int,
-    iSSBillType nvarchar(50)
-)
-GO
-CREATE PROCEDURE AddSettleStyle @cSSCode nvarchar(50) = NULL, @cSSName nvarchar(100) = NULL, @bSSFlag int = NULL,
-    @iSSGrade int = NULL, @bSSEnd int = NULL, @iSSBillType nvarchar(50) = NULL
-AS
-INSERT INTO SettleStyle (cSSCode, cSSName, bSSFlag, iSSGrade, bSSEnd, iSSBillType)
-VALUES (@cSSCode, @cSSName, @bSSFlag, @iSSGrade, @bSSEnd, @iSSBillType)
-GO
-CREATE PROCEDURE UpdateSettleStyle @cSSCode nvarchar(50) = NULL, @cSSName nvarchar(100) = NULL, @bSSFlag int = NULL,
-    @iSSGrade int = NULL, @bSSEnd int = NULL, @iSSBillType nvarchar(50) = NULL
-AS
-UPDATE SettleStyle SET cSSName = @cSSName, bSSFlag = @bSSFlag, iSSGrade = @iSSGrade, bSSEnd = @bSSEnd, iSSBillType = @iSSBillType
-WHERE cSSCode = @cSSCode
-GO
-CREATE TABLE Carrier (
-    cPOrderCode nvarchar(50) PRIMARY KEY,
-    cConsigneePhone nvarchar(50),
-    cVenCode nvarchar(50),
-    dSupperDate datetime,
-    cCarrierWorker nvarchar(50),
-    cCarrierRemark nvarchar(200),
-    bSupplier int,
-    cSupplierNumber nvarchar(50),
-    bSupplierReturn int,
-    cSupplierReturnCode nvarchar(50),
-    dSupplierReturnDate datetime,
-    cSupplierReturnWorker nvarchar(50),
-    cSupplierReturnRemark nvarchar(200),
-    bSupplierPay int,
-    dSupplierPayDate datetime,
-    cSupplierPayWorker nvarchar(50),
-    cSupplierPayRemark nvarchar(200),
-    mSupplier decimal(18,2),
-    cSupplierDot nvarchar(50),
-    bCollection int,
-    mCollection decimal(18,2),
-    mPaidSupplier decimal(18,2)
-)
-GO
-CREATE PROCEDURE AddCarrier @cPOrderCode nvarchar(50) = NULL, @cConsigneePhone nvarchar(50) = NULL, @cVenCode nvarchar(50) = NULL,
-    @dSupperDate datetime = NULL, @cCarrierWorker nvarchar(50) = NULL, @cCarrierRemark nvarchar(200) = NULL, @bSupplier int = NULL,
-    @cSupplierNumber nvarchar(50) = NULL, @bSupplierReturn int = NULL, @cSupplierReturnCode nvarchar(50) = NULL,
-    @dSupplierReturnDate datetime = NULL, @cSupplierReturnWorker nvarchar(50) = NULL, @cSupplierReturnRemark nvarchar(200) = NULL,
-    @bSupplierPay int = NULL, @dSupplierPayDate datetime = NULL, @cSupplierPayWorker nvarchar(50) = NULL,
-    @cSupplierPayRemark nvarchar(200) = NULL, @mSupplier decimal(18,2) = NULL, @cSupplierDot nvarchar(50) = NULL,
-    @bCollection int = NULL, @mCollection decimal(18,2) = NULL
-AS
-INSERT INTO Carrier (cPOrderCode, cConsigneePhone, cVenCode, dSupperDate, cCarrierWorker, cCarrierRemark, bSupplier, cSupplierNumber,
-    bSupplierReturn, cSupplierReturnCode, dSupplierReturnDate, cSupplierReturnWorker, cSupplierReturnRemark, bSupplierPay,
-    dSupplierPayDate, cSupplierPayWorker, cSupplierPayRemark, mSupplier, cSupplierDot, bCollection, mCollection)
-VALUES (@cPOrderCode, @cConsigneePhone, @cVenCode, @dSupperDate, @cCarrierWorker, @cCarrierRemark, @bSupplier, @cSupplierNumber,
-    @bSupplierReturn, @cSupplierReturnCode, @dSupplierReturnDate, @cSupplierReturnWorker, @cSupplierReturnRemark, @bSupplierPay,
-    @dSupplierPayDate, @cSupplierPayWorker, @cSupplierPayRemark, @mSupplier, @cSupplierDot, @bCollection, @mCollection)
-GO
-CREATE PROCEDURE UpdateCarrier @cPOrderCode nvarchar(50) = NULL, @cConsigneePhone nvarchar(50) = NULL, @cVenCode nvarchar(50) = NULL,
-    @dSupperDate datetime = NULL, @cCarrierWorker nvarchar(50) = NULL, @cCarrierRemark nvarchar(200) = NULL, @bSupplier int = NULL,
-    @cSupplierNumber nvarchar(50) = NULL, @bSupplierReturn int = NULL, @cSupplierReturnCode nvarchar(50) = NULL,
-    @dSupplierReturnDate datetime = NULL, @cSupplierReturnWorker nvarchar(50) = NULL, @cSupplierReturnRemark nvarchar(200) = NULL,
-    @bSupplierPay int = NULL, @dSupplierPayDate datetime = NULL, @cSupplierPayWorker nvarchar(50) = NULL,
-    @cSupplierPayRemark nvarchar(200) = NULL, @mSupplier decimal(18,2) = NULL, @cSupplierDot nvarchar(50) = NULL,
-    @bCollection int = NULL, @mCollection decimal(18,2) = NULL, @mPaidSupplier decimal(18,2) = NULL
-AS
-UPDATE Carrier SET cConsigneePhone = @cConsigneePhone, cVenCode = @cVenCode, dSupperDate = @dSupperDate, cCarrierWorker = @cCarrierWorker,
-    cCarrierRemark = @cCarrierRemark, bSupplier = @bSupplier, cSupplierNumber = @cSupplierNumber, bSupplierReturn = @bSupplierReturn,
-    cSupplierReturnCode = @cSupplierReturnCode, dSupplierReturnDate = @dSupplierReturnDate, cSupplierReturnWorker = @cSupplierReturnWorker,
-    cSupplierReturnRemark = @cSupplierReturnRemark, bSupplierPay = @bSupplierPay, dSupplierPayDate = @dSupplierPayDate,
-    cSupplierPayWorker = @cSupplierPayWorker, cSupplierPayRemark = @cSupplierPayRemark, mSupplier = @mSupplier,
-    cSupplierDot = @cSupplierDot, bCollection = @bCollection, mCollection = @mCollection, mPaidSupplier = @mPaidSupplier
-WHERE cPOrderCode = @cPOrderCode
-GO
-CREATE TABLE Car (
-    cId nvarchar(50) PRIMARY KEY,
-    clicense nvarchar(50),
-    cengine_NO nvarchar(50),
-    cbrand nvarchar(100),
-    iload decimal(18,2),
-    describe nvarchar(200),
-    ctransSectionId nvarchar(50),
-    cdriver nvarchar(50),
-    cown int,
-    ccoverLease nvarchar(100),
-    ccoverLeasePhone nvarchar(50),
-    ileaseYears int,
-    mm decimal(18,2),
-GO
--- ===== F. People, users and settings =====
-CREATE TABLE Person (
-    cPsn_Num nvarchar(50) PRIMARY KEY,
-    cPsn_Name nvarchar(50),
-    cDept_num nvarchar(50),
-    rSex nvarchar(20),
-    dBirthDate datetime,
-    rIDType nvarchar(20),
-    vIDNo nvarchar(50),
-    dEnterDate datetime,
-    cPsn_NameEN nvarchar(100),
-    rEmployState nvarchar(20),
-    cJobCode nvarchar(50),
-    cPsnBankCode nvarchar(50),
-    cPsnAccount nvarchar(50),
-    cPsnMobilePhone nvarchar(50),
-    cPsnEmail nvarchar(100),
-    cAccumulationFund nvarchar(50),
-    cSchool nvarchar(100),
-    cProfessional nvarchar(100),
-    cWage decimal(18,2),
-    remark1 nvarchar(200),
-    remark2 nvarchar(200),
-    remark3 nvarchar(200),
-    cPsnPostAddr nvarchar(200),
-    beSystemUser bit,
-    psd nvarchar(100)
-)
-GO
-CREATE PROCEDURE AddPerson @cPsn_Num nvarchar(50) = NULL, @cPsn_Name nvarchar(50) = NULL,
-    @cDept_num nvarchar(50) = NULL, @rSex nvarchar(20) = NULL, @dBirthDate datetime = NULL,
-    @rIDType nvarchar(20) = NULL, @vIDNo nvarchar(50) = NULL, @dEnterDate datetime = NULL,
-    @cPsn_NameEN nvarchar(100) = NULL, @rEmployState nvarchar(20) = NULL, @cJobCode nvarchar(50) = NULL,
-    @cPsnBankCode nvarchar(50) = NULL, @cPsnAccount nvarchar(50) = NULL, @cPsnMobilePhone nvarchar(50) = NULL,
-    @cPsnEmail nvarchar(100) = NULL, @cAccumulationFund nvarchar(50) = NULL, @cSchool nvarchar(100) = NULL,
-    @cProfessional nvarchar(100) = NULL, @cWage decimal(18,2) = NULL, @remark1 nvarchar(200) = NULL,
-    @remark2 nvarchar(200) = NULL, @remark3 nvarchar(200) = NULL, @cPsnPostAddr nvarchar(200) = NULL,
-    @beSystemUser bit = NULL, @psd nvarchar(100) = NULL
-AS
-INSERT INTO Person (cPsn_Num, cPsn_Name, cDept_num, rSex, dBirthDate, rIDType, vIDNo, dEnterDate, cPsn_NameEN,
-    rEmployState, cJobCode, cPsnBankCode, cPsnAccount, cPsnMobilePhone, cPsnEmail, cAccumulationFund, cSchool,
-    cProfessional, cWage, remark1, remark2, remark3, cPsnPostAddr, beSystemUser, psd)
-VALUES (@cPsn_Num, @cPsn_Name, @cDept_num, @rSex, @dBirthDate, @rIDType, @vIDNo, @dEnterDate, @cPsn_NameEN,
-    @rEmployState, @cJobCode, @cPsnBankCode, @cPsnAccount, @cPsnMobilePhone, @cPsnEmail, @cAccumulationFund, @cSchool,
-    @cProfessional, @cWage, @remark1, @remark2, @remark3, @cPsnPostAddr, @beSystemUser, @psd)
-GO
-CREATE PROCEDURE UpdatePerson @cPsn_Num nvarchar(50) = NULL, @cPsn_Name nvarchar(50) = NULL,
-    @cDept_num nvarchar(50) = NULL, @rSex nvarchar(20) = NULL, @dBirthDate datetime = NULL,
-    @vIDNo nvarchar(50) = NULL, @dEnterDate datetime = NULL, @cPsn_NameEN nvarchar(100) = NULL,
-    @rEmployState nvarchar(20) = NULL, @cJobCode nvarchar(50) = NULL, @cPsnBankCode nvarchar(50) = NULL,
-    @cPsnAccount nvarchar(50) = NULL, @cPsnMobilePhone nvarchar(50) = NULL, @cPsnEmail nvarchar(100) = NULL,
-    @cAccumulationFund nvarchar(50) = NULL, @cSchool nvarchar(100) = NULL, @cProfessional nvarchar(100) = NULL,
-    @cWage decimal(18,2) = NULL, @remark1 nvarchar(200) = NULL, @remark2 nvarchar(200) = NULL,
-    @remark3 nvarchar(200) = NULL, @cPsnPostAddr nvarchar(200) = NULL, @beSystemUser bit = NULL,
-    @psd nvarchar(100) = NULL
-AS
-UPDATE Person SET cPsn_Name = @cPsn_Name, cDept_num = @cDept_num, rSex = @rSex, dBirthDate = @dBirthDate,
-    vIDNo = @vIDNo, dEnterDate = @dEnterDate, cPsn_NameEN = @cPsn_NameEN, rEmployState = @rEmployState,
-    cJobCode = @cJobCode, cPsnBankCode = @cPsnBankCode, cPsnAccount = @cPsnAccount,
-    cPsnMobilePhone = @cPsnMobilePhone, cPsnEmail = @cPsnEmail, cAccumulationFund = @cAccumulationFund,
-    cSchool = @cSchool, cProfessional = @cProfessional, cWage = @cWage, remark1 = @remark1, remark2 = @remark2,
-    remark3 = @remark3, cPsnPostAddr = @cPsnPostAddr, beSystemUser = @beSystemUser, psd = @psd
-WHERE cPsn_Num = @cPsn_Num
-GO
-CREATE TABLE Department (
-    cDepCode nvarchar(50) PRIMARY KEY,
-    bDepEnd int,
-    cDepName nvarchar(100),
-    iDepGrade int,
-    cDepPerson nvarchar(50),
-    cDepPhone nvarchar(50),
-    cDepAddress nvarchar(200),
-    dDepBeginDate datetime,
-    cDepFax nvarchar(50),
-    cDepEmail nvarchar(100),
-    cDepNameEn nvarchar(100),
-    cRemark1 nvarchar(200),
-    cRemark2 nvarchar(200),
-    cRemark3 nvarchar(200),
-    rDepType int,
-    cProvice nvarchar(50),
-    cTity nvarchar(50),
-    cArea nvarchar(50)
-)
-GO
-CREATE PROCEDURE AddDepartment @cDepCode nvarchar(50) = NULL, @bDepEnd int = NULL, @cDepName nvarchar(100) = NULL,
-    @iDepGrade int = NULL, @cDepPerson nvarchar(50) = NULL, @cDepPhone nvarchar(50) = NULL,
-    @cDepAddress nvarchar(200) = NULL, @dDepBeginDate datetime = NULL, @cDepFax nvarchar(50) = NULL,
-    @cDepEmail nvarchar(100) = NULL, @cDepNameEn nvarchar(100) = NULL, @cRemark1 nvarchar(200) = NULL,
-    @cRemark2 nvarchar(200) = NULL, @cRemark3 nvarchar(200) = NULL, @rDepType int = NULL,
-    @cProvice nvarchar(50) = NULL, @cTity nvarchar(50) = NULL, @cArea nvarchar(50) = NULL
-AS
-INSERT INTO Department (cDepCode, bDepEnd, cDepName, iDepGrade, cDepPerson, cDepPhone, cDepAddress, dDepBeginDate,
-    cDepFax, cDepEmail, cDepNameEn, cRemark1, cRemark2, cRemark3, rDepType, cProvice, cTity, cArea)
-VALUES (@cDepCode, @bDepEnd, @cDepName, @iDepGrade, @cDepPerson, @cDepPhone, @cDepAddress, @dDepBeginDate, @cDepFax,
-    @cDepEmail, @cDepNameEn, @cRemark1, @cRemark2, @cRemark3, @rDepType, @cProvice, @cTity, @cArea)
-GO
-CREATE PROCEDURE UpdateDepartment @cDepCode nvarchar(50) = NULL, @bDepEnd int = NULL, @cDepName nvarchar(100) = NULL,
-    @iDepGrade int = NULL, @cDepPerson nvarchar(50) = NULL, @cDepPhone nvarchar(50) = NULL,
-    @cDepAddress nvarchar(200) = NULL, @dDepBeginDate datetime = NULL, @cDepFax nvarchar(50) = NULL,
-    @cDepEmail nvarchar(100) = NULL, @cDepNameEn nvarchar(100) = NULL, @cRemark1 nvarchar(200) = NULL,
-    @cRemark2 nvarchar(200) = NULL, @cRemark3 nvarchar(200) = NULL, @rDepType int = NULL,
-    @cProvice nvarchar(50) = NULL, @cTity nvarchar(50) = NULL, @cArea nvarchar(50) = NULL
-AS
-UPDATE Department SET bDepEnd = @bDepEnd, cDepName = @cDepName, iDepGrade = @iDepGrade, cDepPerson = @cDepPerson,
-    cDepPhone = @cDepPhone, cDepAddress = @cDepAddress, dDepBeginDate = @dDepBeginDate, cDepFax = @cDepFax,
-    cDepEmail = @cDepEmail, cDepNameEn = @cDepNameEn, cRemark1 = @cRemark1, cRemark2 = @cRemark2,
-    cRemark3 = @cRemark3, rDepType = @rDepType, cProvice = @cProvice, cTity = @cTity, cArea = @cArea
-WHERE cDepCode = @cDepCode
-GO
-CREATE TABLE DepartScope (
-    ID int IDENTITY(1,1) PRIMARY KEY,
-    Name nvarchar(100),
-    Igrade int,
-    [Index] int,
-    Remark nvarchar(200)
-)
-GO
-CREATE TABLE duty (
-    cDutycode nvarchar(50) PRIMARY KEY,
-    dutyname nvarchar(100),
-    remark nvarchar(200),
-    cType nvarchar(50)
-)
-GO
-CREATE PROCEDURE Addduty @cDutycode nvarchar(50) = NULL, @dutyname nvarchar(100) = NULL, @remark nvarchar(200) = NULL,
-    @cType nvarchar(50) = NULL
-AS
-INSERT INTO duty (cDutycode, dutyname, remark, cType)
-VALUES (@cDutycode, @dutyname, @remark, @cType)
-GO
-CREATE PROCEDURE Updateduty @cDutycode nvarchar(50) = NULL, @dutyname nvarchar(100) = NULL,
-    @remark nvarchar(200) = NULL, @cType nvarchar(50) = NULL
-AS
-UPDATE duty SET dutyname = @dutyname, remark = @remark, cType = @cType
-WHERE cDutycode = @cDutycode
-GO
-CREATE TABLE SystemUser (
-    cUser_Id nvarchar(50) PRIMARY KEY,
-    cUser_Name nvarchar(50),
-    cPassword nvarchar(100),
-    iAdmin int,
-    cDept nvarchar(50),
-    cBelongGrp nvarchar(50),
-    iState int,
-    cUserEmail nvarchar(100),
-    cUserHand nvarchar(50),
-    bLogined int,
-    iErrorCount int,
-    dCrDate datetime,
-    iUserType int
-)
-GO
-CREATE PROCEDURE AddSystemUser @cUser_Id nvarchar(50) = NULL, @cUser_Name nvarchar(50) = NULL,
-    @cPassword nvarchar(100) = NULL, @iAdmin int = NULL, @cDept nvarchar(50) = NULL, @cBelongGrp nvarchar(50) = NULL,
-    @iState int = NULL, @cUserEmail nvarchar(100) = NULL, @cUserHand nvarchar(50) = NULL, @bLogined int = NULL,
-    @iErrorCount int = NULL, @dCrDate datetime = NULL, @iUserType int = NULL
-AS
-INSERT INTO SystemUser (cUser_Id, cUser_Name, cPassword, iAdmin, cDept, cBelongGrp, iState, cUserEmail, cUserHand,
-    bLogined, iErrorCount, dCrDate, iUserType)
-VALUES (@cUser_Id, @cUser_Name, @cPassword, @iAdmin, @cDept, @cBelongGrp, @iState, @cUserEmail, @cUserHand, @bLogined,
-    @iErrorCount, @dCrDate, @iUserType)
-GO
-CREATE PROCEDURE UpdateSystemUser @cUser_Id nvarchar(50) = NULL, @cUser_Name nvarchar(50) = NULL,
-    @cPassword nvarchar(100) = NULL, @iAdmin int = NULL, @cDept nvarchar(50) = NULL, @cBelongGrp nvarchar(50) = NULL,
-    @iState int = NULL, @cUserEmail nvarchar(100) = NULL, @cUserHand nvarchar(50) = NULL, @bLogined int = NULL,
-    @iErrorCount int = NULL, @dCrDate datetime = NULL, @iUserType int = NULL
-AS
-UPDATE SystemUser SET cUser_Name = @cUser_Name, cPassword = @cPassword, iAdmin = @iAdmin, cDept = @cDept,
-    cBelongGrp = @cBelongGrp, iState = @iState, cUserEmail = @cUserEmail, cUserHand = @cUserHand,
-    bLogined = @bLogined, iErrorCount = @iErrorCount, dCrDate = @dCrDate, iUserType = @iUserType
-WHERE cUser_Id = @cUser_Id
-GO
-CREATE TABLE SysUser (
-    cPersonEN nvarchar(50) PRIMARY KEY,
-    cPassword nvarchar(100),
-    cRoleCode nvarchar(50),
-    cDataPower nvarchar(200)
-)
-GO
-CREATE PROCEDURE AddSysUser @cPersonEN nvarchar(50) = NULL, @cPassword nvarchar(100) = NULL,
-    @cRoleCode nvarchar(50) = NULL, @cDataPower nvarchar(200) = NULL
-AS
-INSERT INTO SysUser (cPersonEN, cPassword, cRoleCode, cDataPower)
-VALUES (@cPersonEN, @cPassword, @cRoleCode, @cDataPower)
-GO
-CREATE PROCEDURE UpdateSysUser @cPersonEN nvarchar(50) = NULL, @cPassword nvarchar(100) = NULL,
-    @cRoleCode nvarchar(50) = NULL, @cDataPower nvarchar(200) = NULL
-AS
-UPDATE SysUser SET cPassword = @cPassword, cRoleCode = @cRoleCode, cDataPower = @cDataPower
-WHERE cPersonEN = @cPersonEN
-GO
-CREATE TABLE UAGroup (
-    cGroup_Id nvarchar(50) PRIMARY KEY,
-    cGroup_Name nvarchar(100),
-    cRemark nvarchar(200)
-)
-GO
-CREATE PROCEDURE AddUAGroup @cGroup_Id nvarchar(50) = NULL, @cGroup_Name nvarchar(100) = NULL,
-    @cRemark nvarchar(200) = NULL
-AS
-INSERT INTO UAGroup (cGroup_Id, cGroup_Name, cRemark)
-VALUES (@cGroup_Id, @cGroup_Name, @cRemark)
-GO
-CREATE PROCEDURE UpdateUAGroup @cGroup_Id nvarchar(50) = NULL, @cGroup_Name nvarchar(100) = NULL,
-    @cRemark nvarchar(200) = NULL
-AS
-UPDATE UAGroup SET cGroup_Name = @cGroup_Name, cRemark = @cRemark
-WHERE cGroup_Id = @cGroup_Id
-GO
-CREATE TABLE Auth (
-    cAuth_Id nvarchar(50) PRIMARY KEY,
-    cAuth_Name nvarchar(100),
-    cSub_Id nvarchar(50),
-    iGrade int,
-    cSupAuth_Id nvarchar(50),
-    bEndGrade int,
-    iOrder int,
-    cAcc_Id nvarchar(50)
-)
-GO
-CREATE PROCEDURE AddAuth @cAuth_Id nvarchar(50) = NULL, @cAuth_Name nvarchar(100) = NULL,
-    @cSub_Id nvarchar(50) = NULL, @iGrade int = NULL, @cSupAuth_Id nvarchar(50) = NULL, @bEndGrade int = NULL,
-    @iOrder int = NULL, @cAcc_Id nvarchar(50) = NULL
-AS
-INSERT INTO Auth (cAuth_Id, cAuth_Name, cSub_Id, iGrade, cSupAuth_Id, bEndGrade, iOrder, cAcc_Id)
-VALUES (@cAuth_Id, @cAuth_Name, @cSub_Id, @iGrade, @cSupAuth_Id, @bEndGrade, @iOrder, @cAcc_Id)
-GO
-CREATE PROCEDURE UpdateAuth @cAuth_Id nvarchar(50) = NULL, @cAuth_Name nvarchar(100) = NULL,
-    @cSub_Id nvarchar(50) = NULL, @iGrade int = NULL, @cSupAuth_Id nvarchar(50) = NULL, @bEndGrade int = NULL,
-    @iOrder int = NULL, @cAcc_Id nvarchar(50) = NULL
-AS
-UPDATE Auth SET cAuth_Name = @cAuth_Name, cSub_Id = @cSub_Id, iGrade = @iGrade, cSupAuth_Id = @cSupAuth_Id,
-    bEndGrade = @bEndGrade, iOrder = @iOrder, cAcc_Id = @cAcc_Id
-WHERE cAuth_Id = @cAuth_Id
-GO
-CREATE TABLE Auth_base (
-    cAuth_Id nvarchar(50) PRIMARY KEY,
-    cAllSupAuths nvarchar(200),
-    bEndGrade int,
-    cSub_Id nvarchar(50),
-    cSupAuth_Id nvarchar(50),
-    iOrder int,
-    cAcc_Id nvarchar(50),
-    iGrade int
-)
-GO
-CREATE PROCEDURE AddAuth_base @cAuth_Id nvarchar(50) = NULL, @cAllSupAuths nvarchar(200) = NULL,
-    @bEndGrade int = NULL, @cSub_Id nvarchar(50) = NULL, @cSupAuth_Id nvarchar(50) = NULL, @iOrder int = NULL,
-    @cAcc_Id nvarchar(50) = NULL, @iGrade int = NULL
-AS
-INSERT INTO Auth_base (cAuth_Id, cAllSupAuths, bEndGrade, cSub_Id, cSupAuth_Id, iOrder, cAcc_Id, iGrade)
-VALUES (@cAuth_Id, @cAllSupAuths, @bEndGrade, @cSub_Id, @cSupAuth_Id, @iOrder, @cAcc_Id, @iGrade)
-GO
-CREATE PROCEDURE UpdateAuth_base @cAuth_Id nvarchar(50) = NULL, @cAllSupAuths nvarchar(200) = NULL,
-    @bEndGrade int = NULL, @cSub_Id nvarchar(50) = NULL, @cSupAuth_Id nvarchar(50) = NULL, @iOrder int = NULL,
-    @cAcc_Id nvarchar(50) = NULL, @iGrade int = NULL
-AS
-UPDATE Auth_base SET cAllSupAuths = @cAllSupAuths, bEndGrade = @bEndGrade, cSub_Id = @cSub_Id,
-    cSupAuth_Id = @cSupAuth_Id, iOrder = @iOrder, cAcc_Id = @cAcc_Id, iGrade = @iGrade
-WHERE cAuth_Id = @cAuth_Id
-GO
-CREATE TABLE LoginState (
-    cLoginCode nvarchar(50) PRIMARY KEY,
-    cMAC nvarchar(50),
-    cUser nvarchar(50),
-    cPassword nvarchar(100),
-    cDot nvarchar(50),
-    rState int,
-    dLastLoginDate datetime
-)
-GO
-CREATE PROCEDURE AddLoginState @cLoginCode nvarchar(50) = NULL, @cMAC nvarchar(50) = NULL, @cUser nvarchar(50) = NULL,
-    @cPassword nvarchar(100) = NULL, @cDot nvarchar(50) = NULL, @rState int = NULL, @dLastLoginDate datetime = NULL
-AS
-INSERT INTO LoginState (cLoginCode, cMAC, cUser, cPassword, cDot, rState, dLastLoginDate)
-VALUES (@cLoginCode, @cMAC, @cUser, @cPassword, @cDot, @rState, @dLastLoginDate)
-GO
-CREATE PROCEDURE UpdateLoginState @cLoginCode nvarchar(50) = NULL, @cMAC nvarchar(50) = NULL,
-    @cUser nvarchar(50) = NULL, @cPassword nvarchar(100) = NULL, @cDot nvarchar(50) = NULL, @rState int = NULL
-AS
-UPDATE LoginState SET cMAC = @cMAC, cUser = @cUser, cPassword = @cPassword, cDot = @cDot, rState = @rState
-WHERE cLoginCode = @cLoginCode
-GO
-CREATE TABLE CustomerPay (
-    cCusPayCode nvarchar(50) PRIMARY KEY,
-    rPayType int,
-    cCusCode nvarchar(50),
-    cCusName nvarchar(100),
-    mm decimal(18,2),
-    cProNot nvarchar(50),
-    cMen nvarchar(50),
-    dDate datetime,
-    cPOrderCode nvarchar(50),
-    cPayRemark nvarchar(200)
-)
-GO
-CREATE PROCEDURE AddCustomerPay @cCusPayCode nvarchar(50) = NULL, @rPayType int = NULL, @cCusCode nvarchar(50) = NULL,
-    @cCusName nvarchar(100) = NULL, @mm decimal(18,2) = NULL, @cProNot nvarchar(50) = NULL, @cMen nvarchar(50) = NULL,
-    @dDate datetime = NULL, @cPOrderCode nvarchar(50) = NULL, @cPayRemark nvarchar(200) = NULL
-AS
-INSERT INTO CustomerPay (cCusPayCode, rPayType, cCusCode, cCusName, mm, cProNot, cMen, dDate, cPOrderCode, cPayRemark)
-VALUES (@cCusPayCode, @rPayType, @cCusCode, @cCusName, @mm, @cProNot, @cMen, @dDate, @cPOrderCode, @cPayRemark)
-GO
-CREATE PROCEDURE UpdateCustomerPay @cCusPayCode nvarchar(50) = NULL, @rPayType int = NULL,
-    @cCusCode nvarchar(50) = NULL, @cCusName nvarchar(100) = NULL, @mm decimal(18,2) = NULL,
-    @cProNot nvarchar(50) = NULL, @cMen nvarchar(50) = NULL, @dDate datetime = NULL, @cPOrderCode nvarchar(50) = NULL,
-    @cPayRemark nvarchar(200) = NULL
-AS
-UPDATE CustomerPay SET rPayType = @rPayType, cCusCode = @cCusCode, cCusName = @cCusName, mm = @mm, cProNot = @cProNot,
-    cMen = @cMen, dDate = @dDate, cPOrderCode = @cPOrderCode, cPayRemark = @cPayRemark
-WHERE cCusPayCode = @cCusPayCode
-GO
-CREATE TABLE Supplier (
-    cVenCode nvarchar(50) PRIMARY KEY,
-    cVenName nvarchar(100),
-    cVenAbbName nvarchar(100),
-    fRegistFund nvarchar(50),
-    cVenBank nvarchar(100),
-    cVenAccount nvarchar(50),
-    iVenTaxRate int,
-    cVenBankCode nvarchar(50),
-    cVenPerson nvarchar(50),
-    cVenPhone nvarchar(50),
-    cVenHand nvarchar(50),
-    dVenCreateDatetime datetime,
-    cVenDefine1 nvarchar(100),
-    cVenDefine2 nvarchar(100),
-    cVenDefine3 nvarchar(100),
-    rType int,
-    cUseDot nvarchar(50)
-)
-GO
-CREATE PROCEDURE AddSupplier @cVenCode nvarchar(50) = NULL, @cVenName nvarchar(100) = NULL,
-    @cVenAbbName nvarchar(100) = NULL, @fRegistFund nvarchar(50) = NULL, @cVenBank nvarchar(100) = NULL,
-    @cVenAccount nvarchar(50) = NULL, @iVenTaxRate int = NULL, @cVenBankCode nvarchar(50) = NULL,
-    @cVenPerson nvarchar(50) = NULL, @cVenPhone nvarchar(50) = NULL, @cVenHand nvarchar(50) = NULL,
-    @dVenCreateDatetime datetime = NULL, @cVenDefine1 nvarchar(100) = NULL, @cVenDefine2 nvarchar(100) = NULL,
-    @cVenDefine3 nvarchar(100) = NULL, @rType int = NULL, @cUseDot nvarchar(50) = NULL
-AS
-INSERT INTO Supplier (cVenCode, cVenName, cVenAbbName, fRegistFund, cVenBank, cVenAccount, iVenTaxRate, cVenBankCode,
-    cVenPerson, cVenPhone, cVenHand, dVenCreateDatetime, cVenDefine1, cVenDefine2, cVenDefine3, rType, cUseDot)
-VALUES (@cVenCode, @cVenName, @cVenAbbName, @fRegistFund, @cVenBank, @cVenAccount, @iVenTaxRate, @cVenBankCode,
-    @cVenPerson, @cVenPhone, @cVenHand, @dVenCreateDatetime, @cVenDefine1, @cVenDefine2, @cVenDefine3, @rType,
-    @cUseDot)
-GO
-CREATE PROCEDURE UpdateSupplier @cVenCode nvarchar(50) = NULL, @cVenName nvarchar(100) = NULL,
-    @cVenAbbName nvarchar(100) = NULL, @fRegistFund nvarchar(50) = NULL, @cVenBank nvarchar(100) = NULL,
-    @cVenAccount nvarchar(50) = NULL, @iVenTaxRate int = NULL, @cVenBankCode nvarchar(50) = NULL,
-    @cVenPerson nvarchar(50) = NULL, @cVenPhone nvarchar(50) = NULL, @cVenHand nvarchar(50) = NULL,
-    @dVenCreateDatetime datetime = NULL, @cVenDefine1 nvarchar(100) = NULL, @cVenDefine2 nvarchar(100) = NULL,
-    @cVenDefine3 nvarchar(100) = NULL, @rType int = NULL, @cUseDot nvarchar(50) = NULL
-AS
-UPDATE Supplier SET cVenName = @cVenName, cVenAbbName = @cVenAbbName, fRegistFund = @fRegistFund,
-    cVenBank = @cVenBank, cVenAccount = @cVenAccount, iVenTaxRate = @iVenTaxRate, cVenBankCode = @cVenBankCode,
-    cVenPerson = @cVenPerson, cVenPhone = @cVenPhone, cVenHand = @cVenHand, dVenCreateDatetime = @dVenCreateDatetime,
-    cVenDefine1 = @cVenDefine1, cVenDefine2 = @cVenDefine2, cVenDefine3 = @cVenDefine3, rType = @rType,
-    cUseDot = @cUseDot
-WHERE cVenCode = @cVenCode
-GO
-CREATE TABLE OwnCompany (
-    cOwnCompName nvarchar(100) PRIMARY KEY,
-    cOwnCompAbbName nvarchar(100),
-    cLegalPerson nvarchar(50),
-    cHeadPhone nvarchar(50),
-    cEmail nvarchar(100),
-    cFax nvarchar(50),
-    cAddress nvarchar(200),
-    cRoadTransOperateNum nvarchar(50),
-    cVenRegCode nvarchar(50),
-    cRemark1 nvarchar(200),
-    cRemark2 nvarchar(200),
-    cRemark3 nvarchar(200)
-)
-GO
-CREATE VIEW VOwnCar AS
-SELECT * FROM Car WHERE cown = 1
-GO
-CREATE PROCEDURE AddCar @cId nvarchar(50) = NULL, @clicense nvarchar(50) = NULL, @cengine_NO nvarchar(50) = NULL,
-    @cbrand nvarchar(100) = NULL, @iload decimal(18,2) = NULL, @describe nvarchar(200) = NULL, @ctransSectionId nvarchar(50) = NULL,
-    @cdriver nvarchar(50) = NULL, @cown int = NULL, @ccoverLease nvarchar(100) = NULL, @ccoverLeasePhone nvarchar(50) = NULL,
-    @ileaseYears int = NULL, @mm decimal(18,2) = NULL, @cRemark1 nvarchar(200) = NULL, @cRemark2 nvarchar(200) = NULL,
-    @cRemark3 nvarchar(200) = NULL
-AS
-INSERT INTO Car (cId, clicense, cengine_NO, cbrand, iload, describe, ctransSectionId, cdriver, cown, ccoverLease, ccoverLeasePhone,
-    ileaseYears, mm, cRemark1, cRemark2, cRemark3)
-VALUES (@cId, @clicense, @cengine_NO, @cbrand, @iload, @describe, @ctransSectionId, @cdriver, @cown, @ccoverLease, @ccoverLeasePhone,
-    @ileaseYears, @mm, @cRemark1, @cRemark2, @cRemark3)
-GO
-CREATE PROCEDURE UpdateCar @cId nvarchar(50) = NULL, @clicense nvarchar(50) = NULL, @cengine_NO nvarchar(50) = NULL,
-    @cbrand nvarchar(100) = NULL, @iload decimal(18,2) = NULL, @describe nvarchar(200) = NULL, @ctransSectionId nvarchar(50) = NULL,
-    @cdriver nvarchar(50) = NULL, @cown int = NULL, @ccoverLease nvarchar(100) = NULL, @ccoverLeasePhone nvarchar(50) = NULL,
-    @ileaseYears int = NULL, @mm decimal(18,2) = NULL, @cRemark1 nvarchar(200) = NULL, @cRemark2 nvarchar(200) = NULL,
-    @cRemark3 nvarchar(200) = NULL
-AS
-UPDATE Car SET clicense = @clicense, cengine_NO = @cengine_NO, cbrand = @cbrand, iload = @iload, describe = @describe,
-    ctransSectionId = @ctransSectionId, cdriver = @cdriver, cown = @cown, ccoverLease = @ccoverLease,
-    ccoverLeasePhone = @ccoverLeasePhone, ileaseYears = @ileaseYears, mm = @mm, cRemark1 = @cRemark1, cRemark2 = @cRemark2,
-    cRemark3 = @cRemark3
-WHERE cId = @cId
-GO
-CREATE TABLE Repair (
-    cRepCode nvarchar(50) PRIMARY KEY,
-    mm decimal(18,2),
-    cLicensePL nvarchar(50),
-    cNotes nvarchar(500),
-    cBillNO nvarchar(50),
-    cBillType nvarchar(50),
-    rPayType nvarchar(50),
-    cPsnCode nvarchar(50),
-    cPsnName nvarchar(50),
-    dCreateDate datetime,
-    cRemark1 nvarchar(200),
-    cRemark2 nvarchar(200),
-    cRemark3 nvarchar(200),
-    cYPeriod nvarchar(50),
-    bVouch int,
-    csup_id nvarchar(50),
-    idoc int
-)
-GO
-CREATE PROCEDURE AddRepair @cRepCode nvarchar(50) = NULL, @mm decimal(18,2) = NULL, @cLicensePL nvarchar(50) = NULL,
-    @cNotes nvarchar(500) = NULL, @cBillNO nvarchar(50) = NULL, @cBillType nvarchar(50) = NULL, @rPayType nvarchar(50) = NULL,
-    @cPsnCode nvarchar(50) = NULL, @cPsnName nvarchar(50) = NULL, @dCreateDate datetime = NULL, @cRemark1 nvarchar(200) = NULL,
-    @cRemark2 nvarchar(200) = NULL, @cRemark3 nvarchar(200) = NULL, @cYPeriod nvarchar(50) = NULL, @bVouch int = NULL,
-    @csup_id nvarchar(50) = NULL, @idoc int = NULL
-AS
-INSERT INTO Repair (cRepCode, mm, cLicensePL, cNotes, cBillNO, cBillType, rPayType, cPsnCode, cPsnName, dCreateDate,
-    cRemark1, cRemark2, cRemark3, cYPeriod, bVouch, csup_id, idoc)
-VALUES (@cRepCode, @mm, @cLicensePL, @cNotes, @cBillNO, @cBillType, @rPayType, @cPsnCode, @cPsnName, @dCreateDate,
-    @cRemark1, @cRemark2, @cRemark3, @cYPeriod, @bVouch, @csup_id, @idoc)
-GO
-CREATE PROCEDURE UpdateRepair @cRepCode nvarchar(50) = NULL, @mm decimal(18,2) = NULL, @cLicensePL nvarchar(50) = NULL,
-    @cNotes nvarchar(500) = NULL, @cBillNO nvarchar(50) = NULL, @cBillType nvarchar(50) = NULL, @rPayType nvarchar(50) = NULL,
-    @cPsnCode nvarchar(50) = NULL, @cPsnName nvarchar(50) = NULL, @dCreateDate datetime = NULL, @cRemark1 nvarchar(200) = NULL,
-    @cRemark2 nvarchar(200) = NULL, @cRemark3 nvarchar(200) = NULL, @cYPeriod nvarchar(50) = NULL, @bVouch int = NULL,
-    @csup_id nvarchar(50) = NULL, @idoc int = NULL
-AS
-UPDATE Repair SET mm = @mm, cLicensePL = @cLicensePL, cNotes = @cNotes, cBillNO = @cBillNO, cBillType = @cBillType,
-    rPayType = @rPayType, cPsnCode = @cPsnCode, cPsnName = @cPsnName, dCreateDate = @dCreateDate, cRemark1 = @cRemark1,
-    cRemark2 = @cRemark2, cRemark3 = @cRemark3, cYPeriod = @cYPeriod, bVouch = @bVouch, csup_id = @csup_id, idoc = @idoc
-WHERE cRepCode = @cRepCode
-GO
-CREATE TABLE RoadToll (
-    cRoadTCode nvarchar(50) PRIMARY KEY,
-    mm decimal(18,2),
-    rPayType nvarchar(50),
-    cLicensePL nvarchar(50),
-    cBillNO nvarchar(50),
-    rTransSecCode nvarchar(50),
-    cTransSecName nvarchar(100),
-    cPsnCode nvarchar(50),
-    cPsnName nvarchar(50),
-    cDepCode nvarchar(50),
-    cDepName nvarchar(100),
-    dCreateDate datetime,
-    cRemark1 nvarchar(200),
-    cRemark2 nvarchar(200),
-    cRemark3 nvarchar(200),
-    cYPeriod nvarchar(50),
-    bVouch int,
-    csup_id nvarchar(50),
-    idoc int
-)
-GO
-CREATE PROCEDURE AddRoadToll @cRoadTCode nvarchar(50) = NULL, @mm decimal(18,2) = NULL, @rPayType nvarchar(50) = NULL,
-    @cLicensePL nvarchar(50) = NULL, @cBillNO nvarchar(50) = NULL, @rTransSecCode nvarchar(50) = NULL,
-    @cTransSecName nvarchar(100) = NULL, @cPsnCode nvarchar(50) = NULL, @cPsnName nvarchar(50) = NULL, @cDepCode nvarchar(50) = NULL,
-    @cDepName nvarchar(100) = NULL, @dCreateDate datetime = NULL, @cRemark1 nvarchar(200) = NULL, @cRemark2 nvarchar(200) = NULL,
-    @cRemark3 nvarchar(200) = NULL, @cYPeriod nvarchar(50) = NULL, @bVouch int = NULL, @csup_id nvarchar(50) = NULL, @idoc int = NULL
-AS
-INSERT INTO RoadToll (cRoadTCode, mm, rPayType, cLicensePL, cBillNO, rTransSecCode, cTransSecName, cPsnCode, cPsnName, cDepCode,
-    cDepName, dCreateDate, cRemark1, cRemark2, cRemark3, cYPeriod, bVouch, csup_id, idoc)
-VALUES (@cRoadTCode, @mm, @rPayType, @cLicensePL, @cBillNO, @rTransSecCode, @cTransSecName, @cPsnCode, @cPsnName, @cDepCode,
-    @cDepName, @dCreateDate, @cRemark1, @cRemark2, @cRemark3, @cYPeriod, @bVouch, @csup_id, @idoc)
-GO
-CREATE PROCEDURE UpdateRoadToll @cRoadTCode nvarchar(50) = NULL, @mm decimal(18,2) = NULL, @rPayType nvarchar(50) = NULL,
-    @cLicensePL nvarchar(50) = NULL, @cBillNO nvarchar(50) = NULL, @rTransSecCode nvarchar(50) = NULL,
-    @cTransSecName nvarchar(100) = NULL, @cPsnCode nvarchar(50) = NULL, @cPsnName nvarchar(50) = NULL, @cDepCode nvarchar(50) = NULL,
-    @cDepName nvarchar(100) = NULL, @dCreateDate datetime = NULL, @cRemark1 nvarchar(200) = NULL, @cRemark2 nvarchar(200) = NULL,
-    @cRemark3 nvarchar(200) = NULL, @cYPeriod nvarchar(50) = NULL, @bVouch int = NULL, @csup_id nvarchar(50) = NULL, @idoc int = NULL
-AS
-UPDATE RoadToll SET mm = @mm, rPayType = @rPayType, cLicensePL = @cLicensePL, cBillNO = @cBillNO, rTransSecCode = @rTransSecCode,
-    cTransSecName = @cTransSecName, cPsnCode = @cPsnCode, cPsnName = @cPsnName, cDepCode = @cDepCode, cDepName = @cDepName,
-    dCreateDate = @dCreateDate, cRemark1 = @cRemark1, cRemark2 = @cRemark2, cRemark3 = @cRemark3, cYPeriod = @cYPeriod,
-    bVouch = @bVouch, csup_id = @csup_id, idoc = @idoc
-WHERE cRoadTCode = @cRoadTCode
-GO
-CREATE TABLE Tire (
-    cTireCode nvarchar(50) PRIMARY KEY,
-    mm decimal(18,2),
-    cTirePos nvarchar(50),
-    cBillNO nvarchar(50),
-    cBillType nvarchar(50),
-    rPayType nvarchar(50),
-    idoc int,
-    cPsnCode nvarchar(50),
-    cPsnName nvarchar(50),
-    dCreateDate datetime,
-    cRemark1 nvarchar(200),
-    cRemark2 nvarchar(200),
-    cRemark3 nvarchar(200),
-    cLicensePL nvarchar(50),
-    isum int,
-    cYPeriod nvarchar(50),
-    bVouch int,
-    csup_id nvarchar(50)
-)
-GO
-CREATE PROCEDURE AddTire @cTireCode nvarchar(50) = NULL, @mm decimal(18,2) = NULL, @cTirePos nvarchar(50) = NULL,
-    @cBillNO nvarchar(50) = NULL, @cBillType nvarchar(50) = NULL, @rPayType nvarchar(50) = NULL, @idoc int = NULL,
-    @cPsnCode nvarchar(50) = NULL, @cPsnName nvarchar(50) = NULL, @dCreateDate datetime = NULL, @cRemark1 nvarchar(200) = NULL,
-    @cRemark2 nvarchar(200) = NULL, @cRemark3 nvarchar(200) = NULL, @cLicensePL nvarchar(50) = NULL, @isum int = NULL,
-    @cYPeriod nvarchar(50) = NULL, @bVouch int = NULL, @csup_id nvarchar(50) = NULL
-AS
-INSERT INTO Tire (cTireCode, mm, cTirePos, cBillNO, cBillType, rPayType, idoc, cPsnCode, cPsnName, dCreateDate, cRemark1, cRemark2,
-    cRemark3, cLicensePL, isum, cYPeriod, bVouch, csup_id)
-VALUES (@cTireCode, @mm, @cTirePos, @cBillNO, @cBillType, @rPayType, @idoc, @cPsnCode, @cPsnName, @dCreateDate, @cRemark1, @cRemark2,
-    @cRemark3, @cLicensePL, @isum, @cYPeriod, @bVouch, @csup_id)
-GO
-CREATE PROCEDURE UpdateTire @cTireCode nvarchar(50) = NULL, @mm decimal(18,2) = NULL, @cTirePos nvarchar(50) = NULL,
-    @cBillNO nvarchar(50) = NULL, @cBillType nvarchar(50) = NULL, @rPayType nvarchar(50) = NULL, @idoc int = NULL,
-    @cPsnCode nvarchar(50) = NULL, @cPsnName nvarchar(50) = NULL, @dCreateDate datetime = NULL, @cRemark1 nvarchar(200) = NULL,
-    @cRemark2 nvarchar(200) = NULL, @cRemark3 nvarchar(200) = NULL, @cLicensePL nvarchar(50) = NULL, @isum int = NULL,
-    @cYPeriod nvarchar(50) = NULL, @bVouch int = NULL, @csup_id nvarchar(50) = NULL
-AS
-UPDATE Tire SET mm = @mm, cTirePos = @cTirePos, cBillNO = @cBillNO, cBillType = @cBillType, rPayType = @rPayType, idoc = @idoc,
-    cPsnCode = @cPsnCode, cPsnName = @cPsnName, dCreateDate = @dCreateDate, cRemark1 = @cRemark1, cRemark2 = @cRemark2,
-    cRemark3 = @cRemark3, cLicensePL = @cLicensePL, isum = @isum, cYPeriod = @cYPeriod, bVouch = @bVouch, csup_id = @csup_id
-WHERE cTireCode = @cTireCode
-GO
-CREATE TABLE OilCard (
-    cOilCdCode nvarchar(50) PRIMARY KEY,
-    cCardNO nvarchar(50),
-    mm decimal(18,2),
-    cBillNO nvarchar(50),
-    rPayType nvarchar(50),
-    dBuyDate datetime,
-    mBalance decimal(18,2),
-    cRemark1 nvarchar(200),
-    cRemark2 nvarchar(200),
-    cRemark3 nvarchar(200),
-    cYPeriod nvarchar(50),
-    bVouch int,
-    csup_id nvarchar(50),
-    idoc int
-)
-GO
-CREATE PROCEDURE AddOilCard @cOilCdCode nvarchar(50) = NULL, @cCardNO nvarchar(50) = NULL, @mm decimal(18,2) = NULL,
-    @cBillNO nvarchar(50) = NULL, @rPayType nvarchar(50) = NULL, @dBuyDate datetime = NULL, @mBalance decimal(18,2) = NULL,
-    @cRemark1 nvarchar(200) = NULL, @cRemark2 nvarchar(200) = NULL, @cRemark3 nvarchar(200) = NULL, @cYPeriod nvarchar(50) = NULL,
-    @bVouch int = NULL, @csup_id nvarchar(50) = NULL, @idoc int = NULL
-AS
-INSERT INTO OilCard (cOilCdCode, cCardNO, mm, cBillNO, rPayType, dBuyDate, mBalance, cRemark1, cRemark2, cRemark3, cYPeriod,
-    bVouch, csup_id, idoc)
-VALUES (@cOilCdCode, @cCardNO, @mm, @cBillNO, @rPayType, @dBuyDate, @mBalance, @cRemark1, @cRemark2, @cRemark3, @cYPeriod,
-    @bVouch, @csup_id, @idoc)
-GO
-CREATE PROCEDURE UpdateOilCard @cOilCdCode nvarchar(50) = NULL, @cCardNO nvarchar(50) = NULL, @mm decimal(18,2) = NULL,
-    @cBillNO nvarchar(50) = NULL, @rPayType nvarchar(50) = NULL, @dBuyDate datetime = NULL, @mBalance decimal(18,2) = NULL,
-    @cRemark1 nvarchar(200) = NULL, @cRemark2 nvarchar(200) = NULL, @cRemark3 nvarchar(200) = NULL, @cYPeriod nvarchar(50) = NULL,
-    @bVouch int = NULL, @csup_id nvarchar(50) = NULL, @idoc int = NULL
-AS
-UPDATE OilCard SET cCardNO = @cCardNO, mm = @mm, cBillNO = @cBillNO, rPayType = @rPayType, dBuyDate = @dBuyDate,
-    mBalance = @mBalance, cRemark1 = @cRemark1, cRemark2 = @cRemark2, cRemark3 = @cRemark3, cYPeriod = @cYPeriod,
-    bVouch = @bVouch, csup_id = @csup_id, idoc = @idoc
-WHERE cOilCdCode = @cOilCdCode
-GO
-CREATE TABLE FuelBills (
-    cFuelCode nvarchar(50) PRIMARY KEY,
-    mm decimal(18,2),
-    cBillNO nvarchar(50),
-    cPayType nvarchar(50),
-    cPsnCode nvarchar(50),
-    cPsnName nvarchar(50),
-    cDepCode nvarchar(50),
-    cDepName nvarchar(100),
-    cLicensePL nvarchar(50),
-    dCreateDate datetime,
-    cRemark1 nvarchar(200),
-    cRemark2 nvarchar(200),
-    cRemark3 nvarchar(200),
-    csup_id nvarchar(50)
-)
-GO
-CREATE PROCEDURE AddFuelBills @cFuelCode nvarchar(50) = NULL, @mm decimal(18,2) = NULL, @cBillNO nvarchar(50) = NULL,
-    @cPayType nvarchar(50) = NULL, @cPsnCode nvarchar(50) = NULL, @cPsnName nvarchar(50) = NULL, @cDepCode nvarchar(50) = NULL,
-    @cDepName nvarchar(100) = NULL, @cLicensePL nvarchar(50) = NULL, @dCreateDate datetime = NULL, @cRemark1 nvarchar(200) = NULL,
-    @cRemark2 nvarchar(200) = NULL, @cRemark3 nvarchar(200) = NULL, @csup_id nvarchar(50) = NULL
-AS
-INSERT INTO FuelBills (cFuelCode, mm, cBillNO, cPayType, cPsnCode, cPsnName, cDepCode, cDepName, cLicensePL, dCreateDate,
-    cRemark1, cRemark2, cRemark3, csup_id)
-VALUES (@cFuelCode, @mm, @cBillNO, @cPayType, @cPsnCode, @cPsnName, @cDepCode, @cDepName, @cLicensePL, @dCreateDate,
-    @cRemark1, @cRemark2, @cRemark3, @csup_id)
-GO
-CREATE PROCEDURE UpdateFuelBills @cFuelCode nvarchar(50) = NULL, @mm decimal(18,2) = NULL, @cBillNO nvarchar(50) = NULL,
-    @cPayType nvarchar(50) = NULL, @cPsnCode nvarchar(50) = NULL, @cPsnName nvarchar(50) = NULL, @cDepCode nvarchar(50) = NULL,
-    @cDepName nvarchar(100) = NULL, @cLicensePL nvarchar(50) = NULL, @dCreateDate datetime = NULL, @cRemark1 nvarchar(200) = NULL,
-    @cRemark2 nvarchar(200) = NULL, @cRemark3 nvarchar(200) = NULL, @csup_id nvarchar(50) = NULL
-AS
-UPDATE FuelBills SET mm = @mm, cBillNO = @cBillNO, cPayType = @cPayType, cPsnCode = @cPsnCode, cPsnName = @cPsnName,
-    cDepCode = @cDepCode, cDepName = @cDepName, cLicensePL = @cLicensePL, dCreateDate = @dCreateDate, cRemark1 = @cRemark1,
-    cRemark2 = @cRemark2, cRemark3 = @cRemark3, csup_id = @csup_id
-WHERE cFuelCode = @cFuelCode
-GO
-CREATE TABLE ParkingRate (
-    cParRaCode nvarchar(50) PRIMARY KEY,
-    mm decimal(18,2),
-    cNotes nvarchar(500),
-    cBillNO nvarchar(50),
-    cBillType nvarchar(50),
-    rPayType nvarchar(50),
-    idoc int,
-    cPsnCode nvarchar(50),
-    cPsnName nvarchar(50),
-    dCreateDate datetime,
-    cRemark1 nvarchar(200),
-    cRemark2 nvarchar(200),
-    cRemark3 nvarchar(200),
-    cLicensePL nvarchar(50),
-    cYPeriod nvarchar(50),
-    bVouch int,
-    csup_id nvarchar(50)
-)
-GO
-CREATE PROCEDURE AddParkingRate @cParRaCode nvarchar(50) = NULL, @mm decimal(18,2) = NULL, @cNotes nvarchar(500) = NULL,
-    @cBillNO nvarchar(50) = NULL, @cBillType nvarchar(50) = NULL, @rPayType nvarchar(50) = NULL, @idoc int = NULL,
-    @cPsnCode nvarchar(50) = NULL, @cPsnName nvarchar(50) = NULL, @dCreateDate datetime = NULL, @cRemark1 nvarchar(200) = NULL,
-    @cRemark2 nvarchar(200) = NULL, @cRemark3 nvarchar(200) = NULL, @cLicensePL nvarchar(50) = NULL, @cYPeriod nvarchar(50) = NULL,
-    @bVouch int = NULL, @csup_id nvarchar(50) = NULL
-AS
-INSERT INTO ParkingRate (cParRaCode, mm, cNotes, cBillNO, cBillType, rPayType, idoc, cPsnCode, cPsnName, dCreateDate, cRemark1,
-    cRemark2, cRemark3, cLicensePL, cYPeriod, bVouch, csup_id)
-VALUES (@cParRaCode, @mm, @cNotes, @cBillNO, @cBillType, @rPayType, @idoc, @cPsnCode, @cPsnName, @dCreateDate, @cRemark1,
-    @cRemark2, @cRemark3, @cLicensePL, @cYPeriod, @bVouch, @csup_id)
-GO
-CREATE PROCEDURE UpdateParkingRate @cParRaCode nvarchar(50) = NULL, @mm decimal(18,2) = NULL, @cNotes nvarchar(500) = NULL,
-    @cBillNO nvarchar(50) = NULL, @cBillType nvarchar(50) = NULL, @rPayType nvarchar(50) = NULL, @idoc int = NULL,
-    @cPsnCode nvarchar(50) = NULL, @cPsnName nvarchar(50) = NULL, @dCreateDate datetime = NULL, @cRemark1 nvarchar(200) = NULL,
-    @cRemark2 nvarchar(200) = NULL, @cRemark3 nvarchar(200) = NULL, @cLicensePL nvarchar(50) = NULL, @cYPeriod nvarchar(50) = NULL,
-    @bVouch int = NULL, @csup_id nvarchar(50) = NULL
-AS
-UPDATE ParkingRate SET mm = @mm, cNotes = @cNotes, cBillNO = @cBillNO, cBillType = @cBillType, rPayType = @rPayType, idoc = @idoc,
-    cPsnCode = @cPsnCode, cPsnName = @cPsnName, dCreateDate = @dCreateDate, cRemark1 = @cRemark1, cRemark2 = @cRemark2,
-    cRemark3 = @cRemark3, cLicensePL = @cLicensePL, cYPeriod = @cYPeriod, bVouch = @bVouch, csup_id = @csup_id
-WHERE cParRaCode = @cParRaCode
-GO
-CREATE TABLE OneYearExpire (
-    cOneYECode nvarchar(50) PRIMARY KEY,
-    rType int,
-    mm decimal(18,2),
-    dBeginDate datetime,
-    iMonths int,
-    dEnd datetime
-)
-GO
-CREATE PROCEDURE AddOneYearExpire @cOneYECode nvarchar(50) = NULL, @rType int = NULL, @mm decimal(18,2) = NULL,
-    @dBeginDate datetime = NULL, @iMonths int = NULL, @dEnd datetime = NULL
-AS
-INSERT INTO OneYearExpire (cOneYECode, rType, mm, dBeginDate, iMonths, dEnd)
-VALUES (@cOneYECode, @rType, @mm, @dBeginDate, @iMonths, @dEnd)
-GO
-CREATE PROCEDURE UpdateOneYearExpire @cOneYECode nvarchar(50) = NULL, @rType int = NULL, @mm decimal(18,2) = NULL,
-    @dBeginDate datetime = NULL, @iMonths int = NULL, @dEnd datetime = NULL
-AS
-UPDATE OneYearExpire SET rType = @rType, mm = @mm, dBeginDate = @dBeginDate, iMonths = @iMonths, dEnd = @dEnd
-WHERE cOneYECode = @cOneYECode
-GO
-CREATE TABLE TransSection (
-    id nvarchar(50) PRIMARY KEY,
-    name nvarchar(100),
-    dots nvarchar(4000),
-    remark1 nvarchar(200),
-    remark2 nvarchar(200),
-    remark3 nvarchar(200),
-    cStartDot nvarchar(50),
-    cEndDot nvarchar(50),
-    id_equal nvarchar(50)
-)
-GO
-CREATE PROCEDURE AddTransSection @id nvarchar(50) = NULL, @name nvarchar(100) = NULL, @dots nvarchar(4000) = NULL,
-    @remark1 nvarchar(200) = NULL, @remark2 nvarchar(200) = NULL, @remark3 nvarchar(200) = NULL, @cStartDot nvarchar(50) = NULL,
-    @cEndDot nvarchar(50) = NULL, @id_equal nvarchar(50) = NULL
-AS
-INSERT INTO TransSection (id, name, dots, remark1, remark2, remark3, cStartDot, cEndDot, id_equal)
-VALUES (@id, @name, @dots, @remark1, @remark2, @remark3, @cStartDot, @cEndDot, @id_equal)
-GO
-CREATE PROCEDURE UpdateTransSection @id nvarchar(50) = NULL, @name nvarchar(100) = NULL, @dots nvarchar(4000) = NULL,
-    @remark1 nvarchar(200) = NULL, @remark2 nvarchar(200) = NULL, @remark3 nvarchar(200) = NULL, @cStartDot nvarchar(50) = NULL,
-    @cEndDot nvarchar(50) = NULL, @id_equal nvarchar(50) = NULL
-AS
-UPDATE TransSection SET name = @name, dots = @dots, remark1 = @remark1, remark2 = @remark2, remark3 = @remark3,
-    cStartDot = @cStartDot, cEndDot = @cEndDot, id_equal = @id_equal
-WHERE id = @id
-GO
-CREATE TABLE HoldAuth (
-    cAcc_Id nvarchar(50),
-    iYear nvarchar(50),
-    cUser_Id nvarchar(50),
-    cAuth_Id nvarchar(50)
-)
-GO
-CREATE PROCEDURE AddHoldAuth @cAcc_Id nvarchar(50) = NULL, @iYear nvarchar(50) = NULL, @cUser_Id nvarchar(50) = NULL,
-    @cAuth_Id nvarchar(50) = NULL
-AS
-INSERT INTO HoldAuth (cAcc_Id, iYear, cUser_Id, cAuth_Id)
-VALUES (@cAcc_Id, @iYear, @cUser_Id, @cAuth_Id)
-GO
-CREATE PROCEDURE UpdateHoldAuth @cAcc_Id nvarchar(50) = NULL, @iYear nvarchar(50) = NULL, @cUser_Id nvarchar(50) = NULL,
-    @cAuth_Id nvarchar(50) = NULL
-AS
-UPDATE HoldAuth SET cAcc_Id = @cAcc_Id, iYear = @iYear, cAuth_Id = @cAuth_Id
-WHERE cUser_Id = @cUser_Id
-GO
 -- ===== B. Waybills and their follow-up =====
 CREATE TABLE PrintOrder (
     cPOrderCode nvarchar(50) PRIMARY KEY,
@@ -1546,451 +614,569 @@ CREATE PROCEDURE UpdateDots @transSection nvarchar(50) = NULL, @id nvarchar(50) 
 AS
 UPDATE Dots SET name = @name WHERE transSection = @transSection AND id = @id
 GO
--- ===== E. Report settings, tax and payroll =====
-CREATE TABLE CarryoverCatalog (
-    ctran_id nvarchar(50) PRIMARY KEY,
-    ctext nvarchar(200),
-    csign nvarchar(50),
-    exeIYPeriod nvarchar(50)
+
+-- ===== C. Costs, settlement and fleet =====
+CREATE TABLE CostB (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    CostType int,
+    CostTypeName nvarchar(100),
+    CostDirection int,
+    DealMan int,
+    DealDate datetime,
+    cPOrderCode nvarchar(50),
+    DealDot int,
+    Mvalue decimal(18,2),
+    Remark1 nvarchar(200),
+    Remark2 nvarchar(200)
 )
 GO
-CREATE PROCEDURE AddCarryoverCatalog @ctran_id nvarchar(50) = NULL, @ctext nvarchar(200) = NULL, @csign nvarchar(50) = NULL,
-    @exeIYPeriod nvarchar(50) = NULL
-AS
-INSERT INTO CarryoverCatalog (ctran_id, ctext, csign, exeIYPeriod) VALUES (@ctran_id, @ctext, @csign, @exeIYPeriod)
-GO
-CREATE PROCEDURE UpdateCarryoverCatalog @ctran_id nvarchar(50) = NULL, @ctext nvarchar(200) = NULL, @csign nvarchar(50) = NULL,
-    @exeIYPeriod nvarchar(50) = NULL
-AS
-UPDATE CarryoverCatalog SET ctext = @ctext, csign = @csign, exeIYPeriod = @exeIYPeriod WHERE ctran_id = @ctran_id
-GO
-CREATE TABLE TaxStartPo (
-    mm decimal(18,2),
-    dDate datetime
+CREATE TABLE CostChangeRecord (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    Waybill nvarchar(50),
+    State int,
+    DealDate datetime,
+    DealNote nvarchar(500),
+    Remark nvarchar(200),
+    ApplyCode nvarchar(50),
+    DealDot nvarchar(50),
+    DealMan nvarchar(50),
+    ApplyExplain nvarchar(500),
+    CheckDate datetime,
+    CheckMan nvarchar(50),
+    CheckExplain nvarchar(500),
+    ChangeAfter decimal(18,2),
+    ChangeBefore decimal(18,2),
+    ChangeNote nvarchar(500)
 )
 GO
-CREATE PROCEDURE AddTaxStartPo @mm decimal(18,2) = NULL, @dDate datetime = NULL
-AS
-INSERT INTO TaxStartPo (mm, dDate) VALUES (@mm, @dDate)
-GO
-CREATE PROCEDURE UpdateTaxStartPo @mm decimal(18,2) = NULL, @dDate datetime = NULL
-AS
-UPDATE TaxStartPo SET dDate = @dDate WHERE mm = @mm
-GO
-CREATE TABLE TaxationSetting (
-    cTaxCode nvarchar(50) PRIMARY KEY,
-    cTaxName nvarchar(100),
-    iPercent int
+CREATE TABLE CostRule (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    Name nvarchar(100),
+    CountType int,
+    ellipsisType int,
+    ObjectType int,
+    Dots nvarchar(4000),
+    Customers nvarchar(4000),
+    Remark1 nvarchar(200),
+    Remark2 nvarchar(200)
 )
 GO
-CREATE PROCEDURE AddTaxationSetting @cTaxCode nvarchar(50) = NULL, @cTaxName nvarchar(100) = NULL, @iPercent int = NULL
-AS
-INSERT INTO TaxationSetting (cTaxCode, cTaxName, iPercent) VALUES (@cTaxCode, @cTaxName, @iPercent)
-GO
-CREATE PROCEDURE UpdateTaxationSetting @cTaxCode nvarchar(50) = NULL, @cTaxName nvarchar(100) = NULL, @iPercent int = NULL
-AS
-UPDATE TaxationSetting SET cTaxName = @cTaxName, iPercent = @iPercent WHERE cTaxCode = @cTaxCode
-GO
-CREATE TABLE BillDownCode (
-    cBillDownCode nvarchar(50) PRIMARY KEY,
-    rType int,
-    cCodeName nvarchar(100),
-    ccode nvarchar(50),
-    igrade int
+CREATE TABLE CostRuleSub (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    FID int,
+    CostStart decimal(18,2),
+    CostEnd decimal(18,2),
+    CostValue decimal(18,2),
+    Remark1 nvarchar(200),
+    Remark2 nvarchar(200)
 )
 GO
-CREATE PROCEDURE AddBillDownCode @cBillDownCode nvarchar(50) = NULL, @rType int = NULL, @cCodeName nvarchar(100) = NULL,
-    @ccode nvarchar(50) = NULL, @igrade int = NULL
-AS
-INSERT INTO BillDownCode (cBillDownCode, rType, cCodeName, ccode, igrade) VALUES (@cBillDownCode, @rType, @cCodeName, @ccode, @igrade)
-GO
-CREATE PROCEDURE UpdateBillDownCode @cBillDownCode nvarchar(50) = NULL, @rType int = NULL, @cCodeName nvarchar(100) = NULL,
-    @ccode nvarchar(50) = NULL, @igrade int = NULL
-AS
-UPDATE BillDownCode SET rType = @rType, cCodeName = @cCodeName, ccode = @ccode, igrade = @igrade WHERE cBillDownCode = @cBillDownCode
-GO
-CREATE TABLE BillProfitFill (
-    iYPeriod nvarchar(50),
-    rType int,
-    md decimal(18,2),
-    mc decimal(18,2)
+CREATE TABLE CostWriteOff (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    POrderCode nvarchar(50),
+    BePayment bit,
+    BeHasPayment bit,
+    BeHasXF bit,
+    BeXF bit,
+    BeHasTF bit,
+    BeTF bit,
+    BeHasYJ bit,
+    BeYJ bit,
+    BeHasHDF bit,
+    BeHDF bit,
+    BeHasHKK bit,
+    BeHKK bit,
+    BeHasYWF bit,
+    BeYWF bit,
+    BeDF bit,
+    BeHasDF bit,
+    BeSHF bit,
+    BeHasSHF bit,
+    BeZZF bit,
+    BeHasZZF bit,
+    BeJHF bit,
+    BeHasJHF bit,
+    BeCFYF bit,
+    BeHasCFYF bit,
+    BeCFDF bit,
+    BeHasCFDF bit,
+    BeCFHF bit,
+    BeHasCFHF bit,
+    BeHKSH bit,
+    BeHasHKSH bit,
+    BeHKFF bit,
+    BeHasHKFF bit,
+    Beywyjk bit,
+    BeHasywyjk bit,
+    cStartBatch nvarchar(50),
+    hkffType int,
+    hkffjybm nvarchar(50),
+    hkffsm nvarchar(200),
+    hkshType int,
+    hkshjybm nvarchar(50),
+    hkshsm nvarchar(200)
 )
 GO
-CREATE PROCEDURE AddBillProfitFill @iYPeriod nvarchar(50) = NULL, @rType int = NULL, @md decimal(18,2) = NULL, @mc decimal(18,2) = NULL
-AS
-INSERT INTO BillProfitFill (iYPeriod, rType, md, mc) VALUES (@iYPeriod, @rType, @md, @mc)
-GO
-CREATE PROCEDURE UpdateBillProfitFill @iYPeriod nvarchar(50) = NULL, @rType int = NULL, @md decimal(18,2) = NULL, @mc decimal(18,2) = NULL
-AS
-UPDATE BillProfitFill SET rType = @rType, md = @md, mc = @mc WHERE iYPeriod = @iYPeriod
-GO
-CREATE TABLE Bill_BalanceSheet (
-    iseq int IDENTITY(1,1) PRIMARY KEY,
-    assets nvarchar(100),
-    mAssYearBegin decimal(18,2),
-    mAssFinal decimal(18,2),
-    liabilities nvarchar(100),
-    mLiaYearBegin decimal(18,2),
-    mLiaFinal decimal(18,2),
-    iyperiod nvarchar(50)
+CREATE TABLE WriteOffRecord (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    Waybills nvarchar(4000),
+    Voucher nvarchar(50),
+    Subject nvarchar(100),
+    DealMan nvarchar(50),
+    DealDate datetime,
+    BeCancel bit,
+    CancelMan nvarchar(50),
+    CancelDate datetime,
+    Remark nvarchar(200),
+    Title nvarchar(200),
+    WType int,
+    IDirection int,
+    Entrys int,
+    WriteDot nvarchar(50),
+    Bcheck bit,
+    CheckMan nvarchar(50),
+    CheckDate datetime,
+    CheckDot nvarchar(50),
+    MSum decimal(18,2),
+    cStartBatch nvarchar(50)
 )
 GO
-CREATE PROCEDURE AddBill_BalanceSheet @assets nvarchar(100) = NULL, @mAssYearBegin decimal(18,2) = NULL, @mAssFinal decimal(18,2) = NULL,
-    @liabilities nvarchar(100) = NULL, @mLiaYearBegin decimal(18,2) = NULL, @mLiaFinal decimal(18,2) = NULL
-AS
-INSERT INTO Bill_BalanceSheet (assets, mAssYearBegin, mAssFinal, liabilities, mLiaYearBegin, mLiaFinal)
-VALUES (@assets, @mAssYearBegin, @mAssFinal, @liabilities, @mLiaYearBegin, @mLiaFinal)
-GO
-CREATE PROCEDURE UpdateBill_BalanceSheet @assets nvarchar(100) = NULL, @mAssYearBegin decimal(18,2) = NULL, @mAssFinal decimal(18,2) = NULL,
-    @liabilities nvarchar(100) = NULL, @mLiaYearBegin decimal(18,2) = NULL, @mLiaFinal decimal(18,2) = NULL
-AS
-UPDATE Bill_BalanceSheet SET mAssYearBegin = @mAssYearBegin, mAssFinal = @mAssFinal, liabilities = @liabilities,
-    mLiaYearBegin = @mLiaYearBegin, mLiaFinal = @mLiaFinal
-WHERE assets = @assets
-GO
-CREATE TABLE ProfitLossProfit (
-    dsign nvarchar(50) PRIMARY KEY,
-    ccode nvarchar(50),
-    updateDate nvarchar(50),
-    exeIYPeriod nvarchar(50)
+CREATE TABLE SettleStyle (
+    cSSCode nvarchar(50) PRIMARY KEY,
+    cSSName nvarchar(100),
+    bSSFlag int,
+    iSSGrade int,
+    bSSEnd int,
+    iSSBillType nvarchar(50)
 )
 GO
-CREATE PROCEDURE AddProfitLossProfit @dsign nvarchar(50) = NULL, @ccode nvarchar(50) = NULL, @updateDate nvarchar(50) = NULL,
-    @exeIYPeriod nvarchar(50) = NULL
+CREATE PROCEDURE AddSettleStyle @cSSCode nvarchar(50) = NULL, @cSSName nvarchar(100) = NULL, @bSSFlag int = NULL,
+    @iSSGrade int = NULL, @bSSEnd int = NULL, @iSSBillType nvarchar(50) = NULL
 AS
-INSERT INTO ProfitLossProfit (dsign, ccode, updateDate, exeIYPeriod) VALUES (@dsign, @ccode, @updateDate, @exeIYPeriod)
+INSERT INTO SettleStyle (cSSCode, cSSName, bSSFlag, iSSGrade, bSSEnd, iSSBillType)
+VALUES (@cSSCode, @cSSName, @bSSFlag, @iSSGrade, @bSSEnd, @iSSBillType)
 GO
-CREATE PROCEDURE UpdateProfitLossProfit @dsign nvarchar(50) = NULL, @ccode nvarchar(50) = NULL, @updateDate nvarchar(50) = NULL,
-    @exeIYPeriod nvarchar(50) = NULL
+CREATE PROCEDURE UpdateSettleStyle @cSSCode nvarchar(50) = NULL, @cSSName nvarchar(100) = NULL, @bSSFlag int = NULL,
+    @iSSGrade int = NULL, @bSSEnd int = NULL, @iSSBillType nvarchar(50) = NULL
 AS
-UPDATE ProfitLossProfit SET ccode = @ccode, updateDate = @updateDate, exeIYPeriod = @exeIYPeriod WHERE dsign = @dsign
+UPDATE SettleStyle SET cSSName = @cSSName, bSSFlag = @bSSFlag, iSSGrade = @iSSGrade, bSSEnd = @bSSEnd, iSSBillType = @iSSBillType
+WHERE cSSCode = @cSSCode
 GO
-CREATE TABLE MoneyFormula (
-    formula nvarchar(200) PRIMARY KEY,
-    formulaName nvarchar(100),
-    parameter1 nvarchar(100),
-    parameter2 nvarchar(100),
-    parameter3 nvarchar(100),
-    parameter4 nvarchar(100)
-)
-GO
-CREATE PROCEDURE AddMoneyFormula @formula nvarchar(200) = NULL, @formulaName nvarchar(100) = NULL, @parameter1 nvarchar(100) = NULL,
-    @parameter2 nvarchar(100) = NULL, @parameter3 nvarchar(100) = NULL, @parameter4 nvarchar(100) = NULL
-AS
-INSERT INTO MoneyFormula (formula, formulaName, parameter1, parameter2, parameter3, parameter4)
-VALUES (@formula, @formulaName, @parameter1, @parameter2, @parameter3, @parameter4)
-GO
-CREATE PROCEDURE UpdateMoneyFormula @formula nvarchar(200) = NULL, @formulaName nvarchar(100) = NULL, @parameter1 nvarchar(100) = NULL,
-    @parameter2 nvarchar(100) = NULL, @parameter3 nvarchar(100) = NULL, @parameter4 nvarchar(100) = NULL
-AS
-UPDATE MoneyFormula SET formulaName = @formulaName, parameter1 = @parameter1, parameter2 = @parameter2, parameter3 = @parameter3,
-    parameter4 = @parameter4
-WHERE formula = @formula
-GO
-CREATE TABLE CostAddReduce (
-    rCostType int PRIMARY KEY,
-    mUnitPrice decimal(18,2),
-    cUnit nvarchar(50)
-)
-GO
-CREATE PROCEDURE AddCostAddReduce @rCostType int = NULL, @mUnitPrice decimal(18,2) = NULL, @cUnit nvarchar(50) = NULL
-AS
-INSERT INTO CostAddReduce (rCostType, mUnitPrice, cUnit) VALUES (@rCostType, @mUnitPrice, @cUnit)
-GO
-CREATE PROCEDURE UpdateCostAddReduce @rCostType int = NULL, @mUnitPrice decimal(18,2) = NULL, @cUnit nvarchar(50) = NULL
-AS
-UPDATE CostAddReduce SET mUnitPrice = @mUnitPrice, cUnit = @cUnit WHERE rCostType = @rCostType
-GO
-CREATE TABLE SystemStart (
-    dStartDate datetime
-)
-GO
-CREATE PROCEDURE AddSystemStart @dStartDate datetime = NULL
-AS
-INSERT INTO SystemStart (dStartDate) VALUES (@dStartDate)
-GO
-CREATE PROCEDURE UpdateSystemStart @dStartDate datetime = NULL
-AS
-UPDATE SystemStart SET dStartDate = @dStartDate
-GO
-CREATE TABLE MultiColumnList (
-    cMultiCoCode nvarchar(50) PRIMARY KEY,
-    cMultiName nvarchar(100),
-    ccode nvarchar(50),
-    cRemark nvarchar(200)
-)
-GO
-CREATE PROCEDURE AddMultiColumnList @cMultiCoCode nvarchar(50) = NULL, @cMultiName nvarchar(100) = NULL, @ccode nvarchar(50) = NULL,
-    @cRemark nvarchar(200) = NULL
-AS
-INSERT INTO MultiColumnList (cMultiCoCode, cMultiName, ccode, cRemark) VALUES (@cMultiCoCode, @cMultiName, @ccode, @cRemark)
-GO
-CREATE PROCEDURE UpdateMultiColumnList @cMultiCoCode nvarchar(50) = NULL, @cMultiName nvarchar(100) = NULL, @ccode nvarchar(50) = NULL,
-    @cRemark nvarchar(200) = NULL
-AS
-UPDATE MultiColumnList SET cMultiName = @cMultiName, ccode = @ccode, cRemark = @cRemark WHERE cMultiCoCode = @cMultiCoCode
-GO
-CREATE TABLE MultiColumnDetail (
-    cMuDeCode nvarchar(50) PRIMARY KEY,
-    cMultiCoCode nvarchar(50),
-    cDirection nvarchar(50),
-    ccode nvarchar(50),
-    coutput nvarchar(50)
-)
-GO
-CREATE PROCEDURE AddMultiColumnDetail @cMuDeCode nvarchar(50) = NULL, @cMultiCoCode nvarchar(50) = NULL, @cDirection nvarchar(50) = NULL,
-    @ccode nvarchar(50) = NULL, @coutput nvarchar(50) = NULL
-AS
-INSERT INTO MultiColumnDetail (cMuDeCode, cMultiCoCode, cDirection, ccode, coutput) VALUES (@cMuDeCode, @cMultiCoCode, @cDirection, @ccode, @coutput)
-GO
-CREATE PROCEDURE UpdateMultiColumnDetail @cMuDeCode nvarchar(50) = NULL, @cMultiCoCode nvarchar(50) = NULL, @cDirection nvarchar(50) = NULL,
-    @ccode nvarchar(50) = NULL, @coutput nvarchar(50) = NULL
-AS
-UPDATE MultiColumnDetail SET cMultiCoCode = @cMultiCoCode, cDirection = @cDirection, ccode = @ccode, coutput = @coutput WHERE cMuDeCode = @cMuDeCode
-GO
-CREATE TABLE PersonTax (
-    igrad int PRIMARY KEY,
-    iIncTaxBegin int,
-    iIncTaxEnd int,
-    iNotIncTaxBegin int,
-    iNotIncTaxEnd int,
-    itax int,
-    iDeduction int
-)
-GO
-CREATE PROCEDURE AddPersonTax @igrad int = NULL, @iIncTaxBegin int = NULL, @iIncTaxEnd int = NULL, @iNotIncTaxBegin int = NULL,
-    @iNotIncTaxEnd int = NULL, @itax int = NULL, @iDeduction int = NULL
-AS
-INSERT INTO PersonTax (igrad, iIncTaxBegin, iIncTaxEnd, iNotIncTaxBegin, iNotIncTaxEnd, itax, iDeduction)
-VALUES (@igrad, @iIncTaxBegin, @iIncTaxEnd, @iNotIncTaxBegin, @iNotIncTaxEnd, @itax, @iDeduction)
-GO
-CREATE PROCEDURE UpdatePersonTax @igrad int = NULL, @iIncTaxBegin int = NULL, @iIncTaxEnd int = NULL, @iNotIncTaxBegin int = NULL,
-    @iNotIncTaxEnd int = NULL, @itax int = NULL, @iDeduction int = NULL
-AS
-UPDATE PersonTax SET iIncTaxBegin = @iIncTaxBegin, iIncTaxEnd = @iIncTaxEnd, iNotIncTaxBegin = @iNotIncTaxBegin,
-    iNotIncTaxEnd = @iNotIncTaxEnd, itax = @itax, iDeduction = @iDeduction
-WHERE igrad = @igrad
-GO
-CREATE TABLE FiveRisk (
-    cFiveRiCode nvarchar(50) PRIMARY KEY,
-    cType nvarchar(100),
-    cType_engel nvarchar(100),
-    rProOrMone int,
-    mPsn decimal(18,2),
-    mCmp decimal(18,2)
-)
-GO
-CREATE PROCEDURE AddFiveRisk @cFiveRiCode nvarchar(50) = NULL, @cType nvarchar(100) = NULL, @cType_engel nvarchar(100) = NULL,
-    @rProOrMone int = NULL, @mPsn decimal(18,2) = NULL, @mCmp decimal(18,2) = NULL
-AS
-INSERT INTO FiveRisk (cFiveRiCode, cType, cType_engel, rProOrMone, mPsn, mCmp) VALUES (@cFiveRiCode, @cType, @cType_engel, @rProOrMone, @mPsn, @mCmp)
-GO
-CREATE PROCEDURE UpdateFiveRisk @cFiveRiCode nvarchar(50) = NULL, @cType nvarchar(100) = NULL, @cType_engel nvarchar(100) = NULL,
-    @rProOrMone int = NULL, @mPsn decimal(18,2) = NULL, @mCmp decimal(18,2) = NULL
-AS
-UPDATE FiveRisk SET cType = @cType, cType_engel = @cType_engel, rProOrMone = @rProOrMone, mPsn = @mPsn, mCmp = @mCmp
-WHERE cFiveRiCode = @cFiveRiCode
-GO
-CREATE TABLE FiveRiskBase (
-    bBasic int,
-    bFull int
-)
-GO
-CREATE PROCEDURE AddFiveRiskBase @bBasic int = NULL, @bFull int = NULL
-AS
-INSERT INTO FiveRiskBase (bBasic, bFull) VALUES (@bBasic, @bFull)
-GO
-CREATE PROCEDURE UpdateFiveRiskBase @bBasic int = NULL, @bFull int = NULL
-AS
-UPDATE FiveRiskBase SET bFull = @bFull WHERE bBasic = @bBasic
-GO
-CREATE TABLE WageGrant (
-    iYPeriod nvarchar(50) PRIMARY KEY,
-    bAccrued int,
-    bGrant int
-)
-GO
-CREATE PROCEDURE AddWageGrant @iYPeriod nvarchar(50) = NULL, @bAccrued int = NULL, @bGrant int = NULL
-AS
-INSERT INTO WageGrant (iYPeriod, bAccrued, bGrant) VALUES (@iYPeriod, @bAccrued, @bGrant)
-GO
-CREATE PROCEDURE UpdateWageGrant @iYPeriod nvarchar(50) = NULL, @bAccrued int = NULL, @bGrant int = NULL
-AS
-UPDATE WageGrant SET bAccrued = @bAccrued, bGrant = @bGrant WHERE iYPeriod = @iYPeriod
-GO
-CREATE TABLE WageReady (
-    cYPeriod nvarchar(50),
-    rPsnType int,
-    mBase decimal(18,2),
-    mOverTime decimal(18,2),
-    mExpense decimal(18,2),
-    bProvision int,
-    bPay int,
-    mPsnBurden decimal(18,2),
-    mNursing decimal(18,2),
-    mIndivInTax decimal(18,2),
-    mUnemployed decimal(18,2),
-    mHealth decimal(18,2),
-    mWork decimal(18,2),
-    mBirth decimal(18,2),
-    mHousing decimal(18,2)
-)
-GO
-CREATE PROCEDURE AddWageReady @cYPeriod nvarchar(50) = NULL, @rPsnType int = NULL, @mBase decimal(18,2) = NULL, @mOverTime decimal(18,2) = NULL,
-    @mExpense decimal(18,2) = NULL, @bProvision int = NULL, @bPay int = NULL, @mPsnBurden decimal(18,2) = NULL, @mNursing decimal(18,2) = NULL,
-    @mIndivInTax decimal(18,2) = NULL, @mUnemployed decimal(18,2) = NULL, @mHealth decimal(18,2) = NULL, @mWork decimal(18,2) = NULL,
-    @mBirth decimal(18,2) = NULL, @mHousing decimal(18,2) = NULL
-AS
-INSERT INTO WageReady (cYPeriod, rPsnType, mBase, mOverTime, mExpense, bProvision, bPay, mPsnBurden, mNursing, mIndivInTax,
-    mUnemployed, mHealth, mWork, mBirth, mHousing)
-VALUES (@cYPeriod, @rPsnType, @mBase, @mOverTime, @mExpense, @bProvision, @bPay, @mPsnBurden, @mNursing, @mIndivInTax,
-    @mUnemployed, @mHealth, @mWork, @mBirth, @mHousing)
-GO
-CREATE PROCEDURE UpdateWageReady @cYPeriod nvarchar(50) = NULL, @rPsnType int = NULL, @mBase decimal(18,2) = NULL, @mOverTime decimal(18,2) = NULL,
-    @mExpense decimal(18,2) = NULL, @bProvision int = NULL, @bPay int = NULL, @mPsnBurden decimal(18,2) = NULL, @mNursing decimal(18,2) = NULL,
-    @mIndivInTax decimal(18,2) = NULL, @mUnemployed decimal(18,2) = NULL, @mHealth decimal(18,2) = NULL, @mWork decimal(18,2) = NULL,
-    @mBirth decimal(18,2) = NULL, @mHousing decimal(18,2) = NULL
-AS
-UPDATE WageReady SET rPsnType = @rPsnType, mBase = @mBase, mOverTime = @mOverTime, mExpense = @mExpense, bProvision = @bProvision,
-    bPay = @bPay, mPsnBurden = @mPsnBurden, mNursing = @mNursing, mIndivInTax = @mIndivInTax, mUnemployed = @mUnemployed,
-    mHealth = @mHealth, mWork = @mWork, mBirth = @mBirth, mHousing = @mHousing
-WHERE cYPeriod = @cYPeriod
-GO
-CREATE TABLE WaitPay (
+CREATE TABLE Carrier (
     cPOrderCode nvarchar(50) PRIMARY KEY,
     cConsigneePhone nvarchar(50),
-    dDate datetime,
-    cWorker nvarchar(50),
-    cRemark nvarchar(200),
-    bWaitPay int
+    cVenCode nvarchar(50),
+    dSupperDate datetime,
+    cCarrierWorker nvarchar(50),
+    cCarrierRemark nvarchar(200),
+    bSupplier int,
+    cSupplierNumber nvarchar(50),
+    bSupplierReturn int,
+    cSupplierReturnCode nvarchar(50),
+    dSupplierReturnDate datetime,
+    cSupplierReturnWorker nvarchar(50),
+    cSupplierReturnRemark nvarchar(200),
+    bSupplierPay int,
+    dSupplierPayDate datetime,
+    cSupplierPayWorker nvarchar(50),
+    cSupplierPayRemark nvarchar(200),
+    mSupplier decimal(18,2),
+    cSupplierDot nvarchar(50),
+    bCollection int,
+    mCollection decimal(18,2),
+    mPaidSupplier decimal(18,2)
 )
 GO
-CREATE PROCEDURE AddWaitPay @cPOrderCode nvarchar(50) = NULL, @cConsigneePhone nvarchar(50) = NULL, @dDate datetime = NULL,
-    @cWorker nvarchar(50) = NULL, @cRemark nvarchar(200) = NULL, @bWaitPay int = NULL
+CREATE PROCEDURE AddCarrier @cPOrderCode nvarchar(50) = NULL, @cConsigneePhone nvarchar(50) = NULL, @cVenCode nvarchar(50) = NULL,
+    @dSupperDate datetime = NULL, @cCarrierWorker nvarchar(50) = NULL, @cCarrierRemark nvarchar(200) = NULL, @bSupplier int = NULL,
+    @cSupplierNumber nvarchar(50) = NULL, @bSupplierReturn int = NULL, @cSupplierReturnCode nvarchar(50) = NULL,
+    @dSupplierReturnDate datetime = NULL, @cSupplierReturnWorker nvarchar(50) = NULL, @cSupplierReturnRemark nvarchar(200) = NULL,
+    @bSupplierPay int = NULL, @dSupplierPayDate datetime = NULL, @cSupplierPayWorker nvarchar(50) = NULL,
+    @cSupplierPayRemark nvarchar(200) = NULL, @mSupplier decimal(18,2) = NULL, @cSupplierDot nvarchar(50) = NULL,
+    @bCollection int = NULL, @mCollection decimal(18,2) = NULL
 AS
-INSERT INTO WaitPay (cPOrderCode, cConsigneePhone, dDate, cWorker, cRemark, bWaitPay)
-VALUES (@cPOrderCode, @cConsigneePhone, @dDate, @cWorker, @cRemark, @bWaitPay)
+INSERT INTO Carrier (cPOrderCode, cConsigneePhone, cVenCode, dSupperDate, cCarrierWorker, cCarrierRemark, bSupplier, cSupplierNumber,
+    bSupplierReturn, cSupplierReturnCode, dSupplierReturnDate, cSupplierReturnWorker, cSupplierReturnRemark, bSupplierPay,
+    dSupplierPayDate, cSupplierPayWorker, cSupplierPayRemark, mSupplier, cSupplierDot, bCollection, mCollection)
+VALUES (@cPOrderCode, @cConsigneePhone, @cVenCode, @dSupperDate, @cCarrierWorker, @cCarrierRemark, @bSupplier, @cSupplierNumber,
+    @bSupplierReturn, @cSupplierReturnCode, @dSupplierReturnDate, @cSupplierReturnWorker, @cSupplierReturnRemark, @bSupplierPay,
+    @dSupplierPayDate, @cSupplierPayWorker, @cSupplierPayRemark, @mSupplier, @cSupplierDot, @bCollection, @mCollection)
 GO
-CREATE PROCEDURE UpdateWaitPay @cPOrderCode nvarchar(50) = NULL, @cConsigneePhone nvarchar(50) = NULL, @dDate datetime = NULL,
-    @cWorker nvarchar(50) = NULL, @cRemark nvarchar(200) = NULL, @bWaitPay int = NULL
+CREATE PROCEDURE UpdateCarrier @cPOrderCode nvarchar(50) = NULL, @cConsigneePhone nvarchar(50) = NULL, @cVenCode nvarchar(50) = NULL,
+    @dSupperDate datetime = NULL, @cCarrierWorker nvarchar(50) = NULL, @cCarrierRemark nvarchar(200) = NULL, @bSupplier int = NULL,
+    @cSupplierNumber nvarchar(50) = NULL, @bSupplierReturn int = NULL, @cSupplierReturnCode nvarchar(50) = NULL,
+    @dSupplierReturnDate datetime = NULL, @cSupplierReturnWorker nvarchar(50) = NULL, @cSupplierReturnRemark nvarchar(200) = NULL,
+    @bSupplierPay int = NULL, @dSupplierPayDate datetime = NULL, @cSupplierPayWorker nvarchar(50) = NULL,
+    @cSupplierPayRemark nvarchar(200) = NULL, @mSupplier decimal(18,2) = NULL, @cSupplierDot nvarchar(50) = NULL,
+    @bCollection int = NULL, @mCollection decimal(18,2) = NULL, @mPaidSupplier decimal(18,2) = NULL
 AS
-UPDATE WaitPay SET cConsigneePhone = @cConsigneePhone, dDate = @dDate, cWorker = @cWorker, cRemark = @cRemark, bWaitPay = @bWaitPay
+UPDATE Carrier SET cConsigneePhone = @cConsigneePhone, cVenCode = @cVenCode, dSupperDate = @dSupperDate, cCarrierWorker = @cCarrierWorker,
+    cCarrierRemark = @cCarrierRemark, bSupplier = @bSupplier, cSupplierNumber = @cSupplierNumber, bSupplierReturn = @bSupplierReturn,
+    cSupplierReturnCode = @cSupplierReturnCode, dSupplierReturnDate = @dSupplierReturnDate, cSupplierReturnWorker = @cSupplierReturnWorker,
+    cSupplierReturnRemark = @cSupplierReturnRemark, bSupplierPay = @bSupplierPay, dSupplierPayDate = @dSupplierPayDate,
+    cSupplierPayWorker = @cSupplierPayWorker, cSupplierPayRemark = @cSupplierPayRemark, mSupplier = @mSupplier,
+    cSupplierDot = @cSupplierDot, bCollection = @bCollection, mCollection = @mCollection, mPaidSupplier = @mPaidSupplier
 WHERE cPOrderCode = @cPOrderCode
 GO
-CREATE TABLE WorkRecords (
-    cPOrderCode nvarchar(50),
-    cdot nvarchar(50),
-    dRunDate datetime,
-    cId nvarchar(50),
-    clicense nvarchar(50)
-)
-GO
-CREATE PROCEDURE AddWorkRecords @cPOrderCode nvarchar(50) = NULL, @cdot nvarchar(50) = NULL, @dRunDate datetime = NULL, @cId nvarchar(50) = NULL,
-    @clicense nvarchar(50) = NULL
-AS
-INSERT INTO WorkRecords (cPOrderCode, cdot, dRunDate, cId, clicense) VALUES (@cPOrderCode, @cdot, @dRunDate, @cId, @clicense)
-GO
-CREATE PROCEDURE UpdateWorkRecords @cPOrderCode nvarchar(50) = NULL, @cdot nvarchar(50) = NULL, @dRunDate datetime = NULL, @cId nvarchar(50) = NULL,
-    @clicense nvarchar(50) = NULL
-AS
-UPDATE WorkRecords SET cdot = @cdot, dRunDate = @dRunDate, cId = @cId, clicense = @clicense WHERE cPOrderCode = @cPOrderCode
-GO
-CREATE TABLE CostSA (
-    chCode nvarchar(50) PRIMARY KEY,
-    cSACode nvarchar(50),
-    csign nvarchar(50),
-    cdigest nvarchar(200),
-    cVouch nvarchar(50),
-    cSACcode nvarchar(50),
-    cSAAux nvarchar(100),
-    mAll decimal(18,2),
-    iNum int,
+CREATE TABLE Car (
+    cId nvarchar(50) PRIMARY KEY,
+    clicense nvarchar(50),
+    cengine_NO nvarchar(50),
+    cbrand nvarchar(100),
+    iload decimal(18,2),
+    describe nvarchar(200),
+    ctransSectionId nvarchar(50),
+    cdriver nvarchar(50),
+    cown int,
+    ccoverLease nvarchar(100),
+    ccoverLeasePhone nvarchar(50),
+    ileaseYears int,
     mm decimal(18,2),
-    cBill nvarchar(50),
-    cInCcode nvarchar(50),
-    cInAux nvarchar(100),
-    iHadNum int,
-    bEnd int,
-    rType int,
-    cSADirection nvarchar(50),
-    mIn decimal(18,2)
+    cRemark1 nvarchar(200),
+    cRemark2 nvarchar(200),
+    cRemark3 nvarchar(200)
 )
 GO
-CREATE PROCEDURE AddCostSA @cSACode nvarchar(50) = NULL, @csign nvarchar(50) = NULL, @cdigest nvarchar(200) = NULL, @cVouch nvarchar(50) = NULL,
-    @cSACcode nvarchar(50) = NULL, @cSAAux nvarchar(100) = NULL, @mAll decimal(18,2) = NULL, @iNum int = NULL, @mm decimal(18,2) = NULL,
-    @cBill nvarchar(50) = NULL, @cInCcode nvarchar(50) = NULL, @cInAux nvarchar(100) = NULL, @iHadNum int = NULL, @bEnd int = NULL,
-    @rType int = NULL, @cSADirection nvarchar(50) = NULL, @chCode nvarchar(50) = NULL, @mIn decimal(18,2) = NULL
-AS
-INSERT INTO CostSA (chCode, cSACode, csign, cdigest, cVouch, cSACcode, cSAAux, mAll, iNum, mm, cBill, cInCcode, cInAux, iHadNum, bEnd,
-    rType, cSADirection, mIn)
-VALUES (@chCode, @cSACode, @csign, @cdigest, @cVouch, @cSACcode, @cSAAux, @mAll, @iNum, @mm, @cBill, @cInCcode, @cInAux, @iHadNum, @bEnd,
-    @rType, @cSADirection, @mIn)
+CREATE VIEW VOwnCar AS
+SELECT * FROM Car WHERE cown = 1
 GO
-CREATE PROCEDURE UpdateCostSA @cSACode nvarchar(50) = NULL, @csign nvarchar(50) = NULL, @cdigest nvarchar(200) = NULL, @cVouch nvarchar(50) = NULL,
-    @cSACcode nvarchar(50) = NULL, @cSAAux nvarchar(100) = NULL, @mAll decimal(18,2) = NULL, @iNum int = NULL, @mm decimal(18,2) = NULL,
-    @cBill nvarchar(50) = NULL, @cInCcode nvarchar(50) = NULL, @cInAux nvarchar(100) = NULL, @iHadNum int = NULL, @bEnd int = NULL,
-    @rType int = NULL, @cSADirection nvarchar(50) = NULL, @chCode nvarchar(50) = NULL, @mIn decimal(18,2) = NULL
+CREATE PROCEDURE AddCar @cId nvarchar(50) = NULL, @clicense nvarchar(50) = NULL, @cengine_NO nvarchar(50) = NULL,
+    @cbrand nvarchar(100) = NULL, @iload decimal(18,2) = NULL, @describe nvarchar(200) = NULL, @ctransSectionId nvarchar(50) = NULL,
+    @cdriver nvarchar(50) = NULL, @cown int = NULL, @ccoverLease nvarchar(100) = NULL, @ccoverLeasePhone nvarchar(50) = NULL,
+    @ileaseYears int = NULL, @mm decimal(18,2) = NULL, @cRemark1 nvarchar(200) = NULL, @cRemark2 nvarchar(200) = NULL,
+    @cRemark3 nvarchar(200) = NULL
 AS
-UPDATE CostSA SET cSACode = @cSACode, csign = @csign, cdigest = @cdigest, cVouch = @cVouch, cSACcode = @cSACcode, cSAAux = @cSAAux,
-    mAll = @mAll, iNum = @iNum, mm = @mm, cBill = @cBill, cInCcode = @cInCcode, cInAux = @cInAux, iHadNum = @iHadNum, bEnd = @bEnd,
-    rType = @rType, cSADirection = @cSADirection, mIn = @mIn
-WHERE chCode = @chCode
+INSERT INTO Car (cId, clicense, cengine_NO, cbrand, iload, describe, ctransSectionId, cdriver, cown, ccoverLease, ccoverLeasePhone,
+    ileaseYears, mm, cRemark1, cRemark2, cRemark3)
+VALUES (@cId, @clicense, @cengine_NO, @cbrand, @iload, @describe, @ctransSectionId, @cdriver, @cown, @ccoverLease, @ccoverLeasePhone,
+    @ileaseYears, @mm, @cRemark1, @cRemark2, @cRemark3)
 GO
-CREATE TABLE Wage (
-    cWageCode nvarchar(50) PRIMARY KEY,
+CREATE PROCEDURE UpdateCar @cId nvarchar(50) = NULL, @clicense nvarchar(50) = NULL, @cengine_NO nvarchar(50) = NULL,
+    @cbrand nvarchar(100) = NULL, @iload decimal(18,2) = NULL, @describe nvarchar(200) = NULL, @ctransSectionId nvarchar(50) = NULL,
+    @cdriver nvarchar(50) = NULL, @cown int = NULL, @ccoverLease nvarchar(100) = NULL, @ccoverLeasePhone nvarchar(50) = NULL,
+    @ileaseYears int = NULL, @mm decimal(18,2) = NULL, @cRemark1 nvarchar(200) = NULL, @cRemark2 nvarchar(200) = NULL,
+    @cRemark3 nvarchar(200) = NULL
+AS
+UPDATE Car SET clicense = @clicense, cengine_NO = @cengine_NO, cbrand = @cbrand, iload = @iload, describe = @describe,
+    ctransSectionId = @ctransSectionId, cdriver = @cdriver, cown = @cown, ccoverLease = @ccoverLease,
+    ccoverLeasePhone = @ccoverLeasePhone, ileaseYears = @ileaseYears, mm = @mm, cRemark1 = @cRemark1, cRemark2 = @cRemark2,
+    cRemark3 = @cRemark3
+WHERE cId = @cId
+GO
+CREATE TABLE Repair (
+    cRepCode nvarchar(50) PRIMARY KEY,
+    mm decimal(18,2),
+    cLicensePL nvarchar(50),
+    cNotes nvarchar(500),
+    cBillNO nvarchar(50),
+    cBillType nvarchar(50),
+    rPayType nvarchar(50),
     cPsnCode nvarchar(50),
     cPsnName nvarchar(50),
-    mBasePay decimal(18,2),
-    mSubsidy decimal(18,2),
-    mBonus decimal(18,2),
-    mReimbursement decimal(18,2),
-    mFine decimal(18,2),
-    mOvertime decimal(18,2),
-    mLeave decimal(18,2),
-    mOhersAdd decimal(18,2),
-    mOhersReduce decimal(18,2),
-    mCompreInsur decimal(18,2),
-    mPsnBurden decimal(18,2),
-    mCmpBurden decimal(18,2),
-    mTaxReturns decimal(18,2),
-    mObjectAmount decimal(18,2),
-    mIndivInTax decimal(18,2),
-    mAfterTax decimal(18,2),
-    rWageType int,
-    iperiod int,
-    iYPeriod nvarchar(50),
-    cDeptCode nvarchar(50),
-    bGrant int
+    dCreateDate datetime,
+    cRemark1 nvarchar(200),
+    cRemark2 nvarchar(200),
+    cRemark3 nvarchar(200),
+    cYPeriod nvarchar(50),
+    bVouch int,
+    csup_id nvarchar(50),
+    idoc int
 )
 GO
-CREATE PROCEDURE AddWage @cWageCode nvarchar(50) = NULL, @cPsnCode nvarchar(50) = NULL, @cPsnName nvarchar(50) = NULL,
-    @mBasePay decimal(18,2) = NULL, @mSubsidy decimal(18,2) = NULL, @mBonus decimal(18,2) = NULL, @mReimbursement decimal(18,2) = NULL,
-    @mFine decimal(18,2) = NULL, @mOvertime decimal(18,2) = NULL, @mLeave decimal(18,2) = NULL, @mOhersAdd decimal(18,2) = NULL,
-    @mOhersReduce decimal(18,2) = NULL, @mCompreInsur decimal(18,2) = NULL, @mPsnBurden decimal(18,2) = NULL, @mCmpBurden decimal(18,2) = NULL,
-    @mTaxReturns decimal(18,2) = NULL, @mObjectAmount decimal(18,2) = NULL, @mIndivInTax decimal(18,2) = NULL, @mAfterTax decimal(18,2) = NULL,
-    @rWageType int = NULL, @iperiod int = NULL, @iYPeriod nvarchar(50) = NULL, @cDeptCode nvarchar(50) = NULL, @bGrant int = NULL
+CREATE PROCEDURE AddRepair @cRepCode nvarchar(50) = NULL, @mm decimal(18,2) = NULL, @cLicensePL nvarchar(50) = NULL,
+    @cNotes nvarchar(500) = NULL, @cBillNO nvarchar(50) = NULL, @cBillType nvarchar(50) = NULL, @rPayType nvarchar(50) = NULL,
+    @cPsnCode nvarchar(50) = NULL, @cPsnName nvarchar(50) = NULL, @dCreateDate datetime = NULL, @cRemark1 nvarchar(200) = NULL,
+    @cRemark2 nvarchar(200) = NULL, @cRemark3 nvarchar(200) = NULL, @cYPeriod nvarchar(50) = NULL, @bVouch int = NULL,
+    @csup_id nvarchar(50) = NULL, @idoc int = NULL
 AS
-INSERT INTO Wage (cWageCode, cPsnCode, cPsnName, mBasePay, mSubsidy, mBonus, mReimbursement, mFine, mOvertime, mLeave, mOhersAdd,
-    mOhersReduce, mCompreInsur, mPsnBurden, mCmpBurden, mTaxReturns, mObjectAmount, mIndivInTax, mAfterTax, rWageType, iperiod,
-    iYPeriod, cDeptCode, bGrant)
-VALUES (@cWageCode, @cPsnCode, @cPsnName, @mBasePay, @mSubsidy, @mBonus, @mReimbursement, @mFine, @mOvertime, @mLeave, @mOhersAdd,
-    @mOhersReduce, @mCompreInsur, @mPsnBurden, @mCmpBurden, @mTaxReturns, @mObjectAmount, @mIndivInTax, @mAfterTax, @rWageType, @iperiod,
-    @iYPeriod, @cDeptCode, @bGrant)
+INSERT INTO Repair (cRepCode, mm, cLicensePL, cNotes, cBillNO, cBillType, rPayType, cPsnCode, cPsnName, dCreateDate,
+    cRemark1, cRemark2, cRemark3, cYPeriod, bVouch, csup_id, idoc)
+VALUES (@cRepCode, @mm, @cLicensePL, @cNotes, @cBillNO, @cBillType, @rPayType, @cPsnCode, @cPsnName, @dCreateDate,
+    @cRemark1, @cRemark2, @cRemark3, @cYPeriod, @bVouch, @csup_id, @idoc)
 GO
-CREATE PROCEDURE UpdateWage @cWageCode nvarchar(50) = NULL, @cPsnCode nvarchar(50) = NULL, @cPsnName nvarchar(50) = NULL,
-    @mBasePay decimal(18,2) = NULL, @mSubsidy decimal(18,2) = NULL, @mBonus decimal(18,2) = NULL, @mReimbursement decimal(18,2) = NULL,
-    @mFine decimal(18,2) = NULL, @mOvertime decimal(18,2) = NULL, @mLeave decimal(18,2) = NULL, @mOhersAdd decimal(18,2) = NULL,
-    @mOhersReduce decimal(18,2) = NULL, @mCompreInsur decimal(18,2) = NULL, @mPsnBurden decimal(18,2) = NULL, @mCmpBurden decimal(18,2) = NULL,
-    @mTaxReturns decimal(18,2) = NULL, @mObjectAmount decimal(18,2) = NULL, @mIndivInTax decimal(18,2) = NULL, @mAfterTax decimal(18,2) = NULL,
-    @rWageType int = NULL, @iYPeriod nvarchar(50) = NULL
+CREATE PROCEDURE UpdateRepair @cRepCode nvarchar(50) = NULL, @mm decimal(18,2) = NULL, @cLicensePL nvarchar(50) = NULL,
+    @cNotes nvarchar(500) = NULL, @cBillNO nvarchar(50) = NULL, @cBillType nvarchar(50) = NULL, @rPayType nvarchar(50) = NULL,
+    @cPsnCode nvarchar(50) = NULL, @cPsnName nvarchar(50) = NULL, @dCreateDate datetime = NULL, @cRemark1 nvarchar(200) = NULL,
+    @cRemark2 nvarchar(200) = NULL, @cRemark3 nvarchar(200) = NULL, @cYPeriod nvarchar(50) = NULL, @bVouch int = NULL,
+    @csup_id nvarchar(50) = NULL, @idoc int = NULL
 AS
-UPDATE Wage SET cPsnCode = @cPsnCode, cPsnName = @cPsnName, mBasePay = @mBasePay, mSubsidy = @mSubsidy, mBonus = @mBonus,
-    mReimbursement = @mReimbursement, mFine = @mFine, mOvertime = @mOvertime, mLeave = @mLeave, mOhersAdd = @mOhersAdd,
-    mOhersReduce = @mOhersReduce, mCompreInsur = @mCompreInsur, mPsnBurden = @mPsnBurden, mCmpBurden = @mCmpBurden,
-    mTaxReturns = @mTaxReturns, mObjectAmount = @mObjectAmount, mIndivInTax = @mIndivInTax, mAfterTax = @mAfterTax,
-    rWageType = @rWageType, iYPeriod = @iYPeriod
-WHERE cWageCode = @cWageCode
+UPDATE Repair SET mm = @mm, cLicensePL = @cLicensePL, cNotes = @cNotes, cBillNO = @cBillNO, cBillType = @cBillType,
+    rPayType = @rPayType, cPsnCode = @cPsnCode, cPsnName = @cPsnName, dCreateDate = @dCreateDate, cRemark1 = @cRemark1,
+    cRemark2 = @cRemark2, cRemark3 = @cRemark3, cYPeriod = @cYPeriod, bVouch = @bVouch, csup_id = @csup_id, idoc = @idoc
+WHERE cRepCode = @cRepCode
 GO
+CREATE TABLE RoadToll (
+    cRoadTCode nvarchar(50) PRIMARY KEY,
+    mm decimal(18,2),
+    rPayType nvarchar(50),
+    cLicensePL nvarchar(50),
+    cBillNO nvarchar(50),
+    rTransSecCode nvarchar(50),
+    cTransSecName nvarchar(100),
+    cPsnCode nvarchar(50),
+    cPsnName nvarchar(50),
+    cDepCode nvarchar(50),
+    cDepName nvarchar(100),
+    dCreateDate datetime,
+    cRemark1 nvarchar(200),
+    cRemark2 nvarchar(200),
+    cRemark3 nvarchar(200),
+    cYPeriod nvarchar(50),
+    bVouch int,
+    csup_id nvarchar(50),
+    idoc int
+)
+GO
+CREATE PROCEDURE AddRoadToll @cRoadTCode nvarchar(50) = NULL, @mm decimal(18,2) = NULL, @rPayType nvarchar(50) = NULL,
+    @cLicensePL nvarchar(50) = NULL, @cBillNO nvarchar(50) = NULL, @rTransSecCode nvarchar(50) = NULL,
+    @cTransSecName nvarchar(100) = NULL, @cPsnCode nvarchar(50) = NULL, @cPsnName nvarchar(50) = NULL, @cDepCode nvarchar(50) = NULL,
+    @cDepName nvarchar(100) = NULL, @dCreateDate datetime = NULL, @cRemark1 nvarchar(200) = NULL, @cRemark2 nvarchar(200) = NULL,
+    @cRemark3 nvarchar(200) = NULL, @cYPeriod nvarchar(50) = NULL, @bVouch int = NULL, @csup_id nvarchar(50) = NULL, @idoc int = NULL
+AS
+INSERT INTO RoadToll (cRoadTCode, mm, rPayType, cLicensePL, cBillNO, rTransSecCode, cTransSecName, cPsnCode, cPsnName, cDepCode,
+    cDepName, dCreateDate, cRemark1, cRemark2, cRemark3, cYPeriod, bVouch, csup_id, idoc)
+VALUES (@cRoadTCode, @mm, @rPayType, @cLicensePL, @cBillNO, @rTransSecCode, @cTransSecName, @cPsnCode, @cPsnName, @cDepCode,
+    @cDepName, @dCreateDate, @cRemark1, @cRemark2, @cRemark3, @cYPeriod, @bVouch, @csup_id, @idoc)
+GO
+CREATE PROCEDURE UpdateRoadToll @cRoadTCode nvarchar(50) = NULL, @mm decimal(18,2) = NULL, @rPayType nvarchar(50) = NULL,
+    @cLicensePL nvarchar(50) = NULL, @cBillNO nvarchar(50) = NULL, @rTransSecCode nvarchar(50) = NULL,
+    @cTransSecName nvarchar(100) = NULL, @cPsnCode nvarchar(50) = NULL, @cPsnName nvarchar(50) = NULL, @cDepCode nvarchar(50) = NULL,
+    @cDepName nvarchar(100) = NULL, @dCreateDate datetime = NULL, @cRemark1 nvarchar(200) = NULL, @cRemark2 nvarchar(200) = NULL,
+    @cRemark3 nvarchar(200) = NULL, @cYPeriod nvarchar(50) = NULL, @bVouch int = NULL, @csup_id nvarchar(50) = NULL, @idoc int = NULL
+AS
+UPDATE RoadToll SET mm = @mm, rPayType = @rPayType, cLicensePL = @cLicensePL, cBillNO = @cBillNO, rTransSecCode = @rTransSecCode,
+    cTransSecName = @cTransSecName, cPsnCode = @cPsnCode, cPsnName = @cPsnName, cDepCode = @cDepCode, cDepName = @cDepName,
+    dCreateDate = @dCreateDate, cRemark1 = @cRemark1, cRemark2 = @cRemark2, cRemark3 = @cRemark3, cYPeriod = @cYPeriod,
+    bVouch = @bVouch, csup_id = @csup_id, idoc = @idoc
+WHERE cRoadTCode = @cRoadTCode
+GO
+CREATE TABLE Tire (
+    cTireCode nvarchar(50) PRIMARY KEY,
+    mm decimal(18,2),
+    cTirePos nvarchar(50),
+    cBillNO nvarchar(50),
+    cBillType nvarchar(50),
+    rPayType nvarchar(50),
+    idoc int,
+    cPsnCode nvarchar(50),
+    cPsnName nvarchar(50),
+    dCreateDate datetime,
+    cRemark1 nvarchar(200),
+    cRemark2 nvarchar(200),
+    cRemark3 nvarchar(200),
+    cLicensePL nvarchar(50),
+    isum int,
+    cYPeriod nvarchar(50),
+    bVouch int,
+    csup_id nvarchar(50)
+)
+GO
+CREATE PROCEDURE AddTire @cTireCode nvarchar(50) = NULL, @mm decimal(18,2) = NULL, @cTirePos nvarchar(50) = NULL,
+    @cBillNO nvarchar(50) = NULL, @cBillType nvarchar(50) = NULL, @rPayType nvarchar(50) = NULL, @idoc int = NULL,
+    @cPsnCode nvarchar(50) = NULL, @cPsnName nvarchar(50) = NULL, @dCreateDate datetime = NULL, @cRemark1 nvarchar(200) = NULL,
+    @cRemark2 nvarchar(200) = NULL, @cRemark3 nvarchar(200) = NULL, @cLicensePL nvarchar(50) = NULL, @isum int = NULL,
+    @cYPeriod nvarchar(50) = NULL, @bVouch int = NULL, @csup_id nvarchar(50) = NULL
+AS
+INSERT INTO Tire (cTireCode, mm, cTirePos, cBillNO, cBillType, rPayType, idoc, cPsnCode, cPsnName, dCreateDate, cRemark1, cRemark2,
+    cRemark3, cLicensePL, isum, cYPeriod, bVouch, csup_id)
+VALUES (@cTireCode, @mm, @cTirePos, @cBillNO, @cBillType, @rPayType, @idoc, @cPsnCode, @cPsnName, @dCreateDate, @cRemark1, @cRemark2,
+    @cRemark3, @cLicensePL, @isum, @cYPeriod, @bVouch, @csup_id)
+GO
+CREATE PROCEDURE UpdateTire @cTireCode nvarchar(50) = NULL, @mm decimal(18,2) = NULL, @cTirePos nvarchar(50) = NULL,
+    @cBillNO nvarchar(50) = NULL, @cBillType nvarchar(50) = NULL, @rPayType nvarchar(50) = NULL, @idoc int = NULL,
+    @cPsnCode nvarchar(50) = NULL, @cPsnName nvarchar(50) = NULL, @dCreateDate datetime = NULL, @cRemark1 nvarchar(200) = NULL,
+    @cRemark2 nvarchar(200) = NULL, @cRemark3 nvarchar(200) = NULL, @cLicensePL nvarchar(50) = NULL, @isum int = NULL,
+    @cYPeriod nvarchar(50) = NULL, @bVouch int = NULL, @csup_id nvarchar(50) = NULL
+AS
+UPDATE Tire SET mm = @mm, cTirePos = @cTirePos, cBillNO = @cBillNO, cBillType = @cBillType, rPayType = @rPayType, idoc = @idoc,
+    cPsnCode = @cPsnCode, cPsnName = @cPsnName, dCreateDate = @dCreateDate, cRemark1 = @cRemark1, cRemark2 = @cRemark2,
+    cRemark3 = @cRemark3, cLicensePL = @cLicensePL, isum = @isum, cYPeriod = @cYPeriod, bVouch = @bVouch, csup_id = @csup_id
+WHERE cTireCode = @cTireCode
+GO
+CREATE TABLE OilCard (
+    cOilCdCode nvarchar(50) PRIMARY KEY,
+    cCardNO nvarchar(50),
+    mm decimal(18,2),
+    cBillNO nvarchar(50),
+    rPayType nvarchar(50),
+    dBuyDate datetime,
+    mBalance decimal(18,2),
+    cRemark1 nvarchar(200),
+    cRemark2 nvarchar(200),
+    cRemark3 nvarchar(200),
+    cYPeriod nvarchar(50),
+    bVouch int,
+    csup_id nvarchar(50),
+    idoc int
+)
+GO
+CREATE PROCEDURE AddOilCard @cOilCdCode nvarchar(50) = NULL, @cCardNO nvarchar(50) = NULL, @mm decimal(18,2) = NULL,
+    @cBillNO nvarchar(50) = NULL, @rPayType nvarchar(50) = NULL, @dBuyDate datetime = NULL, @mBalance decimal(18,2) = NULL,
+    @cRemark1 nvarchar(200) = NULL, @cRemark2 nvarchar(200) = NULL, @cRemark3 nvarchar(200) = NULL, @cYPeriod nvarchar(50) = NULL,
+    @bVouch int = NULL, @csup_id nvarchar(50) = NULL, @idoc int = NULL
+AS
+INSERT INTO OilCard (cOilCdCode, cCardNO, mm, cBillNO, rPayType, dBuyDate, mBalance, cRemark1, cRemark2, cRemark3, cYPeriod,
+    bVouch, csup_id, idoc)
+VALUES (@cOilCdCode, @cCardNO, @mm, @cBillNO, @rPayType, @dBuyDate, @mBalance, @cRemark1, @cRemark2, @cRemark3, @cYPeriod,
+    @bVouch, @csup_id, @idoc)
+GO
+CREATE PROCEDURE UpdateOilCard @cOilCdCode nvarchar(50) = NULL, @cCardNO nvarchar(50) = NULL, @mm decimal(18,2) = NULL,
+    @cBillNO nvarchar(50) = NULL, @rPayType nvarchar(50) = NULL, @dBuyDate datetime = NULL, @mBalance decimal(18,2) = NULL,
+    @cRemark1 nvarchar(200) = NULL, @cRemark2 nvarchar(200) = NULL, @cRemark3 nvarchar(200) = NULL, @cYPeriod nvarchar(50) = NULL,
+    @bVouch int = NULL, @csup_id nvarchar(50) = NULL, @idoc int = NULL
+AS
+UPDATE OilCard SET cCardNO = @cCardNO, mm = @mm, cBillNO = @cBillNO, rPayType = @rPayType, dBuyDate = @dBuyDate,
+    mBalance = @mBalance, cRemark1 = @cRemark1, cRemark2 = @cRemark2, cRemark3 = @cRemark3, cYPeriod = @cYPeriod,
+    bVouch = @bVouch, csup_id = @csup_id, idoc = @idoc
+WHERE cOilCdCode = @cOilCdCode
+GO
+CREATE TABLE FuelBills (
+    cFuelCode nvarchar(50) PRIMARY KEY,
+    mm decimal(18,2),
+    cBillNO nvarchar(50),
+    cPayType nvarchar(50),
+    cPsnCode nvarchar(50),
+    cPsnName nvarchar(50),
+    cDepCode nvarchar(50),
+    cDepName nvarchar(100),
+    cLicensePL nvarchar(50),
+    dCreateDate datetime,
+    cRemark1 nvarchar(200),
+    cRemark2 nvarchar(200),
+    cRemark3 nvarchar(200),
+    csup_id nvarchar(50)
+)
+GO
+CREATE PROCEDURE AddFuelBills @cFuelCode nvarchar(50) = NULL, @mm decimal(18,2) = NULL, @cBillNO nvarchar(50) = NULL,
+    @cPayType nvarchar(50) = NULL, @cPsnCode nvarchar(50) = NULL, @cPsnName nvarchar(50) = NULL, @cDepCode nvarchar(50) = NULL,
+    @cDepName nvarchar(100) = NULL, @cLicensePL nvarchar(50) = NULL, @dCreateDate datetime = NULL, @cRemark1 nvarchar(200) = NULL,
+    @cRemark2 nvarchar(200) = NULL, @cRemark3 nvarchar(200) = NULL, @csup_id nvarchar(50) = NULL
+AS
+INSERT INTO FuelBills (cFuelCode, mm, cBillNO, cPayType, cPsnCode, cPsnName, cDepCode, cDepName, cLicensePL, dCreateDate,
+    cRemark1, cRemark2, cRemark3, csup_id)
+VALUES (@cFuelCode, @mm, @cBillNO, @cPayType, @cPsnCode, @cPsnName, @cDepCode, @cDepName, @cLicensePL, @dCreateDate,
+    @cRemark1, @cRemark2, @cRemark3, @csup_id)
+GO
+CREATE PROCEDURE UpdateFuelBills @cFuelCode nvarchar(50) = NULL, @mm decimal(18,2) = NULL, @cBillNO nvarchar(50) = NULL,
+    @cPayType nvarchar(50) = NULL, @cPsnCode nvarchar(50) = NULL, @cPsnName nvarchar(50) = NULL, @cDepCode nvarchar(50) = NULL,
+    @cDepName nvarchar(100) = NULL, @cLicensePL nvarchar(50) = NULL, @dCreateDate datetime = NULL, @cRemark1 nvarchar(200) = NULL,
+    @cRemark2 nvarchar(200) = NULL, @cRemark3 nvarchar(200) = NULL, @csup_id nvarchar(50) = NULL
+AS
+UPDATE FuelBills SET mm = @mm, cBillNO = @cBillNO, cPayType = @cPayType, cPsnCode = @cPsnCode, cPsnName = @cPsnName,
+    cDepCode = @cDepCode, cDepName = @cDepName, cLicensePL = @cLicensePL, dCreateDate = @dCreateDate, cRemark1 = @cRemark1,
+    cRemark2 = @cRemark2, cRemark3 = @cRemark3, csup_id = @csup_id
+WHERE cFuelCode = @cFuelCode
+GO
+CREATE TABLE ParkingRate (
+    cParRaCode nvarchar(50) PRIMARY KEY,
+    mm decimal(18,2),
+    cNotes nvarchar(500),
+    cBillNO nvarchar(50),
+    cBillType nvarchar(50),
+    rPayType nvarchar(50),
+    idoc int,
+    cPsnCode nvarchar(50),
+    cPsnName nvarchar(50),
+    dCreateDate datetime,
+    cRemark1 nvarchar(200),
+    cRemark2 nvarchar(200),
+    cRemark3 nvarchar(200),
+    cLicensePL nvarchar(50),
+    cYPeriod nvarchar(50),
+    bVouch int,
+    csup_id nvarchar(50)
+)
+GO
+CREATE PROCEDURE AddParkingRate @cParRaCode nvarchar(50) = NULL, @mm decimal(18,2) = NULL, @cNotes nvarchar(500) = NULL,
+    @cBillNO nvarchar(50) = NULL, @cBillType nvarchar(50) = NULL, @rPayType nvarchar(50) = NULL, @idoc int = NULL,
+    @cPsnCode nvarchar(50) = NULL, @cPsnName nvarchar(50) = NULL, @dCreateDate datetime = NULL, @cRemark1 nvarchar(200) = NULL,
+    @cRemark2 nvarchar(200) = NULL, @cRemark3 nvarchar(200) = NULL, @cLicensePL nvarchar(50) = NULL, @cYPeriod nvarchar(50) = NULL,
+    @bVouch int = NULL, @csup_id nvarchar(50) = NULL
+AS
+INSERT INTO ParkingRate (cParRaCode, mm, cNotes, cBillNO, cBillType, rPayType, idoc, cPsnCode, cPsnName, dCreateDate, cRemark1,
+    cRemark2, cRemark3, cLicensePL, cYPeriod, bVouch, csup_id)
+VALUES (@cParRaCode, @mm, @cNotes, @cBillNO, @cBillType, @rPayType, @idoc, @cPsnCode, @cPsnName, @dCreateDate, @cRemark1,
+    @cRemark2, @cRemark3, @cLicensePL, @cYPeriod, @bVouch, @csup_id)
+GO
+CREATE PROCEDURE UpdateParkingRate @cParRaCode nvarchar(50) = NULL, @mm decimal(18,2) = NULL, @cNotes nvarchar(500) = NULL,
+    @cBillNO nvarchar(50) = NULL, @cBillType nvarchar(50) = NULL, @rPayType nvarchar(50) = NULL, @idoc int = NULL,
+    @cPsnCode nvarchar(50) = NULL, @cPsnName nvarchar(50) = NULL, @dCreateDate datetime = NULL, @cRemark1 nvarchar(200) = NULL,
+    @cRemark2 nvarchar(200) = NULL, @cRemark3 nvarchar(200) = NULL, @cLicensePL nvarchar(50) = NULL, @cYPeriod nvarchar(50) = NULL,
+    @bVouch int = NULL, @csup_id nvarchar(50) = NULL
+AS
+UPDATE ParkingRate SET mm = @mm, cNotes = @cNotes, cBillNO = @cBillNO, cBillType = @cBillType, rPayType = @rPayType, idoc = @idoc,
+    cPsnCode = @cPsnCode, cPsnName = @cPsnName, dCreateDate = @dCreateDate, cRemark1 = @cRemark1, cRemark2 = @cRemark2,
+    cRemark3 = @cRemark3, cLicensePL = @cLicensePL, cYPeriod = @cYPeriod, bVouch = @bVouch, csup_id = @csup_id
+WHERE cParRaCode = @cParRaCode
+GO
+CREATE TABLE OneYearExpire (
+    cOneYECode nvarchar(50) PRIMARY KEY,
+    rType int,
+    mm decimal(18,2),
+    dBeginDate datetime,
+    iMonths int,
+    dEnd datetime
+)
+GO
+CREATE PROCEDURE AddOneYearExpire @cOneYECode nvarchar(50) = NULL, @rType int = NULL, @mm decimal(18,2) = NULL,
+    @dBeginDate datetime = NULL, @iMonths int = NULL, @dEnd datetime = NULL
+AS
+INSERT INTO OneYearExpire (cOneYECode, rType, mm, dBeginDate, iMonths, dEnd)
+VALUES (@cOneYECode, @rType, @mm, @dBeginDate, @iMonths, @dEnd)
+GO
+CREATE PROCEDURE UpdateOneYearExpire @cOneYECode nvarchar(50) = NULL, @rType int = NULL, @mm decimal(18,2) = NULL,
+    @dBeginDate datetime = NULL, @iMonths int = NULL, @dEnd datetime = NULL
+AS
+UPDATE OneYearExpire SET rType = @rType, mm = @mm, dBeginDate = @dBeginDate, iMonths = @iMonths, dEnd = @dEnd
+WHERE cOneYECode = @cOneYECode
+GO
+CREATE TABLE TransSection (
+    id nvarchar(50) PRIMARY KEY,
+    name nvarchar(100),
+    dots nvarchar(4000),
+    remark1 nvarchar(200),
+    remark2 nvarchar(200),
+    remark3 nvarchar(200),
+    cStartDot nvarchar(50),
+    cEndDot nvarchar(50),
+    id_equal nvarchar(50)
+)
+GO
+CREATE PROCEDURE AddTransSection @id nvarchar(50) = NULL, @name nvarchar(100) = NULL, @dots nvarchar(4000) = NULL,
+    @remark1 nvarchar(200) = NULL, @remark2 nvarchar(200) = NULL, @remark3 nvarchar(200) = NULL, @cStartDot nvarchar(50) = NULL,
+    @cEndDot nvarchar(50) = NULL, @id_equal nvarchar(50) = NULL
+AS
+INSERT INTO TransSection (id, name, dots, remark1, remark2, remark3, cStartDot, cEndDot, id_equal)
+VALUES (@id, @name, @dots, @remark1, @remark2, @remark3, @cStartDot, @cEndDot, @id_equal)
+GO
+CREATE PROCEDURE UpdateTransSection @id nvarchar(50) = NULL, @name nvarchar(100) = NULL, @dots nvarchar(4000) = NULL,
+    @remark1 nvarchar(200) = NULL, @remark2 nvarchar(200) = NULL, @remark3 nvarchar(200) = NULL, @cStartDot nvarchar(50) = NULL,
+    @cEndDot nvarchar(50) = NULL, @id_equal nvarchar(50) = NULL
+AS
+UPDATE TransSection SET name = @name, dots = @dots, remark1 = @remark1, remark2 = @remark2, remark3 = @remark3,
+    cStartDot = @cStartDot, cEndDot = @cEndDot, id_equal = @id_equal
+WHERE id = @id
+GO
+CREATE TABLE HoldAuth (
+    cAcc_Id nvarchar(50),
+    iYear nvarchar(50),
+    cUser_Id nvarchar(50),
+    cAuth_Id nvarchar(50)
+)
+GO
+CREATE PROCEDURE AddHoldAuth @cAcc_Id nvarchar(50) = NULL, @iYear nvarchar(50) = NULL, @cUser_Id nvarchar(50) = NULL,
+    @cAuth_Id nvarchar(50) = NULL
+AS
+INSERT INTO HoldAuth (cAcc_Id, iYear, cUser_Id, cAuth_Id)
+VALUES (@cAcc_Id, @iYear, @cUser_Id, @cAuth_Id)
+GO
+CREATE PROCEDURE UpdateHoldAuth @cAcc_Id nvarchar(50) = NULL, @iYear nvarchar(50) = NULL, @cUser_Id nvarchar(50) = NULL,
+    @cAuth_Id nvarchar(50) = NULL
+AS
+UPDATE HoldAuth SET cAcc_Id = @cAcc_Id, iYear = @iYear, cAuth_Id = @cAuth_Id
+WHERE cUser_Id = @cUser_Id
+GO
+
 -- ===== D. General ledger =====
 CREATE TABLE voucher (
     i_id int IDENTITY(1,1) PRIMARY KEY,
@@ -2496,6 +1682,829 @@ AS
 UPDATE SubjectSetting SET cReadySign = @cReadySign, cReadyDebit = @cReadyDebit, cReadyCredit = @cReadyCredit,
     cPayDebit = @cPayDebit, cPayCredit = @cPayCredit, cPaySign = @cPaySign, cCashItem = @cCashItem
 WHERE cBusType = @cBusType
+GO
+
+-- ===== E. Report settings, tax and payroll =====
+CREATE TABLE CarryoverCatalog (
+    ctran_id nvarchar(50) PRIMARY KEY,
+    ctext nvarchar(200),
+    csign nvarchar(50),
+    exeIYPeriod nvarchar(50)
+)
+GO
+CREATE PROCEDURE AddCarryoverCatalog @ctran_id nvarchar(50) = NULL, @ctext nvarchar(200) = NULL, @csign nvarchar(50) = NULL,
+    @exeIYPeriod nvarchar(50) = NULL
+AS
+INSERT INTO CarryoverCatalog (ctran_id, ctext, csign, exeIYPeriod) VALUES (@ctran_id, @ctext, @csign, @exeIYPeriod)
+GO
+CREATE PROCEDURE UpdateCarryoverCatalog @ctran_id nvarchar(50) = NULL, @ctext nvarchar(200) = NULL, @csign nvarchar(50) = NULL,
+    @exeIYPeriod nvarchar(50) = NULL
+AS
+UPDATE CarryoverCatalog SET ctext = @ctext, csign = @csign, exeIYPeriod = @exeIYPeriod WHERE ctran_id = @ctran_id
+GO
+CREATE TABLE TaxStartPo (
+    mm decimal(18,2),
+    dDate datetime
+)
+GO
+CREATE PROCEDURE AddTaxStartPo @mm decimal(18,2) = NULL, @dDate datetime = NULL
+AS
+INSERT INTO TaxStartPo (mm, dDate) VALUES (@mm, @dDate)
+GO
+CREATE PROCEDURE UpdateTaxStartPo @mm decimal(18,2) = NULL, @dDate datetime = NULL
+AS
+UPDATE TaxStartPo SET dDate = @dDate WHERE mm = @mm
+GO
+CREATE TABLE TaxationSetting (
+    cTaxCode nvarchar(50) PRIMARY KEY,
+    cTaxName nvarchar(100),
+    iPercent int
+)
+GO
+CREATE PROCEDURE AddTaxationSetting @cTaxCode nvarchar(50) = NULL, @cTaxName nvarchar(100) = NULL, @iPercent int = NULL
+AS
+INSERT INTO TaxationSetting (cTaxCode, cTaxName, iPercent) VALUES (@cTaxCode, @cTaxName, @iPercent)
+GO
+CREATE PROCEDURE UpdateTaxationSetting @cTaxCode nvarchar(50) = NULL, @cTaxName nvarchar(100) = NULL, @iPercent int = NULL
+AS
+UPDATE TaxationSetting SET cTaxName = @cTaxName, iPercent = @iPercent WHERE cTaxCode = @cTaxCode
+GO
+CREATE TABLE BillDownCode (
+    cBillDownCode nvarchar(50) PRIMARY KEY,
+    rType int,
+    cCodeName nvarchar(100),
+    ccode nvarchar(50),
+    igrade int
+)
+GO
+CREATE PROCEDURE AddBillDownCode @cBillDownCode nvarchar(50) = NULL, @rType int = NULL, @cCodeName nvarchar(100) = NULL,
+    @ccode nvarchar(50) = NULL, @igrade int = NULL
+AS
+INSERT INTO BillDownCode (cBillDownCode, rType, cCodeName, ccode, igrade) VALUES (@cBillDownCode, @rType, @cCodeName, @ccode, @igrade)
+GO
+CREATE PROCEDURE UpdateBillDownCode @cBillDownCode nvarchar(50) = NULL, @rType int = NULL, @cCodeName nvarchar(100) = NULL,
+    @ccode nvarchar(50) = NULL, @igrade int = NULL
+AS
+UPDATE BillDownCode SET rType = @rType, cCodeName = @cCodeName, ccode = @ccode, igrade = @igrade WHERE cBillDownCode = @cBillDownCode
+GO
+CREATE TABLE BillProfitFill (
+    iYPeriod nvarchar(50),
+    rType int,
+    md decimal(18,2),
+    mc decimal(18,2)
+)
+GO
+CREATE PROCEDURE AddBillProfitFill @iYPeriod nvarchar(50) = NULL, @rType int = NULL, @md decimal(18,2) = NULL, @mc decimal(18,2) = NULL
+AS
+INSERT INTO BillProfitFill (iYPeriod, rType, md, mc) VALUES (@iYPeriod, @rType, @md, @mc)
+GO
+CREATE PROCEDURE UpdateBillProfitFill @iYPeriod nvarchar(50) = NULL, @rType int = NULL, @md decimal(18,2) = NULL, @mc decimal(18,2) = NULL
+AS
+UPDATE BillProfitFill SET rType = @rType, md = @md, mc = @mc WHERE iYPeriod = @iYPeriod
+GO
+CREATE TABLE Bill_BalanceSheet (
+    iseq int IDENTITY(1,1) PRIMARY KEY,
+    assets nvarchar(100),
+    mAssYearBegin decimal(18,2),
+    mAssFinal decimal(18,2),
+    liabilities nvarchar(100),
+    mLiaYearBegin decimal(18,2),
+    mLiaFinal decimal(18,2),
+    iyperiod nvarchar(50)
+)
+GO
+CREATE PROCEDURE AddBill_BalanceSheet @assets nvarchar(100) = NULL, @mAssYearBegin decimal(18,2) = NULL, @mAssFinal decimal(18,2) = NULL,
+    @liabilities nvarchar(100) = NULL, @mLiaYearBegin decimal(18,2) = NULL, @mLiaFinal decimal(18,2) = NULL
+AS
+INSERT INTO Bill_BalanceSheet (assets, mAssYearBegin, mAssFinal, liabilities, mLiaYearBegin, mLiaFinal)
+VALUES (@assets, @mAssYearBegin, @mAssFinal, @liabilities, @mLiaYearBegin, @mLiaFinal)
+GO
+CREATE PROCEDURE UpdateBill_BalanceSheet @assets nvarchar(100) = NULL, @mAssYearBegin decimal(18,2) = NULL, @mAssFinal decimal(18,2) = NULL,
+    @liabilities nvarchar(100) = NULL, @mLiaYearBegin decimal(18,2) = NULL, @mLiaFinal decimal(18,2) = NULL
+AS
+UPDATE Bill_BalanceSheet SET mAssYearBegin = @mAssYearBegin, mAssFinal = @mAssFinal, liabilities = @liabilities,
+    mLiaYearBegin = @mLiaYearBegin, mLiaFinal = @mLiaFinal
+WHERE assets = @assets
+GO
+CREATE TABLE ProfitLossProfit (
+    dsign nvarchar(50) PRIMARY KEY,
+    ccode nvarchar(50),
+    updateDate nvarchar(50),
+    exeIYPeriod nvarchar(50)
+)
+GO
+CREATE PROCEDURE AddProfitLossProfit @dsign nvarchar(50) = NULL, @ccode nvarchar(50) = NULL, @updateDate nvarchar(50) = NULL,
+    @exeIYPeriod nvarchar(50) = NULL
+AS
+INSERT INTO ProfitLossProfit (dsign, ccode, updateDate, exeIYPeriod) VALUES (@dsign, @ccode, @updateDate, @exeIYPeriod)
+GO
+CREATE PROCEDURE UpdateProfitLossProfit @dsign nvarchar(50) = NULL, @ccode nvarchar(50) = NULL, @updateDate nvarchar(50) = NULL,
+    @exeIYPeriod nvarchar(50) = NULL
+AS
+UPDATE ProfitLossProfit SET ccode = @ccode, updateDate = @updateDate, exeIYPeriod = @exeIYPeriod WHERE dsign = @dsign
+GO
+CREATE TABLE MoneyFormula (
+    formula nvarchar(200) PRIMARY KEY,
+    formulaName nvarchar(100),
+    parameter1 nvarchar(100),
+    parameter2 nvarchar(100),
+    parameter3 nvarchar(100),
+    parameter4 nvarchar(100)
+)
+GO
+CREATE PROCEDURE AddMoneyFormula @formula nvarchar(200) = NULL, @formulaName nvarchar(100) = NULL, @parameter1 nvarchar(100) = NULL,
+    @parameter2 nvarchar(100) = NULL, @parameter3 nvarchar(100) = NULL, @parameter4 nvarchar(100) = NULL
+AS
+INSERT INTO MoneyFormula (formula, formulaName, parameter1, parameter2, parameter3, parameter4)
+VALUES (@formula, @formulaName, @parameter1, @parameter2, @parameter3, @parameter4)
+GO
+CREATE PROCEDURE UpdateMoneyFormula @formula nvarchar(200) = NULL, @formulaName nvarchar(100) = NULL, @parameter1 nvarchar(100) = NULL,
+    @parameter2 nvarchar(100) = NULL, @parameter3 nvarchar(100) = NULL, @parameter4 nvarchar(100) = NULL
+AS
+UPDATE MoneyFormula SET formulaName = @formulaName, parameter1 = @parameter1, parameter2 = @parameter2, parameter3 = @parameter3,
+    parameter4 = @parameter4
+WHERE formula = @formula
+GO
+CREATE TABLE CostAddReduce (
+    rCostType int PRIMARY KEY,
+    mUnitPrice decimal(18,2),
+    cUnit nvarchar(50)
+)
+GO
+CREATE PROCEDURE AddCostAddReduce @rCostType int = NULL, @mUnitPrice decimal(18,2) = NULL, @cUnit nvarchar(50) = NULL
+AS
+INSERT INTO CostAddReduce (rCostType, mUnitPrice, cUnit) VALUES (@rCostType, @mUnitPrice, @cUnit)
+GO
+CREATE PROCEDURE UpdateCostAddReduce @rCostType int = NULL, @mUnitPrice decimal(18,2) = NULL, @cUnit nvarchar(50) = NULL
+AS
+UPDATE CostAddReduce SET mUnitPrice = @mUnitPrice, cUnit = @cUnit WHERE rCostType = @rCostType
+GO
+CREATE TABLE SystemStart (
+    dStartDate datetime
+)
+GO
+CREATE PROCEDURE AddSystemStart @dStartDate datetime = NULL
+AS
+INSERT INTO SystemStart (dStartDate) VALUES (@dStartDate)
+GO
+CREATE PROCEDURE UpdateSystemStart @dStartDate datetime = NULL
+AS
+UPDATE SystemStart SET dStartDate = @dStartDate
+GO
+CREATE TABLE MultiColumnList (
+    cMultiCoCode nvarchar(50) PRIMARY KEY,
+    cMultiName nvarchar(100),
+    ccode nvarchar(50),
+    cRemark nvarchar(200)
+)
+GO
+CREATE PROCEDURE AddMultiColumnList @cMultiCoCode nvarchar(50) = NULL, @cMultiName nvarchar(100) = NULL, @ccode nvarchar(50) = NULL,
+    @cRemark nvarchar(200) = NULL
+AS
+INSERT INTO MultiColumnList (cMultiCoCode, cMultiName, ccode, cRemark) VALUES (@cMultiCoCode, @cMultiName, @ccode, @cRemark)
+GO
+CREATE PROCEDURE UpdateMultiColumnList @cMultiCoCode nvarchar(50) = NULL, @cMultiName nvarchar(100) = NULL, @ccode nvarchar(50) = NULL,
+    @cRemark nvarchar(200) = NULL
+AS
+UPDATE MultiColumnList SET cMultiName = @cMultiName, ccode = @ccode, cRemark = @cRemark WHERE cMultiCoCode = @cMultiCoCode
+GO
+CREATE TABLE MultiColumnDetail (
+    cMuDeCode nvarchar(50) PRIMARY KEY,
+    cMultiCoCode nvarchar(50),
+    cDirection nvarchar(50),
+    ccode nvarchar(50),
+    coutput nvarchar(50)
+)
+GO
+CREATE PROCEDURE AddMultiColumnDetail @cMuDeCode nvarchar(50) = NULL, @cMultiCoCode nvarchar(50) = NULL, @cDirection nvarchar(50) = NULL,
+    @ccode nvarchar(50) = NULL, @coutput nvarchar(50) = NULL
+AS
+INSERT INTO MultiColumnDetail (cMuDeCode, cMultiCoCode, cDirection, ccode, coutput) VALUES (@cMuDeCode, @cMultiCoCode, @cDirection, @ccode, @coutput)
+GO
+CREATE PROCEDURE UpdateMultiColumnDetail @cMuDeCode nvarchar(50) = NULL, @cMultiCoCode nvarchar(50) = NULL, @cDirection nvarchar(50) = NULL,
+    @ccode nvarchar(50) = NULL, @coutput nvarchar(50) = NULL
+AS
+UPDATE MultiColumnDetail SET cMultiCoCode = @cMultiCoCode, cDirection = @cDirection, ccode = @ccode, coutput = @coutput WHERE cMuDeCode = @cMuDeCode
+GO
+CREATE TABLE PersonTax (
+    igrad int PRIMARY KEY,
+    iIncTaxBegin int,
+    iIncTaxEnd int,
+    iNotIncTaxBegin int,
+    iNotIncTaxEnd int,
+    itax int,
+    iDeduction int
+)
+GO
+CREATE PROCEDURE AddPersonTax @igrad int = NULL, @iIncTaxBegin int = NULL, @iIncTaxEnd int = NULL, @iNotIncTaxBegin int = NULL,
+    @iNotIncTaxEnd int = NULL, @itax int = NULL, @iDeduction int = NULL
+AS
+INSERT INTO PersonTax (igrad, iIncTaxBegin, iIncTaxEnd, iNotIncTaxBegin, iNotIncTaxEnd, itax, iDeduction)
+VALUES (@igrad, @iIncTaxBegin, @iIncTaxEnd, @iNotIncTaxBegin, @iNotIncTaxEnd, @itax, @iDeduction)
+GO
+CREATE PROCEDURE UpdatePersonTax @igrad int = NULL, @iIncTaxBegin int = NULL, @iIncTaxEnd int = NULL, @iNotIncTaxBegin int = NULL,
+    @iNotIncTaxEnd int = NULL, @itax int = NULL, @iDeduction int = NULL
+AS
+UPDATE PersonTax SET iIncTaxBegin = @iIncTaxBegin, iIncTaxEnd = @iIncTaxEnd, iNotIncTaxBegin = @iNotIncTaxBegin,
+    iNotIncTaxEnd = @iNotIncTaxEnd, itax = @itax, iDeduction = @iDeduction
+WHERE igrad = @igrad
+GO
+CREATE TABLE FiveRisk (
+    cFiveRiCode nvarchar(50) PRIMARY KEY,
+    cType nvarchar(100),
+    cType_engel nvarchar(100),
+    rProOrMone int,
+    mPsn decimal(18,2),
+    mCmp decimal(18,2)
+)
+GO
+CREATE PROCEDURE AddFiveRisk @cFiveRiCode nvarchar(50) = NULL, @cType nvarchar(100) = NULL, @cType_engel nvarchar(100) = NULL,
+    @rProOrMone int = NULL, @mPsn decimal(18,2) = NULL, @mCmp decimal(18,2) = NULL
+AS
+INSERT INTO FiveRisk (cFiveRiCode, cType, cType_engel, rProOrMone, mPsn, mCmp) VALUES (@cFiveRiCode, @cType, @cType_engel, @rProOrMone, @mPsn, @mCmp)
+GO
+CREATE PROCEDURE UpdateFiveRisk @cFiveRiCode nvarchar(50) = NULL, @cType nvarchar(100) = NULL, @cType_engel nvarchar(100) = NULL,
+    @rProOrMone int = NULL, @mPsn decimal(18,2) = NULL, @mCmp decimal(18,2) = NULL
+AS
+UPDATE FiveRisk SET cType = @cType, cType_engel = @cType_engel, rProOrMone = @rProOrMone, mPsn = @mPsn, mCmp = @mCmp
+WHERE cFiveRiCode = @cFiveRiCode
+GO
+CREATE TABLE FiveRiskBase (
+    bBasic int,
+    bFull int
+)
+GO
+CREATE PROCEDURE AddFiveRiskBase @bBasic int = NULL, @bFull int = NULL
+AS
+INSERT INTO FiveRiskBase (bBasic, bFull) VALUES (@bBasic, @bFull)
+GO
+CREATE PROCEDURE UpdateFiveRiskBase @bBasic int = NULL, @bFull int = NULL
+AS
+UPDATE FiveRiskBase SET bFull = @bFull WHERE bBasic = @bBasic
+GO
+CREATE TABLE WageGrant (
+    iYPeriod nvarchar(50) PRIMARY KEY,
+    bAccrued int,
+    bGrant int
+)
+GO
+CREATE PROCEDURE AddWageGrant @iYPeriod nvarchar(50) = NULL, @bAccrued int = NULL, @bGrant int = NULL
+AS
+INSERT INTO WageGrant (iYPeriod, bAccrued, bGrant) VALUES (@iYPeriod, @bAccrued, @bGrant)
+GO
+CREATE PROCEDURE UpdateWageGrant @iYPeriod nvarchar(50) = NULL, @bAccrued int = NULL, @bGrant int = NULL
+AS
+UPDATE WageGrant SET bAccrued = @bAccrued, bGrant = @bGrant WHERE iYPeriod = @iYPeriod
+GO
+CREATE TABLE WageReady (
+    cYPeriod nvarchar(50),
+    rPsnType int,
+    mBase decimal(18,2),
+    mOverTime decimal(18,2),
+    mExpense decimal(18,2),
+    bProvision int,
+    bPay int,
+    mPsnBurden decimal(18,2),
+    mNursing decimal(18,2),
+    mIndivInTax decimal(18,2),
+    mUnemployed decimal(18,2),
+    mHealth decimal(18,2),
+    mWork decimal(18,2),
+    mBirth decimal(18,2),
+    mHousing decimal(18,2)
+)
+GO
+CREATE PROCEDURE AddWageReady @cYPeriod nvarchar(50) = NULL, @rPsnType int = NULL, @mBase decimal(18,2) = NULL, @mOverTime decimal(18,2) = NULL,
+    @mExpense decimal(18,2) = NULL, @bProvision int = NULL, @bPay int = NULL, @mPsnBurden decimal(18,2) = NULL, @mNursing decimal(18,2) = NULL,
+    @mIndivInTax decimal(18,2) = NULL, @mUnemployed decimal(18,2) = NULL, @mHealth decimal(18,2) = NULL, @mWork decimal(18,2) = NULL,
+    @mBirth decimal(18,2) = NULL, @mHousing decimal(18,2) = NULL
+AS
+INSERT INTO WageReady (cYPeriod, rPsnType, mBase, mOverTime, mExpense, bProvision, bPay, mPsnBurden, mNursing, mIndivInTax,
+    mUnemployed, mHealth, mWork, mBirth, mHousing)
+VALUES (@cYPeriod, @rPsnType, @mBase, @mOverTime, @mExpense, @bProvision, @bPay, @mPsnBurden, @mNursing, @mIndivInTax,
+    @mUnemployed, @mHealth, @mWork, @mBirth, @mHousing)
+GO
+CREATE PROCEDURE UpdateWageReady @cYPeriod nvarchar(50) = NULL, @rPsnType int = NULL, @mBase decimal(18,2) = NULL, @mOverTime decimal(18,2) = NULL,
+    @mExpense decimal(18,2) = NULL, @bProvision int = NULL, @bPay int = NULL, @mPsnBurden decimal(18,2) = NULL, @mNursing decimal(18,2) = NULL,
+    @mIndivInTax decimal(18,2) = NULL, @mUnemployed decimal(18,2) = NULL, @mHealth decimal(18,2) = NULL, @mWork decimal(18,2) = NULL,
+    @mBirth decimal(18,2) = NULL, @mHousing decimal(18,2) = NULL
+AS
+UPDATE WageReady SET rPsnType = @rPsnType, mBase = @mBase, mOverTime = @mOverTime, mExpense = @mExpense, bProvision = @bProvision,
+    bPay = @bPay, mPsnBurden = @mPsnBurden, mNursing = @mNursing, mIndivInTax = @mIndivInTax, mUnemployed = @mUnemployed,
+    mHealth = @mHealth, mWork = @mWork, mBirth = @mBirth, mHousing = @mHousing
+WHERE cYPeriod = @cYPeriod
+GO
+CREATE TABLE WaitPay (
+    cPOrderCode nvarchar(50) PRIMARY KEY,
+    cConsigneePhone nvarchar(50),
+    dDate datetime,
+    cWorker nvarchar(50),
+    cRemark nvarchar(200),
+    bWaitPay int
+)
+GO
+CREATE PROCEDURE AddWaitPay @cPOrderCode nvarchar(50) = NULL, @cConsigneePhone nvarchar(50) = NULL, @dDate datetime = NULL,
+    @cWorker nvarchar(50) = NULL, @cRemark nvarchar(200) = NULL, @bWaitPay int = NULL
+AS
+INSERT INTO WaitPay (cPOrderCode, cConsigneePhone, dDate, cWorker, cRemark, bWaitPay)
+VALUES (@cPOrderCode, @cConsigneePhone, @dDate, @cWorker, @cRemark, @bWaitPay)
+GO
+CREATE PROCEDURE UpdateWaitPay @cPOrderCode nvarchar(50) = NULL, @cConsigneePhone nvarchar(50) = NULL, @dDate datetime = NULL,
+    @cWorker nvarchar(50) = NULL, @cRemark nvarchar(200) = NULL, @bWaitPay int = NULL
+AS
+UPDATE WaitPay SET cConsigneePhone = @cConsigneePhone, dDate = @dDate, cWorker = @cWorker, cRemark = @cRemark, bWaitPay = @bWaitPay
+WHERE cPOrderCode = @cPOrderCode
+GO
+CREATE TABLE WorkRecords (
+    cPOrderCode nvarchar(50),
+    cdot nvarchar(50),
+    dRunDate datetime,
+    cId nvarchar(50),
+    clicense nvarchar(50)
+)
+GO
+CREATE PROCEDURE AddWorkRecords @cPOrderCode nvarchar(50) = NULL, @cdot nvarchar(50) = NULL, @dRunDate datetime = NULL, @cId nvarchar(50) = NULL,
+    @clicense nvarchar(50) = NULL
+AS
+INSERT INTO WorkRecords (cPOrderCode, cdot, dRunDate, cId, clicense) VALUES (@cPOrderCode, @cdot, @dRunDate, @cId, @clicense)
+GO
+CREATE PROCEDURE UpdateWorkRecords @cPOrderCode nvarchar(50) = NULL, @cdot nvarchar(50) = NULL, @dRunDate datetime = NULL, @cId nvarchar(50) = NULL,
+    @clicense nvarchar(50) = NULL
+AS
+UPDATE WorkRecords SET cdot = @cdot, dRunDate = @dRunDate, cId = @cId, clicense = @clicense WHERE cPOrderCode = @cPOrderCode
+GO
+CREATE TABLE CostSA (
+    chCode nvarchar(50) PRIMARY KEY,
+    cSACode nvarchar(50),
+    csign nvarchar(50),
+    cdigest nvarchar(200),
+    cVouch nvarchar(50),
+    cSACcode nvarchar(50),
+    cSAAux nvarchar(100),
+    mAll decimal(18,2),
+    iNum int,
+    mm decimal(18,2),
+    cBill nvarchar(50),
+    cInCcode nvarchar(50),
+    cInAux nvarchar(100),
+    iHadNum int,
+    bEnd int,
+    rType int,
+    cSADirection nvarchar(50),
+    mIn decimal(18,2)
+)
+GO
+CREATE PROCEDURE AddCostSA @cSACode nvarchar(50) = NULL, @csign nvarchar(50) = NULL, @cdigest nvarchar(200) = NULL, @cVouch nvarchar(50) = NULL,
+    @cSACcode nvarchar(50) = NULL, @cSAAux nvarchar(100) = NULL, @mAll decimal(18,2) = NULL, @iNum int = NULL, @mm decimal(18,2) = NULL,
+    @cBill nvarchar(50) = NULL, @cInCcode nvarchar(50) = NULL, @cInAux nvarchar(100) = NULL, @iHadNum int = NULL, @bEnd int = NULL,
+    @rType int = NULL, @cSADirection nvarchar(50) = NULL, @chCode nvarchar(50) = NULL, @mIn decimal(18,2) = NULL
+AS
+INSERT INTO CostSA (chCode, cSACode, csign, cdigest, cVouch, cSACcode, cSAAux, mAll, iNum, mm, cBill, cInCcode, cInAux, iHadNum, bEnd,
+    rType, cSADirection, mIn)
+VALUES (@chCode, @cSACode, @csign, @cdigest, @cVouch, @cSACcode, @cSAAux, @mAll, @iNum, @mm, @cBill, @cInCcode, @cInAux, @iHadNum, @bEnd,
+    @rType, @cSADirection, @mIn)
+GO
+CREATE PROCEDURE UpdateCostSA @cSACode nvarchar(50) = NULL, @csign nvarchar(50) = NULL, @cdigest nvarchar(200) = NULL, @cVouch nvarchar(50) = NULL,
+    @cSACcode nvarchar(50) = NULL, @cSAAux nvarchar(100) = NULL, @mAll decimal(18,2) = NULL, @iNum int = NULL, @mm decimal(18,2) = NULL,
+    @cBill nvarchar(50) = NULL, @cInCcode nvarchar(50) = NULL, @cInAux nvarchar(100) = NULL, @iHadNum int = NULL, @bEnd int = NULL,
+    @rType int = NULL, @cSADirection nvarchar(50) = NULL, @chCode nvarchar(50) = NULL, @mIn decimal(18,2) = NULL
+AS
+UPDATE CostSA SET cSACode = @cSACode, csign = @csign, cdigest = @cdigest, cVouch = @cVouch, cSACcode = @cSACcode, cSAAux = @cSAAux,
+    mAll = @mAll, iNum = @iNum, mm = @mm, cBill = @cBill, cInCcode = @cInCcode, cInAux = @cInAux, iHadNum = @iHadNum, bEnd = @bEnd,
+    rType = @rType, cSADirection = @cSADirection, mIn = @mIn
+WHERE chCode = @chCode
+GO
+CREATE TABLE Wage (
+    cWageCode nvarchar(50) PRIMARY KEY,
+    cPsnCode nvarchar(50),
+    cPsnName nvarchar(50),
+    mBasePay decimal(18,2),
+    mSubsidy decimal(18,2),
+    mBonus decimal(18,2),
+    mReimbursement decimal(18,2),
+    mFine decimal(18,2),
+    mOvertime decimal(18,2),
+    mLeave decimal(18,2),
+    mOhersAdd decimal(18,2),
+    mOhersReduce decimal(18,2),
+    mCompreInsur decimal(18,2),
+    mPsnBurden decimal(18,2),
+    mCmpBurden decimal(18,2),
+    mTaxReturns decimal(18,2),
+    mObjectAmount decimal(18,2),
+    mIndivInTax decimal(18,2),
+    mAfterTax decimal(18,2),
+    rWageType int,
+    iperiod int,
+    iYPeriod nvarchar(50),
+    cDeptCode nvarchar(50),
+    bGrant int
+)
+GO
+CREATE PROCEDURE AddWage @cWageCode nvarchar(50) = NULL, @cPsnCode nvarchar(50) = NULL, @cPsnName nvarchar(50) = NULL,
+    @mBasePay decimal(18,2) = NULL, @mSubsidy decimal(18,2) = NULL, @mBonus decimal(18,2) = NULL, @mReimbursement decimal(18,2) = NULL,
+    @mFine decimal(18,2) = NULL, @mOvertime decimal(18,2) = NULL, @mLeave decimal(18,2) = NULL, @mOhersAdd decimal(18,2) = NULL,
+    @mOhersReduce decimal(18,2) = NULL, @mCompreInsur decimal(18,2) = NULL, @mPsnBurden decimal(18,2) = NULL, @mCmpBurden decimal(18,2) = NULL,
+    @mTaxReturns decimal(18,2) = NULL, @mObjectAmount decimal(18,2) = NULL, @mIndivInTax decimal(18,2) = NULL, @mAfterTax decimal(18,2) = NULL,
+    @rWageType int = NULL, @iperiod int = NULL, @iYPeriod nvarchar(50) = NULL, @cDeptCode nvarchar(50) = NULL, @bGrant int = NULL
+AS
+INSERT INTO Wage (cWageCode, cPsnCode, cPsnName, mBasePay, mSubsidy, mBonus, mReimbursement, mFine, mOvertime, mLeave, mOhersAdd,
+    mOhersReduce, mCompreInsur, mPsnBurden, mCmpBurden, mTaxReturns, mObjectAmount, mIndivInTax, mAfterTax, rWageType, iperiod,
+    iYPeriod, cDeptCode, bGrant)
+VALUES (@cWageCode, @cPsnCode, @cPsnName, @mBasePay, @mSubsidy, @mBonus, @mReimbursement, @mFine, @mOvertime, @mLeave, @mOhersAdd,
+    @mOhersReduce, @mCompreInsur, @mPsnBurden, @mCmpBurden, @mTaxReturns, @mObjectAmount, @mIndivInTax, @mAfterTax, @rWageType, @iperiod,
+    @iYPeriod, @cDeptCode, @bGrant)
+GO
+CREATE PROCEDURE UpdateWage @cWageCode nvarchar(50) = NULL, @cPsnCode nvarchar(50) = NULL, @cPsnName nvarchar(50) = NULL,
+    @mBasePay decimal(18,2) = NULL, @mSubsidy decimal(18,2) = NULL, @mBonus decimal(18,2) = NULL, @mReimbursement decimal(18,2) = NULL,
+    @mFine decimal(18,2) = NULL, @mOvertime decimal(18,2) = NULL, @mLeave decimal(18,2) = NULL, @mOhersAdd decimal(18,2) = NULL,
+    @mOhersReduce decimal(18,2) = NULL, @mCompreInsur decimal(18,2) = NULL, @mPsnBurden decimal(18,2) = NULL, @mCmpBurden decimal(18,2) = NULL,
+    @mTaxReturns decimal(18,2) = NULL, @mObjectAmount decimal(18,2) = NULL, @mIndivInTax decimal(18,2) = NULL, @mAfterTax decimal(18,2) = NULL,
+    @rWageType int = NULL, @iYPeriod nvarchar(50) = NULL
+AS
+UPDATE Wage SET cPsnCode = @cPsnCode, cPsnName = @cPsnName, mBasePay = @mBasePay, mSubsidy = @mSubsidy, mBonus = @mBonus,
+    mReimbursement = @mReimbursement, mFine = @mFine, mOvertime = @mOvertime, mLeave = @mLeave, mOhersAdd = @mOhersAdd,
+    mOhersReduce = @mOhersReduce, mCompreInsur = @mCompreInsur, mPsnBurden = @mPsnBurden, mCmpBurden = @mCmpBurden,
+    mTaxReturns = @mTaxReturns, mObjectAmount = @mObjectAmount, mIndivInTax = @mIndivInTax, mAfterTax = @mAfterTax,
+    rWageType = @rWageType, iYPeriod = @iYPeriod
+WHERE cWageCode = @cWageCode
+GO
+
+-- ===== F. People, users and settings =====
+CREATE TABLE Person (
+    cPsn_Num nvarchar(50) PRIMARY KEY,
+    cPsn_Name nvarchar(50),
+    cDept_num nvarchar(50),
+    rSex nvarchar(20),
+    dBirthDate datetime,
+    rIDType nvarchar(20),
+    vIDNo nvarchar(50),
+    dEnterDate datetime,
+    cPsn_NameEN nvarchar(100),
+    rEmployState nvarchar(20),
+    cJobCode nvarchar(50),
+    cPsnBankCode nvarchar(50),
+    cPsnAccount nvarchar(50),
+    cPsnMobilePhone nvarchar(50),
+    cPsnEmail nvarchar(100),
+    cAccumulationFund nvarchar(50),
+    cSchool nvarchar(100),
+    cProfessional nvarchar(100),
+    cWage decimal(18,2),
+    remark1 nvarchar(200),
+    remark2 nvarchar(200),
+    remark3 nvarchar(200),
+    cPsnPostAddr nvarchar(200),
+    beSystemUser bit,
+    psd nvarchar(100)
+)
+GO
+CREATE PROCEDURE AddPerson @cPsn_Num nvarchar(50) = NULL, @cPsn_Name nvarchar(50) = NULL,
+    @cDept_num nvarchar(50) = NULL, @rSex nvarchar(20) = NULL, @dBirthDate datetime = NULL,
+    @rIDType nvarchar(20) = NULL, @vIDNo nvarchar(50) = NULL, @dEnterDate datetime = NULL,
+    @cPsn_NameEN nvarchar(100) = NULL, @rEmployState nvarchar(20) = NULL, @cJobCode nvarchar(50) = NULL,
+    @cPsnBankCode nvarchar(50) = NULL, @cPsnAccount nvarchar(50) = NULL, @cPsnMobilePhone nvarchar(50) = NULL,
+    @cPsnEmail nvarchar(100) = NULL, @cAccumulationFund nvarchar(50) = NULL, @cSchool nvarchar(100) = NULL,
+    @cProfessional nvarchar(100) = NULL, @cWage decimal(18,2) = NULL, @remark1 nvarchar(200) = NULL,
+    @remark2 nvarchar(200) = NULL, @remark3 nvarchar(200) = NULL, @cPsnPostAddr nvarchar(200) = NULL,
+    @beSystemUser bit = NULL, @psd nvarchar(100) = NULL
+AS
+INSERT INTO Person (cPsn_Num, cPsn_Name, cDept_num, rSex, dBirthDate, rIDType, vIDNo, dEnterDate, cPsn_NameEN,
+    rEmployState, cJobCode, cPsnBankCode, cPsnAccount, cPsnMobilePhone, cPsnEmail, cAccumulationFund, cSchool,
+    cProfessional, cWage, remark1, remark2, remark3, cPsnPostAddr, beSystemUser, psd)
+VALUES (@cPsn_Num, @cPsn_Name, @cDept_num, @rSex, @dBirthDate, @rIDType, @vIDNo, @dEnterDate, @cPsn_NameEN,
+    @rEmployState, @cJobCode, @cPsnBankCode, @cPsnAccount, @cPsnMobilePhone, @cPsnEmail, @cAccumulationFund, @cSchool,
+    @cProfessional, @cWage, @remark1, @remark2, @remark3, @cPsnPostAddr, @beSystemUser, @psd)
+GO
+CREATE PROCEDURE UpdatePerson @cPsn_Num nvarchar(50) = NULL, @cPsn_Name nvarchar(50) = NULL,
+    @cDept_num nvarchar(50) = NULL, @rSex nvarchar(20) = NULL, @dBirthDate datetime = NULL,
+    @vIDNo nvarchar(50) = NULL, @dEnterDate datetime = NULL, @cPsn_NameEN nvarchar(100) = NULL,
+    @rEmployState nvarchar(20) = NULL, @cJobCode nvarchar(50) = NULL, @cPsnBankCode nvarchar(50) = NULL,
+    @cPsnAccount nvarchar(50) = NULL, @cPsnMobilePhone nvarchar(50) = NULL, @cPsnEmail nvarchar(100) = NULL,
+    @cAccumulationFund nvarchar(50) = NULL, @cSchool nvarchar(100) = NULL, @cProfessional nvarchar(100) = NULL,
+    @cWage decimal(18,2) = NULL, @remark1 nvarchar(200) = NULL, @remark2 nvarchar(200) = NULL,
+    @remark3 nvarchar(200) = NULL, @cPsnPostAddr nvarchar(200) = NULL, @beSystemUser bit = NULL,
+    @psd nvarchar(100) = NULL
+AS
+UPDATE Person SET cPsn_Name = @cPsn_Name, cDept_num = @cDept_num, rSex = @rSex, dBirthDate = @dBirthDate,
+    vIDNo = @vIDNo, dEnterDate = @dEnterDate, cPsn_NameEN = @cPsn_NameEN, rEmployState = @rEmployState,
+    cJobCode = @cJobCode, cPsnBankCode = @cPsnBankCode, cPsnAccount = @cPsnAccount,
+    cPsnMobilePhone = @cPsnMobilePhone, cPsnEmail = @cPsnEmail, cAccumulationFund = @cAccumulationFund,
+    cSchool = @cSchool, cProfessional = @cProfessional, cWage = @cWage, remark1 = @remark1, remark2 = @remark2,
+    remark3 = @remark3, cPsnPostAddr = @cPsnPostAddr, beSystemUser = @beSystemUser, psd = @psd
+WHERE cPsn_Num = @cPsn_Num
+GO
+CREATE TABLE Department (
+    cDepCode nvarchar(50) PRIMARY KEY,
+    bDepEnd int,
+    cDepName nvarchar(100),
+    iDepGrade int,
+    cDepPerson nvarchar(50),
+    cDepPhone nvarchar(50),
+    cDepAddress nvarchar(200),
+    dDepBeginDate datetime,
+    cDepFax nvarchar(50),
+    cDepEmail nvarchar(100),
+    cDepNameEn nvarchar(100),
+    cRemark1 nvarchar(200),
+    cRemark2 nvarchar(200),
+    cRemark3 nvarchar(200),
+    rDepType int,
+    cProvice nvarchar(50),
+    cTity nvarchar(50),
+    cArea nvarchar(50)
+)
+GO
+CREATE PROCEDURE AddDepartment @cDepCode nvarchar(50) = NULL, @bDepEnd int = NULL, @cDepName nvarchar(100) = NULL,
+    @iDepGrade int = NULL, @cDepPerson nvarchar(50) = NULL, @cDepPhone nvarchar(50) = NULL,
+    @cDepAddress nvarchar(200) = NULL, @dDepBeginDate datetime = NULL, @cDepFax nvarchar(50) = NULL,
+    @cDepEmail nvarchar(100) = NULL, @cDepNameEn nvarchar(100) = NULL, @cRemark1 nvarchar(200) = NULL,
+    @cRemark2 nvarchar(200) = NULL, @cRemark3 nvarchar(200) = NULL, @rDepType int = NULL,
+    @cProvice nvarchar(50) = NULL, @cTity nvarchar(50) = NULL, @cArea nvarchar(50) = NULL
+AS
+INSERT INTO Department (cDepCode, bDepEnd, cDepName, iDepGrade, cDepPerson, cDepPhone, cDepAddress, dDepBeginDate,
+    cDepFax, cDepEmail, cDepNameEn, cRemark1, cRemark2, cRemark3, rDepType, cProvice, cTity, cArea)
+VALUES (@cDepCode, @bDepEnd, @cDepName, @iDepGrade, @cDepPerson, @cDepPhone, @cDepAddress, @dDepBeginDate, @cDepFax,
+    @cDepEmail, @cDepNameEn, @cRemark1, @cRemark2, @cRemark3, @rDepType, @cProvice, @cTity, @cArea)
+GO
+CREATE PROCEDURE UpdateDepartment @cDepCode nvarchar(50) = NULL, @bDepEnd int = NULL, @cDepName nvarchar(100) = NULL,
+    @iDepGrade int = NULL, @cDepPerson nvarchar(50) = NULL, @cDepPhone nvarchar(50) = NULL,
+    @cDepAddress nvarchar(200) = NULL, @dDepBeginDate datetime = NULL, @cDepFax nvarchar(50) = NULL,
+    @cDepEmail nvarchar(100) = NULL, @cDepNameEn nvarchar(100) = NULL, @cRemark1 nvarchar(200) = NULL,
+    @cRemark2 nvarchar(200) = NULL, @cRemark3 nvarchar(200) = NULL, @rDepType int = NULL,
+    @cProvice nvarchar(50) = NULL, @cTity nvarchar(50) = NULL, @cArea nvarchar(50) = NULL
+AS
+UPDATE Department SET bDepEnd = @bDepEnd, cDepName = @cDepName, iDepGrade = @iDepGrade, cDepPerson = @cDepPerson,
+    cDepPhone = @cDepPhone, cDepAddress = @cDepAddress, dDepBeginDate = @dDepBeginDate, cDepFax = @cDepFax,
+    cDepEmail = @cDepEmail, cDepNameEn = @cDepNameEn, cRemark1 = @cRemark1, cRemark2 = @cRemark2,
+    cRemark3 = @cRemark3, rDepType = @rDepType, cProvice = @cProvice, cTity = @cTity, cArea = @cArea
+WHERE cDepCode = @cDepCode
+GO
+CREATE TABLE DepartScope (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    Name nvarchar(100),
+    Igrade int,
+    [Index] int,
+    Remark nvarchar(200)
+)
+GO
+CREATE TABLE duty (
+    cDutycode nvarchar(50) PRIMARY KEY,
+    dutyname nvarchar(100),
+    remark nvarchar(200),
+    cType nvarchar(50)
+)
+GO
+CREATE PROCEDURE Addduty @cDutycode nvarchar(50) = NULL, @dutyname nvarchar(100) = NULL, @remark nvarchar(200) = NULL,
+    @cType nvarchar(50) = NULL
+AS
+INSERT INTO duty (cDutycode, dutyname, remark, cType)
+VALUES (@cDutycode, @dutyname, @remark, @cType)
+GO
+CREATE PROCEDURE Updateduty @cDutycode nvarchar(50) = NULL, @dutyname nvarchar(100) = NULL,
+    @remark nvarchar(200) = NULL, @cType nvarchar(50) = NULL
+AS
+UPDATE duty SET dutyname = @dutyname, remark = @remark, cType = @cType
+WHERE cDutycode = @cDutycode
+GO
+CREATE TABLE SystemUser (
+    cUser_Id nvarchar(50) PRIMARY KEY,
+    cUser_Name nvarchar(50),
+    cPassword nvarchar(100),
+    iAdmin int,
+    cDept nvarchar(50),
+    cBelongGrp nvarchar(50),
+    iState int,
+    cUserEmail nvarchar(100),
+    cUserHand nvarchar(50),
+    bLogined int,
+    iErrorCount int,
+    dCrDate datetime,
+    iUserType int
+)
+GO
+CREATE PROCEDURE AddSystemUser @cUser_Id nvarchar(50) = NULL, @cUser_Name nvarchar(50) = NULL,
+    @cPassword nvarchar(100) = NULL, @iAdmin int = NULL, @cDept nvarchar(50) = NULL, @cBelongGrp nvarchar(50) = NULL,
+    @iState int = NULL, @cUserEmail nvarchar(100) = NULL, @cUserHand nvarchar(50) = NULL, @bLogined int = NULL,
+    @iErrorCount int = NULL, @dCrDate datetime = NULL, @iUserType int = NULL
+AS
+INSERT INTO SystemUser (cUser_Id, cUser_Name, cPassword, iAdmin, cDept, cBelongGrp, iState, cUserEmail, cUserHand,
+    bLogined, iErrorCount, dCrDate, iUserType)
+VALUES (@cUser_Id, @cUser_Name, @cPassword, @iAdmin, @cDept, @cBelongGrp, @iState, @cUserEmail, @cUserHand, @bLogined,
+    @iErrorCount, @dCrDate, @iUserType)
+GO
+CREATE PROCEDURE UpdateSystemUser @cUser_Id nvarchar(50) = NULL, @cUser_Name nvarchar(50) = NULL,
+    @cPassword nvarchar(100) = NULL, @iAdmin int = NULL, @cDept nvarchar(50) = NULL, @cBelongGrp nvarchar(50) = NULL,
+    @iState int = NULL, @cUserEmail nvarchar(100) = NULL, @cUserHand nvarchar(50) = NULL, @bLogined int = NULL,
+    @iErrorCount int = NULL, @dCrDate datetime = NULL, @iUserType int = NULL
+AS
+UPDATE SystemUser SET cUser_Name = @cUser_Name, cPassword = @cPassword, iAdmin = @iAdmin, cDept = @cDept,
+    cBelongGrp = @cBelongGrp, iState = @iState, cUserEmail = @cUserEmail, cUserHand = @cUserHand,
+    bLogined = @bLogined, iErrorCount = @iErrorCount, dCrDate = @dCrDate, iUserType = @iUserType
+WHERE cUser_Id = @cUser_Id
+GO
+CREATE TABLE SysUser (
+    cPersonEN nvarchar(50) PRIMARY KEY,
+    cPassword nvarchar(100),
+    cRoleCode nvarchar(50),
+    cDataPower nvarchar(200)
+)
+GO
+CREATE PROCEDURE AddSysUser @cPersonEN nvarchar(50) = NULL, @cPassword nvarchar(100) = NULL,
+    @cRoleCode nvarchar(50) = NULL, @cDataPower nvarchar(200) = NULL
+AS
+INSERT INTO SysUser (cPersonEN, cPassword, cRoleCode, cDataPower)
+VALUES (@cPersonEN, @cPassword, @cRoleCode, @cDataPower)
+GO
+CREATE PROCEDURE UpdateSysUser @cPersonEN nvarchar(50) = NULL, @cPassword nvarchar(100) = NULL,
+    @cRoleCode nvarchar(50) = NULL, @cDataPower nvarchar(200) = NULL
+AS
+UPDATE SysUser SET cPassword = @cPassword, cRoleCode = @cRoleCode, cDataPower = @cDataPower
+WHERE cPersonEN = @cPersonEN
+GO
+CREATE TABLE UAGroup (
+    cGroup_Id nvarchar(50) PRIMARY KEY,
+    cGroup_Name nvarchar(100),
+    cRemark nvarchar(200)
+)
+GO
+CREATE PROCEDURE AddUAGroup @cGroup_Id nvarchar(50) = NULL, @cGroup_Name nvarchar(100) = NULL,
+    @cRemark nvarchar(200) = NULL
+AS
+INSERT INTO UAGroup (cGroup_Id, cGroup_Name, cRemark)
+VALUES (@cGroup_Id, @cGroup_Name, @cRemark)
+GO
+CREATE PROCEDURE UpdateUAGroup @cGroup_Id nvarchar(50) = NULL, @cGroup_Name nvarchar(100) = NULL,
+    @cRemark nvarchar(200) = NULL
+AS
+UPDATE UAGroup SET cGroup_Name = @cGroup_Name, cRemark = @cRemark
+WHERE cGroup_Id = @cGroup_Id
+GO
+CREATE TABLE Auth (
+    cAuth_Id nvarchar(50) PRIMARY KEY,
+    cAuth_Name nvarchar(100),
+    cSub_Id nvarchar(50),
+    iGrade int,
+    cSupAuth_Id nvarchar(50),
+    bEndGrade int,
+    iOrder int,
+    cAcc_Id nvarchar(50)
+)
+GO
+CREATE PROCEDURE AddAuth @cAuth_Id nvarchar(50) = NULL, @cAuth_Name nvarchar(100) = NULL,
+    @cSub_Id nvarchar(50) = NULL, @iGrade int = NULL, @cSupAuth_Id nvarchar(50) = NULL, @bEndGrade int = NULL,
+    @iOrder int = NULL, @cAcc_Id nvarchar(50) = NULL
+AS
+INSERT INTO Auth (cAuth_Id, cAuth_Name, cSub_Id, iGrade, cSupAuth_Id, bEndGrade, iOrder, cAcc_Id)
+VALUES (@cAuth_Id, @cAuth_Name, @cSub_Id, @iGrade, @cSupAuth_Id, @bEndGrade, @iOrder, @cAcc_Id)
+GO
+CREATE PROCEDURE UpdateAuth @cAuth_Id nvarchar(50) = NULL, @cAuth_Name nvarchar(100) = NULL,
+    @cSub_Id nvarchar(50) = NULL, @iGrade int = NULL, @cSupAuth_Id nvarchar(50) = NULL, @bEndGrade int = NULL,
+    @iOrder int = NULL, @cAcc_Id nvarchar(50) = NULL
+AS
+UPDATE Auth SET cAuth_Name = @cAuth_Name, cSub_Id = @cSub_Id, iGrade = @iGrade, cSupAuth_Id = @cSupAuth_Id,
+    bEndGrade = @bEndGrade, iOrder = @iOrder, cAcc_Id = @cAcc_Id
+WHERE cAuth_Id = @cAuth_Id
+GO
+CREATE TABLE Auth_base (
+    cAuth_Id nvarchar(50) PRIMARY KEY,
+    cAllSupAuths nvarchar(200),
+    bEndGrade int,
+    cSub_Id nvarchar(50),
+    cSupAuth_Id nvarchar(50),
+    iOrder int,
+    cAcc_Id nvarchar(50),
+    iGrade int
+)
+GO
+CREATE PROCEDURE AddAuth_base @cAuth_Id nvarchar(50) = NULL, @cAllSupAuths nvarchar(200) = NULL,
+    @bEndGrade int = NULL, @cSub_Id nvarchar(50) = NULL, @cSupAuth_Id nvarchar(50) = NULL, @iOrder int = NULL,
+    @cAcc_Id nvarchar(50) = NULL, @iGrade int = NULL
+AS
+INSERT INTO Auth_base (cAuth_Id, cAllSupAuths, bEndGrade, cSub_Id, cSupAuth_Id, iOrder, cAcc_Id, iGrade)
+VALUES (@cAuth_Id, @cAllSupAuths, @bEndGrade, @cSub_Id, @cSupAuth_Id, @iOrder, @cAcc_Id, @iGrade)
+GO
+CREATE PROCEDURE UpdateAuth_base @cAuth_Id nvarchar(50) = NULL, @cAllSupAuths nvarchar(200) = NULL,
+    @bEndGrade int = NULL, @cSub_Id nvarchar(50) = NULL, @cSupAuth_Id nvarchar(50) = NULL, @iOrder int = NULL,
+    @cAcc_Id nvarchar(50) = NULL, @iGrade int = NULL
+AS
+UPDATE Auth_base SET cAllSupAuths = @cAllSupAuths, bEndGrade = @bEndGrade, cSub_Id = @cSub_Id,
+    cSupAuth_Id = @cSupAuth_Id, iOrder = @iOrder, cAcc_Id = @cAcc_Id, iGrade = @iGrade
+WHERE cAuth_Id = @cAuth_Id
+GO
+CREATE TABLE LoginState (
+    cLoginCode nvarchar(50) PRIMARY KEY,
+    cMAC nvarchar(50),
+    cUser nvarchar(50),
+    cPassword nvarchar(100),
+    cDot nvarchar(50),
+    rState int,
+    dLastLoginDate datetime
+)
+GO
+CREATE PROCEDURE AddLoginState @cLoginCode nvarchar(50) = NULL, @cMAC nvarchar(50) = NULL, @cUser nvarchar(50) = NULL,
+    @cPassword nvarchar(100) = NULL, @cDot nvarchar(50) = NULL, @rState int = NULL, @dLastLoginDate datetime = NULL
+AS
+INSERT INTO LoginState (cLoginCode, cMAC, cUser, cPassword, cDot, rState, dLastLoginDate)
+VALUES (@cLoginCode, @cMAC, @cUser, @cPassword, @cDot, @rState, @dLastLoginDate)
+GO
+CREATE PROCEDURE UpdateLoginState @cLoginCode nvarchar(50) = NULL, @cMAC nvarchar(50) = NULL,
+    @cUser nvarchar(50) = NULL, @cPassword nvarchar(100) = NULL, @cDot nvarchar(50) = NULL, @rState int = NULL
+AS
+UPDATE LoginState SET cMAC = @cMAC, cUser = @cUser, cPassword = @cPassword, cDot = @cDot, rState = @rState
+WHERE cLoginCode = @cLoginCode
+GO
+CREATE TABLE CustomerPay (
+    cCusPayCode nvarchar(50) PRIMARY KEY,
+    rPayType int,
+    cCusCode nvarchar(50),
+    cCusName nvarchar(100),
+    mm decimal(18,2),
+    cProNot nvarchar(50),
+    cMen nvarchar(50),
+    dDate datetime,
+    cPOrderCode nvarchar(50),
+    cPayRemark nvarchar(200)
+)
+GO
+CREATE PROCEDURE AddCustomerPay @cCusPayCode nvarchar(50) = NULL, @rPayType int = NULL, @cCusCode nvarchar(50) = NULL,
+    @cCusName nvarchar(100) = NULL, @mm decimal(18,2) = NULL, @cProNot nvarchar(50) = NULL, @cMen nvarchar(50) = NULL,
+    @dDate datetime = NULL, @cPOrderCode nvarchar(50) = NULL, @cPayRemark nvarchar(200) = NULL
+AS
+INSERT INTO CustomerPay (cCusPayCode, rPayType, cCusCode, cCusName, mm, cProNot, cMen, dDate, cPOrderCode, cPayRemark)
+VALUES (@cCusPayCode, @rPayType, @cCusCode, @cCusName, @mm, @cProNot, @cMen, @dDate, @cPOrderCode, @cPayRemark)
+GO
+CREATE PROCEDURE UpdateCustomerPay @cCusPayCode nvarchar(50) = NULL, @rPayType int = NULL,
+    @cCusCode nvarchar(50) = NULL, @cCusName nvarchar(100) = NULL, @mm decimal(18,2) = NULL,
+    @cProNot nvarchar(50) = NULL, @cMen nvarchar(50) = NULL, @dDate datetime = NULL, @cPOrderCode nvarchar(50) = NULL,
+    @cPayRemark nvarchar(200) = NULL
+AS
+UPDATE CustomerPay SET rPayType = @rPayType, cCusCode = @cCusCode, cCusName = @cCusName, mm = @mm, cProNot = @cProNot,
+    cMen = @cMen, dDate = @dDate, cPOrderCode = @cPOrderCode, cPayRemark = @cPayRemark
+WHERE cCusPayCode = @cCusPayCode
+GO
+CREATE TABLE Supplier (
+    cVenCode nvarchar(50) PRIMARY KEY,
+    cVenName nvarchar(100),
+    cVenAbbName nvarchar(100),
+    fRegistFund nvarchar(50),
+    cVenBank nvarchar(100),
+    cVenAccount nvarchar(50),
+    iVenTaxRate int,
+    cVenBankCode nvarchar(50),
+    cVenPerson nvarchar(50),
+    cVenPhone nvarchar(50),
+    cVenHand nvarchar(50),
+    dVenCreateDatetime datetime,
+    cVenDefine1 nvarchar(100),
+    cVenDefine2 nvarchar(100),
+    cVenDefine3 nvarchar(100),
+    rType int,
+    cUseDot nvarchar(50)
+)
+GO
+CREATE PROCEDURE AddSupplier @cVenCode nvarchar(50) = NULL, @cVenName nvarchar(100) = NULL,
+    @cVenAbbName nvarchar(100) = NULL, @fRegistFund nvarchar(50) = NULL, @cVenBank nvarchar(100) = NULL,
+    @cVenAccount nvarchar(50) = NULL, @iVenTaxRate int = NULL, @cVenBankCode nvarchar(50) = NULL,
+    @cVenPerson nvarchar(50) = NULL, @cVenPhone nvarchar(50) = NULL, @cVenHand nvarchar(50) = NULL,
+    @dVenCreateDatetime datetime = NULL, @cVenDefine1 nvarchar(100) = NULL, @cVenDefine2 nvarchar(100) = NULL,
+    @cVenDefine3 nvarchar(100) = NULL, @rType int = NULL, @cUseDot nvarchar(50) = NULL
+AS
+INSERT INTO Supplier (cVenCode, cVenName, cVenAbbName, fRegistFund, cVenBank, cVenAccount, iVenTaxRate, cVenBankCode,
+    cVenPerson, cVenPhone, cVenHand, dVenCreateDatetime, cVenDefine1, cVenDefine2, cVenDefine3, rType, cUseDot)
+VALUES (@cVenCode, @cVenName, @cVenAbbName, @fRegistFund, @cVenBank, @cVenAccount, @iVenTaxRate, @cVenBankCode,
+    @cVenPerson, @cVenPhone, @cVenHand, @dVenCreateDatetime, @cVenDefine1, @cVenDefine2, @cVenDefine3, @rType,
+    @cUseDot)
+GO
+CREATE PROCEDURE UpdateSupplier @cVenCode nvarchar(50) = NULL, @cVenName nvarchar(100) = NULL,
+    @cVenAbbName nvarchar(100) = NULL, @fRegistFund nvarchar(50) = NULL, @cVenBank nvarchar(100) = NULL,
+    @cVenAccount nvarchar(50) = NULL, @iVenTaxRate int = NULL, @cVenBankCode nvarchar(50) = NULL,
+    @cVenPerson nvarchar(50) = NULL, @cVenPhone nvarchar(50) = NULL, @cVenHand nvarchar(50) = NULL,
+    @dVenCreateDatetime datetime = NULL, @cVenDefine1 nvarchar(100) = NULL, @cVenDefine2 nvarchar(100) = NULL,
+    @cVenDefine3 nvarchar(100) = NULL, @rType int = NULL, @cUseDot nvarchar(50) = NULL
+AS
+UPDATE Supplier SET cVenName = @cVenName, cVenAbbName = @cVenAbbName, fRegistFund = @fRegistFund,
+    cVenBank = @cVenBank, cVenAccount = @cVenAccount, iVenTaxRate = @iVenTaxRate, cVenBankCode = @cVenBankCode,
+    cVenPerson = @cVenPerson, cVenPhone = @cVenPhone, cVenHand = @cVenHand, dVenCreateDatetime = @dVenCreateDatetime,
+    cVenDefine1 = @cVenDefine1, cVenDefine2 = @cVenDefine2, cVenDefine3 = @cVenDefine3, rType = @rType,
+    cUseDot = @cUseDot
+WHERE cVenCode = @cVenCode
+GO
+CREATE TABLE OwnCompany (
+    cOwnCompName nvarchar(100) PRIMARY KEY,
+    cOwnCompAbbName nvarchar(100),
+    cLegalPerson nvarchar(50),
+    cHeadPhone nvarchar(50),
+    cEmail nvarchar(100),
+    cFax nvarchar(50),
+    cAddress nvarchar(200),
+    cRoadTransOperateNum nvarchar(50),
+    cVenRegCode nvarchar(50),
+    cRemark1 nvarchar(200),
+    cRemark2 nvarchar(200),
+    cRemark3 nvarchar(200)
+)
+GO
 CREATE PROCEDURE AddOwnCompany @cOwnCompName nvarchar(100) = NULL, @cOwnCompAbbName nvarchar(100) = NULL,
     @cLegalPerson nvarchar(50) = NULL, @cHeadPhone nvarchar(50) = NULL, @cEmail nvarchar(100) = NULL,
     @cFax nvarchar(50) = NULL, @cAddress nvarchar(200) = NULL, @cRoadTransOperateNum nvarchar(50) = NULL,
