@@ -2179,20 +2179,22 @@ GO
 -- ===== G. Numbering, look-ups and financial reports =====
 -- Counters: the last number handed out per document type (sp_GetID), per period and voucher type (sp_GetVouchID),
 -- per unique-number type (GetUnique).
--- PROC_Bill_Balance, account balance table: per account of code within the filters, opening balance mb (VouchSum of @iYPeriod1),
--- debits md and credits mc of the voucher lines on it and its sub accounts over @iYPeriod1..@iYPeriod2
--- (booked ones only when @ibk = 1), closing me = mb + md - mc; balances debit-positive.
--- PROC_Bill_MSA, multi-auxiliary detail: the voucher lines matching @where (conditions, " and ..."), with the columns listed in @rAux.
--- PROC_Bill_MAAS, multi-auxiliary summary: debit and credit totals of the voucher lines of cYPeriodBegin..cYPeriodEnd (booked ones only
--- when @ibook = 1) matching @where, per value of the columns listed in @rAux.
--- PROC_Bill_Profit, profit statement: per first-level profit and loss account (class 6 of the chart of accounts), the booked amount on
--- its side in @iYPeriod (mPeriod) and from the first period of that year to @iYPeriod (mYear): credits for the income
--- accounts 60-63, debits for the expense accounts 64-69.
--- PROC_Bill_CashFlow, cash flow statement: per cash flow item of cfitem, the net cash in (md - mc of its cashTable lines; out is negative)
--- in @iYPeriod (mPeriod) and from the first period of that year to @iYPeriod (mYear).
--- PROC_Bill_AssetsAndLiabilities, balance sheet of @iYPeriod, kept in Bill_BalanceSheet (iyperiod, iseq): the first-level asset accounts (class 1) beside
--- the liability and equity accounts (classes 2 and 4), row by row; year begin = VouchSum opening of the first period of the year,
--- final = VouchSum opening of @iYPeriod plus its booked voucher lines; liabilities and equity shown credit-positive.
+-- PROC_Bill_Balance, account balance table: per account of code within the filters, the opening balance (VouchSum of
+-- @iYPeriod1), the debits md and credits mc of the voucher lines on it and its sub accounts over @iYPeriod1..@iYPeriod2
+-- (booked ones only when @ibk = 1) and the closing balance; balances as VouchSum keeps them: amount and direction.
+-- PROC_Bill_MSA, multi-auxiliary detail: the voucher lines matching @where (conditions, " and ..."), with the columns
+-- listed in @rAux.
+-- PROC_Bill_MAAS, multi-auxiliary summary: debit and credit totals of the voucher lines of cYPeriodBegin..cYPeriodEnd
+-- (booked ones only when @ibook = 1) matching @where, per value of the columns listed in @rAux.
+-- PROC_Bill_Profit, profit statement: per first-level profit and loss account (class 6 of the chart of accounts), the
+-- booked amount on its own side (idirection) in @iYPeriod (mPeriod) and from the first period of that year to
+-- @iYPeriod (mYear).
+-- PROC_Bill_CashFlow, cash flow statement: per cash flow item of cfitem, the net cash in (md - mc of its cashTable
+-- lines, out is negative) in @iYPeriod (mPeriod) and from the first period of that year to @iYPeriod (mYear).
+-- PROC_Bill_AssetsAndLiabilities, balance sheet of @iYPeriod, kept in Bill_BalanceSheet (iyperiod): the first-level
+-- asset accounts (class 1) beside the liability and equity accounts (classes 2 and 4), row by row; year begin = VouchSum
+-- opening of the first period of the year, final = VouchSum opening of @iYPeriod plus its booked voucher lines;
+-- assets debit-positive, liabilities and equity credit-positive.
 CREATE TABLE MaxID (
     cVouchType nvarchar(50) PRIMARY KEY,
     imaxId int
@@ -2233,9 +2235,12 @@ CREATE PROCEDURE PROC_Bill_Balance @iYPeriod1 nvarchar(20) = NULL, @iYPeriod2 nv
     @c_code1 nvarchar(50) = NULL, @c_code2 nvarchar(50) = NULL, @n_jc1 int = NULL, @n_jc2 int = NULL, @isend int = NULL,
     @kmlx nvarchar(50) = NULL
 AS
-SELECT ccode, ccode_name, igrade, mb, md, mc, mb + md - mc AS me
+SELECT ccode, ccode_name, igrade,
+    CASE WHEN qc > 0 THEN '借' WHEN qc < 0 THEN '贷' ELSE '平' END AS cbegind_c, ABS(qc) AS mb, md, mc,
+    CASE WHEN qc + md - mc > 0 THEN '借' WHEN qc + md - mc < 0 THEN '贷' ELSE '平' END AS cendd_c, ABS(qc + md - mc) AS me
 FROM (SELECT c.ccode, c.ccode_name, c.igrade,
-        ISNULL((SELECT SUM(s.mb) FROM VouchSum s WHERE s.ccode = c.ccode AND s.iYPeriod = @iYPeriod1), 0) AS mb,
+        ISNULL((SELECT SUM(CASE WHEN s.cbegind_c = '贷' THEN -s.mb ELSE s.mb END) FROM VouchSum s
+            WHERE s.ccode = c.ccode AND s.iYPeriod = @iYPeriod1), 0) AS qc,
         ISNULL((SELECT SUM(v.md) FROM voucher v WHERE v.ccode LIKE c.ccode + '%' AND (@iYPeriod1 IS NULL OR v.iYPeriod >= @iYPeriod1)
             AND (@iYPeriod2 IS NULL OR v.iYPeriod <= @iYPeriod2) AND (@ibk IS NULL OR @ibk <> 1 OR v.ibook = 1)), 0) AS md,
         ISNULL((SELECT SUM(v.mc) FROM voucher v WHERE v.ccode LIKE c.ccode + '%' AND (@iYPeriod1 IS NULL OR v.iYPeriod >= @iYPeriod1)
@@ -2263,12 +2268,12 @@ GO
 CREATE PROCEDURE PROC_Bill_Profit @iYPeriod nvarchar(20) = NULL
 AS
 SELECT c.ccode, c.ccode_name,
-    ISNULL(SUM(CASE WHEN v.iYPeriod = @iYPeriod THEN CASE WHEN c.ccode < '64' THEN v.mc ELSE v.md END ELSE 0 END), 0) AS mPeriod,
-    ISNULL(SUM(CASE WHEN c.ccode < '64' THEN v.mc ELSE v.md END), 0) AS mYear
+    ISNULL(SUM(CASE WHEN v.iYPeriod = @iYPeriod THEN CASE WHEN c.idirection = '贷' THEN v.mc ELSE v.md END ELSE 0 END), 0) AS mPeriod,
+    ISNULL(SUM(CASE WHEN c.idirection = '贷' THEN v.mc ELSE v.md END), 0) AS mYear
 FROM code c LEFT JOIN voucher v ON v.ccode LIKE c.ccode + '%' AND v.ibook = 1
     AND v.iYPeriod >= @iYPeriod / 100 * 100 + 1 AND v.iYPeriod <= @iYPeriod
 WHERE c.igrade = 1 AND c.ccode LIKE '6%'
-GROUP BY c.ccode, c.ccode_name
+GROUP BY c.ccode, c.ccode_name, c.idirection
 ORDER BY c.ccode
 GO
 CREATE PROCEDURE PROC_Bill_CashFlow @iYPeriod nvarchar(20) = NULL
@@ -2284,19 +2289,24 @@ GO
 CREATE PROCEDURE PROC_Bill_AssetsAndLiabilities @iYPeriod nvarchar(20) = NULL
 AS
 DELETE FROM Bill_BalanceSheet WHERE iyperiod = @iYPeriod;
-INSERT INTO Bill_BalanceSheet (iyperiod, iseq, assets, mAssYearBegin, mAssFinal, liabilities, mLiaYearBegin, mLiaFinal)
-SELECT @iYPeriod, n.iseq, a.ccode_name, a.mYearBegin, a.mFinal, l.ccode_name, -l.mYearBegin, -l.mFinal
+INSERT INTO Bill_BalanceSheet (iyperiod, assets, mAssYearBegin, mAssFinal, liabilities, mLiaYearBegin, mLiaFinal)
+SELECT @iYPeriod, a.ccode_name, a.mYearBegin, a.mFinal, l.ccode_name, -l.mYearBegin, -l.mFinal
 FROM (SELECT ROW_NUMBER() OVER (ORDER BY ccode) AS iseq FROM code WHERE igrade = 1) n
 LEFT JOIN (SELECT ROW_NUMBER() OVER (ORDER BY c.ccode) AS iseq, c.ccode_name,
-        ISNULL((SELECT SUM(s.mb) FROM VouchSum s WHERE s.ccode = c.ccode AND s.iYPeriod = @iYPeriod / 100 * 100 + 1), 0) AS mYearBegin,
-        ISNULL((SELECT SUM(s.mb) FROM VouchSum s WHERE s.ccode = c.ccode AND s.iYPeriod = @iYPeriod), 0)
+        ISNULL((SELECT SUM(CASE WHEN s.cbegind_c = '贷' THEN -s.mb ELSE s.mb END) FROM VouchSum s
+            WHERE s.ccode = c.ccode AND s.iYPeriod = @iYPeriod / 100 * 100 + 1), 0) AS mYearBegin,
+        ISNULL((SELECT SUM(CASE WHEN s.cbegind_c = '贷' THEN -s.mb ELSE s.mb END) FROM VouchSum s
+            WHERE s.ccode = c.ccode AND s.iYPeriod = @iYPeriod), 0)
         + ISNULL((SELECT SUM(v.md - v.mc) FROM voucher v WHERE v.ccode LIKE c.ccode + '%' AND v.ibook = 1 AND v.iYPeriod = @iYPeriod), 0) AS mFinal
     FROM code c WHERE c.igrade = 1 AND c.ccode LIKE '1%') a ON a.iseq = n.iseq
 LEFT JOIN (SELECT ROW_NUMBER() OVER (ORDER BY c.ccode) AS iseq, c.ccode_name,
-        ISNULL((SELECT SUM(s.mb) FROM VouchSum s WHERE s.ccode = c.ccode AND s.iYPeriod = @iYPeriod / 100 * 100 + 1), 0) AS mYearBegin,
-        ISNULL((SELECT SUM(s.mb) FROM VouchSum s WHERE s.ccode = c.ccode AND s.iYPeriod = @iYPeriod), 0)
+        ISNULL((SELECT SUM(CASE WHEN s.cbegind_c = '贷' THEN -s.mb ELSE s.mb END) FROM VouchSum s
+            WHERE s.ccode = c.ccode AND s.iYPeriod = @iYPeriod / 100 * 100 + 1), 0) AS mYearBegin,
+        ISNULL((SELECT SUM(CASE WHEN s.cbegind_c = '贷' THEN -s.mb ELSE s.mb END) FROM VouchSum s
+            WHERE s.ccode = c.ccode AND s.iYPeriod = @iYPeriod), 0)
         + ISNULL((SELECT SUM(v.md - v.mc) FROM voucher v WHERE v.ccode LIKE c.ccode + '%' AND v.ibook = 1 AND v.iYPeriod = @iYPeriod), 0) AS mFinal
     FROM code c WHERE c.igrade = 1 AND (c.ccode LIKE '2%' OR c.ccode LIKE '4%')) l ON l.iseq = n.iseq
-WHERE a.iseq IS NOT NULL OR l.iseq IS NOT NULL;
+WHERE a.iseq IS NOT NULL OR l.iseq IS NOT NULL
+ORDER BY n.iseq;
 SELECT assets, mAssYearBegin, mAssFinal, liabilities, mLiaYearBegin, mLiaFinal FROM Bill_BalanceSheet WHERE iyperiod = @iYPeriod ORDER BY iseq
 GO
