@@ -62,603 +62,557 @@ UPDATE error_log SET opr_time = @opr_time, fun_module = @fun_module, obj_id = @o
 WHERE userName = @userName
 GO
 
--- ===== F. People, users and settings =====
-CREATE TABLE Person (
-    cPsn_Num nvarchar(50) PRIMARY KEY,
-    cPsn_Name nvarchar(50),
-    cDept_num nvarchar(50),
-    rSex nvarchar(20),
-    dBirthDate datetime,
-    rIDType nvarchar(20),
-    vIDNo nvarchar(50),
-    dEnterDate datetime,
-    cPsn_NameEN nvarchar(100),
-    rEmployState nvarchar(20),
-    cJobCode nvarchar(50),
-    cPsnBankCode nvarchar(50),
-    cPsnAccount nvarchar(50),
-    cPsnMobilePhone nvarchar(50),
-    cPsnEmail nvarchar(100),
-    cAccumulationFund nvarchar(50),
-    cSchool nvarchar(100),
-    cProfessional nvarchar(100),
-    cWage decimal(18,2),
-    remark1 nvarchar(200),
-    remark2 nvarchar(200),
-    remark3 nvarchar(200),
-    cPsnPostAddr nvarchar(200),
-    beSystemUser bit,
-    psd nvarchar(100)
-)
-GO
-CREATE PROCEDURE AddPerson @cPsn_Num nvarchar(50) = NULL, @cPsn_Name nvarchar(50) = NULL,
-    @cDept_num nvarchar(50) = NULL, @rSex nvarchar(20) = NULL, @dBirthDate datetime = NULL,
-    @rIDType nvarchar(20) = NULL, @vIDNo nvarchar(50) = NULL, @dEnterDate datetime = NULL,
-    @cPsn_NameEN nvarchar(100) = NULL, @rEmployState nvarchar(20) = NULL, @cJobCode nvarchar(50) = NULL,
-    @cPsnBankCode nvarchar(50) = NULL, @cPsnAccount nvarchar(50) = NULL, @cPsnMobilePhone nvarchar(50) = NULL,
-    @cPsnEmail nvarchar(100) = NULL, @cAccumulationFund nvarchar(50) = NULL, @cSchool nvarchar(100) = NULL,
-    @cProfessional nvarchar(100) = NULL, @cWage decimal(18,2) = NULL, @remark1 nvarchar(200) = NULL,
-    @remark2 nvarchar(200) = NULL, @remark3 nvarchar(200) = NULL, @cPsnPostAddr nvarchar(200) = NULL,
-    @beSystemUser bit = NULL, @psd nvarchar(100) = NULL
-AS
-INSERT INTO Person (cPsn_Num, cPsn_Name, cDept_num, rSex, dBirthDate, rIDType, vIDNo, dEnterDate, cPsn_NameEN,
-    rEmployState, cJobCode, cPsnBankCode, cPsnAccount, cPsnMobilePhone, cPsnEmail, cAccumulationFund, cSchool,
-    cProfessional, cWage, remark1, remark2, remark3, cPsnPostAddr, beSystemUser, psd)
-VALUES (@cPsn_Num, @cPsn_Name, @cDept_num, @rSex, @dBirthDate, @rIDType, @vIDNo, @dEnterDate, @cPsn_NameEN,
-    @rEmployState, @cJobCode, @cPsnBankCode, @cPsnAccount, @cPsnMobilePhone, @cPsnEmail, @cAccumulationFund, @cSchool,
-    @cProfessional, @cWage, @remark1, @remark2, @remark3, @cPsnPostAddr, @beSystemUser, @psd)
-GO
-CREATE PROCEDURE UpdatePerson @cPsn_Num nvarchar(50) = NULL, @cPsn_Name nvarchar(50) = NULL,
-    @cDept_num nvarchar(50) = NULL, @rSex nvarchar(20) = NULL, @dBirthDate datetime = NULL,
-    @vIDNo nvarchar(50) = NULL, @dEnterDate datetime = NULL, @cPsn_NameEN nvarchar(100) = NULL,
-    @rEmployState nvarchar(20) = NULL, @cJobCode nvarchar(50) = NULL, @cPsnBankCode nvarchar(50) = NULL,
-    @cPsnAccount nvarchar(50) = NULL, @cPsnMobilePhone nvarchar(50) = NULL, @cPsnEmail nvarchar(100) = NULL,
-    @cAccumulationFund nvarchar(50) = NULL, @cSchool nvarchar(100) = NULL, @cProfessional nvarchar(100) = NULL,
-    @cWage decimal(18,2) = NULL, @remark1 nvarchar(200) = NULL, @remark2 nvarchar(200) = NULL,
-    @remark3 nvarchar(200) = NULL, @cPsnPostAddr nvarchar(200) = NULL, @beSystemUser bit = NULL,
-    @psd nvarchar(100) = NULL
-AS
-UPDATE Person SET cPsn_Name = @cPsn_Name, cDept_num = @cDept_num, rSex = @rSex, dBirthDate = @dBirthDate,
-    vIDNo = @vIDNo, dEnterDate = @dEnterDate, cPsn_NameEN = @cPsn_NameEN, rEmployState = @rEmployState,
-    cJobCode = @cJobCode, cPsnBankCode = @cPsnBankCode, cPsnAccount = @cPsnAccount,
-    cPsnMobilePhone = @cPsnMobilePhone, cPsnEmail = @cPsnEmail, cAccumulationFund = @cAccumulationFund,
-    cSchool = @cSchool, cProfessional = @cProfessional, cWage = @cWage, remark1 = @remark1, remark2 = @remark2,
-    remark3 = @remark3, cPsnPostAddr = @cPsnPostAddr, beSystemUser = @beSystemUser, psd = @psd
-WHERE cPsn_Num = @cPsn_Num
-GO
-CREATE TABLE Department (
-    cDepCode nvarchar(50) PRIMARY KEY,
-    bDepEnd int,
-    cDepName nvarchar(100),
-    iDepGrade int,
-    cDepPerson nvarchar(50),
-    cDepPhone nvarchar(50),
-    cDepAddress nvarchar(200),
-    dDepBeginDate datetime,
-    cDepFax nvarchar(50),
-    cDepEmail nvarchar(100),
-    cDepNameEn nvarchar(100),
-    cRemark1 nvarchar(200),
-    cRemark2 nvarchar(200),
-    cRemark3 nvarchar(200),
-    rDepType int,
-    cProvice nvarchar(50),
-    cTity nvarchar(50),
-    cArea nvarchar(50)
-)
-GO
-CREATE PROCEDURE AddDepartment @cDepCode nvarchar(50) = NULL, @bDepEnd int = NULL, @cDepName nvarchar(100) = NULL,
-    @iDepGrade int = NULL, @cDepPerson nvarchar(50) = NULL, @cDepPhone nvarchar(50) = NULL,
-    @cDepAddress nvarchar(200) = NULL, @dDepBeginDate datetime = NULL, @cDepFax nvarchar(50) = NULL,
-    @cDepEmail nvarchar(100) = NULL, @cDepNameEn nvarchar(100) = NULL, @cRemark1 nvarchar(200) = NULL,
-    @cRemark2 nvarchar(200) = NULL, @cRemark3 nvarchar(200) = NULL, @rDepType int = NULL,
-    @cProvice nvarchar(50) = NULL, @cTity nvarchar(50) = NULL, @cArea nvarchar(50) = NULL
-AS
-INSERT INTO Department (cDepCode, bDepEnd, cDepName, iDepGrade, cDepPerson, cDepPhone, cDepAddress, dDepBeginDate,
-    cDepFax, cDepEmail, cDepNameEn, cRemark1, cRemark2, cRemark3, rDepType, cProvice, cTity, cArea)
-VALUES (@cDepCode, @bDepEnd, @cDepName, @iDepGrade, @cDepPerson, @cDepPhone, @cDepAddress, @dDepBeginDate, @cDepFax,
-    @cDepEmail, @cDepNameEn, @cRemark1, @cRemark2, @cRemark3, @rDepType, @cProvice, @cTity, @cArea)
-GO
-CREATE PROCEDURE UpdateDepartment @cDepCode nvarchar(50) = NULL, @bDepEnd int = NULL, @cDepName nvarchar(100) = NULL,
-    @iDepGrade int = NULL, @cDepPerson nvarchar(50) = NULL, @cDepPhone nvarchar(50) = NULL,
-    @cDepAddress nvarchar(200) = NULL, @dDepBeginDate datetime = NULL, @cDepFax nvarchar(50) = NULL,
-    @cDepEmail nvarchar(100) = NULL, @cDepNameEn nvarchar(100) = NULL, @cRemark1 nvarchar(200) = NULL,
-    @cRemark2 nvarchar(200) = NULL, @cRemark3 nvarchar(200) = NULL, @rDepType int = NULL,
-    @cProvice nvarchar(50) = NULL, @cTity nvarchar(50) = NULL, @cArea nvarchar(50) = NULL
-AS
-UPDATE Department SET bDepEnd = @bDepEnd, cDepName = @cDepName, iDepGrade = @iDepGrade, cDepPerson = @cDepPerson,
-    cDepPhone = @cDepPhone, cDepAddress = @cDepAddress, dDepBeginDate = @dDepBeginDate, cDepFax = @cDepFax,
-    cDepEmail = @cDepEmail, cDepNameEn = @cDepNameEn, cRemark1 = @cRemark1, cRemark2 = @cRemark2,
-    cRemark3 = @cRemark3, rDepType = @rDepType, cProvice = @cProvice, cTity = @cTity, cArea = @cArea
-WHERE cDepCode = @cDepCode
-GO
-CREATE TABLE DepartScope (
-    ID int IDENTITY(1,1) PRIMARY KEY,
-    Name nvarchar(100),
-    Igrade int,
-    [Index] int,
-    Remark nvarchar(200)
-)
-GO
-CREATE TABLE duty (
-    cDutycode nvarchar(50) PRIMARY KEY,
-    dutyname nvarchar(100),
-    remark nvarchar(200),
-    cType nvarchar(50)
-)
-GO
-CREATE PROCEDURE Addduty @cDutycode nvarchar(50) = NULL, @dutyname nvarchar(100) = NULL, @remark nvarchar(200) = NULL,
-    @cType nvarchar(50) = NULL
-AS
-INSERT INTO duty (cDutycode, dutyname, remark, cType)
-VALUES (@cDutycode, @dutyname, @remark, @cType)
-GO
-CREATE PROCEDURE Updateduty @cDutycode nvarchar(50) = NULL, @dutyname nvarchar(100) = NULL,
-    @remark nvarchar(200) = NULL, @cType nvarchar(50) = NULL
-AS
-UPDATE duty SET dutyname = @dutyname, remark = @remark, cType = @cType
-WHERE cDutycode = @cDutycode
-GO
-CREATE TABLE SystemUser (
-    cUser_Id nvarchar(50) PRIMARY KEY,
-    cUser_Name nvarchar(50),
-    cPassword nvarchar(100),
-    iAdmin int,
-    cDept nvarchar(50),
-    cBelongGrp nvarchar(50),
-    iState int,
-    cUserEmail nvarchar(100),
-    cUserHand nvarchar(50),
-    bLogined int,
-    iErrorCount int,
-    dCrDate datetime,
-    iUserType int
-)
-GO
-CREATE PROCEDURE AddSystemUser @cUser_Id nvarchar(50) = NULL, @cUser_Name nvarchar(50) = NULL,
-    @cPassword nvarchar(100) = NULL, @iAdmin int = NULL, @cDept nvarchar(50) = NULL, @cBelongGrp nvarchar(50) = NULL,
-    @iState int = NULL, @cUserEmail nvarchar(100) = NULL, @cUserHand nvarchar(50) = NULL, @bLogined int = NULL,
-    @iErrorCount int = NULL, @dCrDate datetime = NULL, @iUserType int = NULL
-AS
-INSERT INTO SystemUser (cUser_Id, cUser_Name, cPassword, iAdmin, cDept, cBelongGrp, iState, cUserEmail, cUserHand,
-    bLogined, iErrorCount, dCrDate, iUserType)
-VALUES (@cUser_Id, @cUser_Name, @cPassword, @iAdmin, @cDept, @cBelongGrp, @iState, @cUserEmail, @cUserHand, @bLogined,
-    @iErrorCount, @dCrDate, @iUserType)
-GO
-CREATE PROCEDURE UpdateSystemUser @cUser_Id nvarchar(50) = NULL, @cUser_Name nvarchar(50) = NULL,
-    @cPassword nvarchar(100) = NULL, @iAdmin int = NULL, @cDept nvarchar(50) = NULL, @cBelongGrp nvarchar(50) = NULL,
-    @iState int = NULL, @cUserEmail nvarchar(100) = NULL, @cUserHand nvarchar(50) = NULL, @bLogined int = NULL,
-    @iErrorCount int = NULL, @dCrDate datetime = NULL, @iUserType int = NULL
-AS
-UPDATE SystemUser SET cUser_Name = @cUser_Name, cPassword = @cPassword, iAdmin = @iAdmin, cDept = @cDept,
-    cBelongGrp = @cBelongGrp, iState = @iState, cUserEmail = @cUserEmail, cUserHand = @cUserHand,
-    bLogined = @bLogined, iErrorCount = @iErrorCount, dCrDate = @dCrDate, iUserType = @iUserType
-WHERE cUser_Id = @cUser_Id
-GO
-CREATE TABLE SysUser (
-    cPersonEN nvarchar(50) PRIMARY KEY,
-    cPassword nvarchar(100),
-    cRoleCode nvarchar(50),
-    cDataPower nvarchar(200)
-)
-GO
-CREATE PROCEDURE AddSysUser @cPersonEN nvarchar(50) = NULL, @cPassword nvarchar(100) = NULL,
-    @cRoleCode nvarchar(50) = NULL, @cDataPower nvarchar(200) = NULL
-AS
-INSERT INTO SysUser (cPersonEN, cPassword, cRoleCode, cDataPower)
-VALUES (@cPersonEN, @cPassword, @cRoleCode, @cDataPower)
-GO
-CREATE PROCEDURE UpdateSysUser @cPersonEN nvarchar(50) = NULL, @cPassword nvarchar(100) = NULL,
-    @cRoleCode nvarchar(50) = NULL, @cDataPower nvarchar(200) = NULL
-AS
-UPDATE SysUser SET cPassword = @cPassword, cRoleCode = @cRoleCode, cDataPower = @cDataPower
-WHERE cPersonEN = @cPersonEN
-GO
-CREATE TABLE UAGroup (
-    cGroup_Id nvarchar(50) PRIMARY KEY,
-    cGroup_Name nvarchar(100),
-    cRemark nvarchar(200)
-)
-GO
-CREATE PROCEDURE AddUAGroup @cGroup_Id nvarchar(50) = NULL, @cGroup_Name nvarchar(100) = NULL,
-    @cRemark nvarchar(200) = NULL
-AS
-INSERT INTO UAGroup (cGroup_Id, cGroup_Name, cRemark)
-VALUES (@cGroup_Id, @cGroup_Name, @cRemark)
-GO
-CREATE PROCEDURE UpdateUAGroup @cGroup_Id nvarchar(50) = NULL, @cGroup_Name nvarchar(100) = NULL,
-    @cRemark nvarchar(200) = NULL
-AS
-UPDATE UAGroup SET cGroup_Name = @cGroup_Name, cRemark = @cRemark
-WHERE cGroup_Id = @cGroup_Id
-GO
-CREATE TABLE Auth (
-    cAuth_Id nvarchar(50) PRIMARY KEY,
-    cAuth_Name nvarchar(100),
-    cSub_Id nvarchar(50),
-    iGrade int,
-    cSupAuth_Id nvarchar(50),
-    bEndGrade int,
-    iOrder int,
-    cAcc_Id nvarchar(50)
-)
-GO
-CREATE PROCEDURE AddAuth @cAuth_Id nvarchar(50) = NULL, @cAuth_Name nvarchar(100) = NULL,
-    @cSub_Id nvarchar(50) = NULL, @iGrade int = NULL, @cSupAuth_Id nvarchar(50) = NULL, @bEndGrade int = NULL,
-    @iOrder int = NULL, @cAcc_Id nvarchar(50) = NULL
-AS
-INSERT INTO Auth (cAuth_Id, cAuth_Name, cSub_Id, iGrade, cSupAuth_Id, bEndGrade, iOrder, cAcc_Id)
-VALUES (@cAuth_Id, @cAuth_Name, @cSub_Id, @iGrade, @cSupAuth_Id, @bEndGrade, @iOrder, @cAcc_Id)
-GO
-CREATE PROCEDURE UpdateAuth @cAuth_Id nvarchar(50) = NULL, @cAuth_Name nvarchar(100) = NULL,
-    @cSub_Id nvarchar(50) = NULL, @iGrade int = NULL, @cSupAuth_Id nvarchar(50) = NULL, @bEndGrade int = NULL,
-    @iOrder int = NULL, @cAcc_Id nvarchar(50) = NULL
-AS
-UPDATE Auth SET cAuth_Name = @cAuth_Name, cSub_Id = @cSub_Id, iGrade = @iGrade, cSupAuth_Id = @cSupAuth_Id,
-    bEndGrade = @bEndGrade, iOrder = @iOrder, cAcc_Id = @cAcc_Id
-WHERE cAuth_Id = @cAuth_Id
-GO
-CREATE TABLE Auth_base (
-    cAuth_Id nvarchar(50) PRIMARY KEY,
-    cAllSupAuths nvarchar(200),
-    bEndGrade int,
-    cSub_Id nvarchar(50),
-    cSupAuth_Id nvarchar(50),
-    iOrder int,
-    cAcc_Id nvarchar(50),
-    iGrade int
-)
-GO
-CREATE PROCEDURE AddAuth_base @cAuth_Id nvarchar(50) = NULL, @cAllSupAuths nvarchar(200) = NULL,
-    @bEndGrade int = NULL, @cSub_Id nvarchar(50) = NULL, @cSupAuth_Id nvarchar(50) = NULL, @iOrder int = NULL,
-    @cAcc_Id nvarchar(50) = NULL, @iGrade int = NULL
-AS
-INSERT INTO Auth_base (cAuth_Id, cAllSupAuths, bEndGrade, cSub_Id, cSupAuth_Id, iOrder, cAcc_Id, iGrade)
-VALUES (@cAuth_Id, @cAllSupAuths, @bEndGrade, @cSub_Id, @cSupAuth_Id, @iOrder, @cAcc_Id, @iGrade)
-GO
-CREATE PROCEDURE UpdateAuth_base @cAuth_Id nvarchar(50) = NULL, @cAllSupAuths nvarchar(200) = NULL,
-    @bEndGrade int = NULL, @cSub_Id nvarchar(50) = NULL, @cSupAuth_Id nvarchar(50) = NULL, @iOrder int = NULL,
-    @cAcc_Id nvarchar(50) = NULL, @iGrade int = NULL
-AS
-UPDATE Auth_base SET cAllSupAuths = @cAllSupAuths, bEndGrade = @bEndGrade, cSub_Id = @cSub_Id,
-    cSupAuth_Id = @cSupAuth_Id, iOrder = @iOrder, cAcc_Id = @cAcc_Id, iGrade = @iGrade
-WHERE cAuth_Id = @cAuth_Id
-GO
-CREATE TABLE LoginState (
-    cLoginCode nvarchar(50) PRIMARY KEY,
-    cMAC nvarchar(50),
-    cUser nvarchar(50),
-    cPassword nvarchar(100),
-    cDot nvarchar(50),
-    rState int,
-    dLastLoginDate datetime
-)
-GO
-CREATE PROCEDURE AddLoginState @cLoginCode nvarchar(50) = NULL, @cMAC nvarchar(50) = NULL, @cUser nvarchar(50) = NULL,
-    @cPassword nvarchar(100) = NULL, @cDot nvarchar(50) = NULL, @rState int = NULL, @dLastLoginDate datetime = NULL
-AS
-INSERT INTO LoginState (cLoginCode, cMAC, cUser, cPassword, cDot, rState, dLastLoginDate)
-VALUES (@cLoginCode, @cMAC, @cUser, @cPassword, @cDot, @rState, @dLastLoginDate)
-GO
-CREATE PROCEDURE UpdateLoginState @cLoginCode nvarchar(50) = NULL, @cMAC nvarchar(50) = NULL,
-    @cUser nvarchar(50) = NULL, @cPassword nvarchar(100) = NULL, @cDot nvarchar(50) = NULL, @rState int = NULL
-AS
-UPDATE LoginState SET cMAC = @cMAC, cUser = @cUser, cPassword = @cPassword, cDot = @cDot, rState = @rState
-WHERE cLoginCode = @cLoginCode
-GO
-CREATE TABLE CustomerPay (
-    cCusPayCode nvarchar(50) PRIMARY KEY,
-    rPayType int,
+-- ===== B. Waybills and their follow-up =====
+CREATE TABLE PrintOrder (
+    cPOrderCode nvarchar(50) PRIMARY KEY,
+    motherOrderCode nvarchar(50),
+    cPiaohao nvarchar(50),
     cCusCode nvarchar(50),
-    cCusName nvarchar(100),
-    mm decimal(18,2),
-    cProNot nvarchar(50),
-    cMen nvarchar(50),
-    dDate datetime,
-    cPOrderCode nvarchar(50),
-    cPayRemark nvarchar(200)
-)
-GO
-CREATE PROCEDURE AddCustomerPay @cCusPayCode nvarchar(50) = NULL, @rPayType int = NULL, @cCusCode nvarchar(50) = NULL,
-    @cCusName nvarchar(100) = NULL, @mm decimal(18,2) = NULL, @cProNot nvarchar(50) = NULL, @cMen nvarchar(50) = NULL,
-    @dDate datetime = NULL, @cPOrderCode nvarchar(50) = NULL, @cPayRemark nvarchar(200) = NULL
-AS
-INSERT INTO CustomerPay (cCusPayCode, rPayType, cCusCode, cCusName, mm, cProNot, cMen, dDate, cPOrderCode, cPayRemark)
-VALUES (@cCusPayCode, @rPayType, @cCusCode, @cCusName, @mm, @cProNot, @cMen, @dDate, @cPOrderCode, @cPayRemark)
-GO
-CREATE PROCEDURE UpdateCustomerPay @cCusPayCode nvarchar(50) = NULL, @rPayType int = NULL,
-    @cCusCode nvarchar(50) = NULL, @cCusName nvarchar(100) = NULL, @mm decimal(18,2) = NULL,
-    @cProNot nvarchar(50) = NULL, @cMen nvarchar(50) = NULL, @dDate datetime = NULL, @cPOrderCode nvarchar(50) = NULL,
-    @cPayRemark nvarchar(200) = NULL
-AS
-UPDATE CustomerPay SET rPayType = @rPayType, cCusCode = @cCusCode, cCusName = @cCusName, mm = @mm, cProNot = @cProNot,
-    cMen = @cMen, dDate = @dDate, cPOrderCode = @cPOrderCode, cPayRemark = @cPayRemark
-WHERE cCusPayCode = @cCusPayCode
-GO
-CREATE TABLE Supplier (
-    cVenCode nvarchar(50) PRIMARY KEY,
-    cVenName nvarchar(100),
+    cConsignee nvarchar(100),
+    cConsigneePhone nvarchar(50),
+    cConsigneeHand nvarchar(50),
+    cConAddress nvarchar(200),
+    cDeliverAddr nvarchar(200),
+    cProName nvarchar(100),
+    iNumber int,
+    iStock int,
+    dWeight decimal(18,2),
+    dCube decimal(18,2),
+    cPacking nvarchar(50),
+    cInsured decimal(18,2),
+    mFreight decimal(18,2),
+    mPaidFreight decimal(18,2),
+    mInsurance decimal(18,2),
+    mshf decimal(18,2),
+    mdf decimal(18,2),
+    mdfxf bit,
+    mywf decimal(18,2),
+    mjhf decimal(18,2),
+    mbf decimal(18,2),
+    mgbf decimal(18,2),
+    mhksxf decimal(18,2),
+    mhksxfdf bit,
+    mqtfy decimal(18,2),
+    mqtdk decimal(18,2),
+    mhdf decimal(18,2),
+    mSum decimal(18,2),
+    rPayType int,
+    cPayTypeName nvarchar(50),
+    rDelType int,
+    dCongiDate datetime,
+    cDeliverMen nvarchar(50),
+    cDeliverPhone nvarchar(50),
+    cDeliverID nvarchar(50),
+    cRemark1 nvarchar(500),
+    bHomeDeli int,
+    cHomeDelCode nvarchar(50),
+    bEntrust int,
+    cEntrustName nvarchar(100),
+    cEntrust_NO nvarchar(50),
+    dEntrustDate datetime,
+    csettle nvarchar(50),
+    cn_id nvarchar(50),
+    dt_date datetime,
+    cStartDot nvarchar(50),
+    cEndDot nvarchar(50),
+    cCurrentDot nvarchar(50),
+    contractualCustomer int,
+    cConsigneeID nvarchar(50),
+    cdestination nvarchar(100),
+    cConsigneeDot nvarchar(50),
+    cPaymentGoods decimal(18,2),
+    cPaymentGoodsType nvarchar(50),
+    cCardholder nvarchar(50),
+    cBank nvarchar(100),
+    cCardNumber nvarchar(50),
+    cReceivingDriver nvarchar(50),
+    cRecording nvarchar(50),
+    cMakeDate datetime,
+    iReturnNumber int,
+    cReturnAsk nvarchar(200),
+    csalesman nvarchar(50),
+    cVenCode nvarchar(50),
     cVenAbbName nvarchar(100),
-    fRegistFund nvarchar(50),
-    cVenBank nvarchar(100),
-    cVenAccount nvarchar(50),
-    iVenTaxRate int,
-    cVenBankCode nvarchar(50),
-    cVenPerson nvarchar(50),
-    cVenPhone nvarchar(50),
-    cVenHand nvarchar(50),
-    dVenCreateDatetime datetime,
-    cVenDefine1 nvarchar(100),
-    cVenDefine2 nvarchar(100),
-    cVenDefine3 nvarchar(100),
-    rType int,
-    cUseDot nvarchar(50)
+    hkState int,
+    waybillState int,
+    transportState int,
+    bend int,
+    bSupplier int,
+    bTransferSend int,
+    dTransferSendDate datetime,
+    cTransferSendWorker nvarchar(50)
 )
 GO
-CREATE PROCEDURE AddSupplier @cVenCode nvarchar(50) = NULL, @cVenName nvarchar(100) = NULL,
-    @cVenAbbName nvarchar(100) = NULL, @fRegistFund nvarchar(50) = NULL, @cVenBank nvarchar(100) = NULL,
-    @cVenAccount nvarchar(50) = NULL, @iVenTaxRate int = NULL, @cVenBankCode nvarchar(50) = NULL,
-    @cVenPerson nvarchar(50) = NULL, @cVenPhone nvarchar(50) = NULL, @cVenHand nvarchar(50) = NULL,
-    @dVenCreateDatetime datetime = NULL, @cVenDefine1 nvarchar(100) = NULL, @cVenDefine2 nvarchar(100) = NULL,
-    @cVenDefine3 nvarchar(100) = NULL, @rType int = NULL, @cUseDot nvarchar(50) = NULL
+CREATE PROCEDURE AddPrintOrder @hkState int = NULL, @cPOrderCode nvarchar(50) = NULL, @motherOrderCode nvarchar(50) = NULL,
+    @cCusCode nvarchar(50) = NULL, @cConsignee nvarchar(100) = NULL, @cConsigneePhone nvarchar(50) = NULL,
+    @cConsigneeHand nvarchar(50) = NULL, @cConAddress nvarchar(200) = NULL, @cDeliverAddr nvarchar(200) = NULL,
+    @mFreight decimal(18,2) = NULL, @mPaidFreight decimal(18,2) = NULL, @mInsurance decimal(18,2) = NULL, @rPayType int = NULL,
+    @rDelType int = NULL, @dCongiDate datetime = NULL, @cDeliverMen nvarchar(50) = NULL, @cDeliverPhone nvarchar(50) = NULL,
+    @cRemark1 nvarchar(500) = NULL, @bHomeDeli int = NULL, @cCurrentDot nvarchar(50) = NULL, @cHomeDelCode nvarchar(50) = NULL,
+    @bEntrust int = NULL, @cEntrustName nvarchar(100) = NULL, @cEntrust_NO nvarchar(50) = NULL, @dEntrustDate datetime = NULL,
+    @csettle nvarchar(50) = NULL, @cn_id nvarchar(50) = NULL, @dt_date datetime = NULL, @cEndDot nvarchar(50) = NULL,
+    @cStartDot nvarchar(50) = NULL, @mshf decimal(18,2) = NULL, @mdf decimal(18,2) = NULL, @mdfxf bit = NULL,
+    @mywf decimal(18,2) = NULL, @mjhf decimal(18,2) = NULL, @mbf decimal(18,2) = NULL, @mgbf decimal(18,2) = NULL,
+    @mhksxf decimal(18,2) = NULL, @mhksxfdf bit = NULL, @mqtfy decimal(18,2) = NULL, @mqtdk decimal(18,2) = NULL,
+    @mSum decimal(18,2) = NULL, @cDeliverID nvarchar(50) = NULL, @contractualCustomer int = NULL, @cConsigneeID nvarchar(50) = NULL,
+    @cdestination nvarchar(100) = NULL, @cConsigneeDot nvarchar(50) = NULL, @cPaymentGoods decimal(18,2) = NULL,
+    @cPaymentGoodsType nvarchar(50) = NULL, @cCardholder nvarchar(50) = NULL, @cBank nvarchar(100) = NULL,
+    @cCardNumber nvarchar(50) = NULL, @cReceivingDriver nvarchar(50) = NULL, @cRecording nvarchar(50) = NULL,
+    @cMakeDate datetime = NULL, @cPacking nvarchar(50) = NULL, @cInsured decimal(18,2) = NULL, @iStock int = NULL,
+    @cProName nvarchar(100) = NULL, @iNumber int = NULL, @dWeight decimal(18,2) = NULL, @dCube decimal(18,2) = NULL,
+    @iReturnNumber int = NULL, @mhdf decimal(18,2) = NULL, @csalesman nvarchar(50) = NULL, @cReturnAsk nvarchar(200) = NULL,
+    @cVenCode nvarchar(50) = NULL, @cVenAbbName nvarchar(100) = NULL, @cPiaohao nvarchar(50) = NULL, @waybillState int = NULL,
+    @transportState int = NULL
 AS
-INSERT INTO Supplier (cVenCode, cVenName, cVenAbbName, fRegistFund, cVenBank, cVenAccount, iVenTaxRate, cVenBankCode,
-    cVenPerson, cVenPhone, cVenHand, dVenCreateDatetime, cVenDefine1, cVenDefine2, cVenDefine3, rType, cUseDot)
-VALUES (@cVenCode, @cVenName, @cVenAbbName, @fRegistFund, @cVenBank, @cVenAccount, @iVenTaxRate, @cVenBankCode,
-    @cVenPerson, @cVenPhone, @cVenHand, @dVenCreateDatetime, @cVenDefine1, @cVenDefine2, @cVenDefine3, @rType,
-    @cUseDot)
+INSERT INTO PrintOrder (hkState, cPOrderCode, motherOrderCode, cCusCode, cConsignee, cConsigneePhone, cConsigneeHand, cConAddress,
+    cDeliverAddr, mFreight, mPaidFreight, mInsurance, rPayType, rDelType, dCongiDate, cDeliverMen, cDeliverPhone, cRemark1,
+    bHomeDeli, cCurrentDot, cHomeDelCode, bEntrust, cEntrustName, cEntrust_NO, dEntrustDate, csettle, cn_id, dt_date, cEndDot,
+    cStartDot, mshf, mdf, mdfxf, mywf, mjhf, mbf, mgbf, mhksxf, mhksxfdf, mqtfy, mqtdk, mSum, cDeliverID, contractualCustomer,
+    cConsigneeID, cdestination, cConsigneeDot, cPaymentGoods, cPaymentGoodsType, cCardholder, cBank, cCardNumber,
+    cReceivingDriver, cRecording, cMakeDate, cPacking, cInsured, iStock, cProName, iNumber, dWeight, dCube, iReturnNumber, mhdf,
+    csalesman, cReturnAsk, cVenCode, cVenAbbName, cPiaohao, waybillState, transportState)
+VALUES (@hkState, @cPOrderCode, @motherOrderCode, @cCusCode, @cConsignee, @cConsigneePhone, @cConsigneeHand, @cConAddress,
+    @cDeliverAddr, @mFreight, @mPaidFreight, @mInsurance, @rPayType, @rDelType, @dCongiDate, @cDeliverMen, @cDeliverPhone, @cRemark1,
+    @bHomeDeli, @cCurrentDot, @cHomeDelCode, @bEntrust, @cEntrustName, @cEntrust_NO, @dEntrustDate, @csettle, @cn_id, @dt_date, @cEndDot,
+    @cStartDot, @mshf, @mdf, @mdfxf, @mywf, @mjhf, @mbf, @mgbf, @mhksxf, @mhksxfdf, @mqtfy, @mqtdk, @mSum, @cDeliverID, @contractualCustomer,
+    @cConsigneeID, @cdestination, @cConsigneeDot, @cPaymentGoods, @cPaymentGoodsType, @cCardholder, @cBank, @cCardNumber,
+    @cReceivingDriver, @cRecording, @cMakeDate, @cPacking, @cInsured, @iStock, @cProName, @iNumber, @dWeight, @dCube, @iReturnNumber, @mhdf,
+    @csalesman, @cReturnAsk, @cVenCode, @cVenAbbName, @cPiaohao, @waybillState, @transportState)
 GO
-CREATE PROCEDURE UpdateSupplier @cVenCode nvarchar(50) = NULL, @cVenName nvarchar(100) = NULL,
-    @cVenAbbName nvarchar(100) = NULL, @fRegistFund nvarchar(50) = NULL, @cVenBank nvarchar(100) = NULL,
-    @cVenAccount nvarchar(50) = NULL, @iVenTaxRate int = NULL, @cVenBankCode nvarchar(50) = NULL,
-    @cVenPerson nvarchar(50) = NULL, @cVenPhone nvarchar(50) = NULL, @cVenHand nvarchar(50) = NULL,
-    @dVenCreateDatetime datetime = NULL, @cVenDefine1 nvarchar(100) = NULL, @cVenDefine2 nvarchar(100) = NULL,
-    @cVenDefine3 nvarchar(100) = NULL, @rType int = NULL, @cUseDot nvarchar(50) = NULL
+CREATE PROCEDURE UpdatePrintOrder @cPOrderCode nvarchar(50) = NULL, @cConsignee nvarchar(100) = NULL, @cCusCode nvarchar(50) = NULL,
+    @cConsigneePhone nvarchar(50) = NULL, @cConsigneeHand nvarchar(50) = NULL, @cConAddress nvarchar(200) = NULL,
+    @cDeliverAddr nvarchar(200) = NULL, @mFreight decimal(18,2) = NULL, @mPaidFreight decimal(18,2) = NULL,
+    @mInsurance decimal(18,2) = NULL, @rPayType int = NULL, @rDelType int = NULL, @dCongiDate datetime = NULL,
+    @cDeliverMen nvarchar(50) = NULL, @cDeliverPhone nvarchar(50) = NULL, @cRemark1 nvarchar(500) = NULL, @bHomeDeli int = NULL,
+    @cCurrentDot nvarchar(50) = NULL, @cHomeDelCode nvarchar(50) = NULL, @bEntrust int = NULL, @cEntrustName nvarchar(100) = NULL,
+    @cEntrust_NO nvarchar(50) = NULL, @dEntrustDate datetime = NULL, @csettle nvarchar(50) = NULL, @cn_id nvarchar(50) = NULL,
+    @dt_date datetime = NULL, @cEndDot nvarchar(50) = NULL, @cStartDot nvarchar(50) = NULL, @mshf decimal(18,2) = NULL,
+    @mdf decimal(18,2) = NULL, @mdfxf bit = NULL, @mywf decimal(18,2) = NULL, @mjhf decimal(18,2) = NULL, @mbf decimal(18,2) = NULL,
+    @mgbf decimal(18,2) = NULL, @mhksxf decimal(18,2) = NULL, @mhksxfdf bit = NULL, @mqtfy decimal(18,2) = NULL,
+    @mqtdk decimal(18,2) = NULL, @mSum decimal(18,2) = NULL, @cDeliverID nvarchar(50) = NULL, @contractualCustomer int = NULL,
+    @cConsigneeID nvarchar(50) = NULL, @cdestination nvarchar(100) = NULL, @cConsigneeDot nvarchar(50) = NULL,
+    @cPaymentGoods decimal(18,2) = NULL, @cPaymentGoodsType nvarchar(50) = NULL, @cCardholder nvarchar(50) = NULL,
+    @cBank nvarchar(100) = NULL, @cCardNumber nvarchar(50) = NULL, @cReceivingDriver nvarchar(50) = NULL,
+    @cRecording nvarchar(50) = NULL, @cMakeDate datetime = NULL, @cPacking nvarchar(50) = NULL, @cInsured decimal(18,2) = NULL,
+    @iStock int = NULL, @cProName nvarchar(100) = NULL, @iNumber int = NULL, @dWeight decimal(18,2) = NULL,
+    @dCube decimal(18,2) = NULL, @iReturnNumber int = NULL, @mhdf decimal(18,2) = NULL, @csalesman nvarchar(50) = NULL,
+    @cReturnAsk nvarchar(200) = NULL
 AS
-UPDATE Supplier SET cVenName = @cVenName, cVenAbbName = @cVenAbbName, fRegistFund = @fRegistFund,
-    cVenBank = @cVenBank, cVenAccount = @cVenAccount, iVenTaxRate = @iVenTaxRate, cVenBankCode = @cVenBankCode,
-    cVenPerson = @cVenPerson, cVenPhone = @cVenPhone, cVenHand = @cVenHand, dVenCreateDatetime = @dVenCreateDatetime,
-    cVenDefine1 = @cVenDefine1, cVenDefine2 = @cVenDefine2, cVenDefine3 = @cVenDefine3, rType = @rType,
-    cUseDot = @cUseDot
-WHERE cVenCode = @cVenCode
+UPDATE PrintOrder SET cConsignee = @cConsignee, cCusCode = @cCusCode, cConsigneePhone = @cConsigneePhone,
+    cConsigneeHand = @cConsigneeHand, cConAddress = @cConAddress, cDeliverAddr = @cDeliverAddr, mFreight = @mFreight,
+    mPaidFreight = @mPaidFreight, mInsurance = @mInsurance, rPayType = @rPayType, rDelType = @rDelType, dCongiDate = @dCongiDate,
+    cDeliverMen = @cDeliverMen, cDeliverPhone = @cDeliverPhone, cRemark1 = @cRemark1, bHomeDeli = @bHomeDeli,
+    cCurrentDot = @cCurrentDot, cHomeDelCode = @cHomeDelCode, bEntrust = @bEntrust, cEntrustName = @cEntrustName,
+    cEntrust_NO = @cEntrust_NO, dEntrustDate = @dEntrustDate, csettle = @csettle, cn_id = @cn_id, dt_date = @dt_date,
+    cEndDot = @cEndDot, cStartDot = @cStartDot, mshf = @mshf, mdf = @mdf, mdfxf = @mdfxf, mywf = @mywf, mjhf = @mjhf, mbf = @mbf,
+    mgbf = @mgbf, mhksxf = @mhksxf, mhksxfdf = @mhksxfdf, mqtfy = @mqtfy, mqtdk = @mqtdk, mSum = @mSum, cDeliverID = @cDeliverID,
+    contractualCustomer = @contractualCustomer, cConsigneeID = @cConsigneeID, cdestination = @cdestination,
+    cConsigneeDot = @cConsigneeDot, cPaymentGoods = @cPaymentGoods, cPaymentGoodsType = @cPaymentGoodsType,
+    cCardholder = @cCardholder, cBank = @cBank, cCardNumber = @cCardNumber, cReceivingDriver = @cReceivingDriver,
+    cRecording = @cRecording, cMakeDate = @cMakeDate, cPacking = @cPacking, cInsured = @cInsured, iStock = @iStock,
+    cProName = @cProName, iNumber = @iNumber, dWeight = @dWeight, dCube = @dCube, iReturnNumber = @iReturnNumber, mhdf = @mhdf,
+    csalesman = @csalesman, cReturnAsk = @cReturnAsk
+WHERE cPOrderCode = @cPOrderCode
 GO
-CREATE TABLE OwnCompany (
-    cOwnCompName nvarchar(100) PRIMARY KEY,
-    cOwnCompAbbName nvarchar(100),
-    cLegalPerson nvarchar(50),
-    cHeadPhone nvarchar(50),
-    cEmail nvarchar(100),
-    cFax nvarchar(50),
-    cAddress nvarchar(200),
-    cRoadTransOperateNum nvarchar(50),
-    cVenRegCode nvarchar(50),
-    cRemark1 nvarchar(200),
-    cRemark2 nvarchar(200),
-    cRemark3 nvarchar(200)
+CREATE TABLE PrintOrders (
+    cPrintsOrder nvarchar(50) PRIMARY KEY,
+    cPOrderCode nvarchar(50),
+    inid int,
+    cProName nvarchar(100),
+    iNumber int,
+    dWeight decimal(18,2),
+    dCube decimal(18,2),
+    cPacking nvarchar(50),
+    cInsured decimal(18,2),
+    iReturnNumber smallint,
+    cReturnAsk nvarchar(200),
+    cRemark nvarchar(500)
 )
 GO
-CREATE PROCEDURE AddOwnCompany @cOwnCompName nvarchar(100) = NULL, @cOwnCompAbbName nvarchar(100) = NULL,
-    @cLegalPerson nvarchar(50) = NULL, @cHeadPhone nvarchar(50) = NULL, @cEmail nvarchar(100) = NULL,
-    @cFax nvarchar(50) = NULL, @cAddress nvarchar(200) = NULL, @cRoadTransOperateNum nvarchar(50) = NULL,
-    @cVenRegCode nvarchar(50) = NULL, @cRemark1 nvarchar(200) = NULL, @cRemark2 nvarchar(200) = NULL,
-    @cRemark3 nvarchar(200) = NULL
+CREATE PROCEDURE AddPrintOrders @cPrintsOrder nvarchar(50) = NULL, @cProName nvarchar(100) = NULL, @iNumber int = NULL,
+    @dWeight decimal(18,2) = NULL, @dCube decimal(18,2) = NULL, @inid int = NULL, @cPOrderCode nvarchar(50) = NULL,
+    @cRemark nvarchar(500) = NULL, @cPacking nvarchar(50) = NULL, @cInsured decimal(18,2) = NULL, @iReturnNumber smallint = NULL,
+    @cReturnAsk nvarchar(200) = NULL
 AS
-INSERT INTO OwnCompany (cOwnCompName, cOwnCompAbbName, cLegalPerson, cHeadPhone, cEmail, cFax, cAddress,
-    cRoadTransOperateNum, cVenRegCode, cRemark1, cRemark2, cRemark3)
-VALUES (@cOwnCompName, @cOwnCompAbbName, @cLegalPerson, @cHeadPhone, @cEmail, @cFax, @cAddress, @cRoadTransOperateNum,
-    @cVenRegCode, @cRemark1, @cRemark2, @cRemark3)
+INSERT INTO PrintOrders (cPrintsOrder, cProName, iNumber, dWeight, dCube, inid, cPOrderCode, cRemark, cPacking, cInsured,
+    iReturnNumber, cReturnAsk)
+VALUES (@cPrintsOrder, @cProName, @iNumber, @dWeight, @dCube, @inid, @cPOrderCode, @cRemark, @cPacking, @cInsured,
+    @iReturnNumber, @cReturnAsk)
 GO
-CREATE PROCEDURE UpdateOwnCompany @cOwnCompName nvarchar(100) = NULL, @cOwnCompAbbName nvarchar(100) = NULL,
-    @cLegalPerson nvarchar(50) = NULL, @cHeadPhone nvarchar(50) = NULL, @cEmail nvarchar(100) = NULL,
-    @cFax nvarchar(50) = NULL, @cAddress nvarchar(200) = NULL, @cRoadTransOperateNum nvarchar(50) = NULL,
-    @cVenRegCode nvarchar(50) = NULL, @cRemark1 nvarchar(200) = NULL, @cRemark2 nvarchar(200) = NULL,
-    @cRemark3 nvarchar(200) = NULL
+CREATE PROCEDURE UpdatePrintOrders @cPrintsOrder nvarchar(50) = NULL, @cProName nvarchar(100) = NULL, @iNumber int = NULL,
+    @dWeight decimal(18,2) = NULL, @dCube decimal(18,2) = NULL, @inid int = NULL, @cPOrderCode nvarchar(50) = NULL,
+    @cRemark nvarchar(500) = NULL, @cPacking nvarchar(50) = NULL, @cInsured decimal(18,2) = NULL, @iReturnNumber smallint = NULL,
+    @cReturnAsk nvarchar(200) = NULL
 AS
-UPDATE OwnCompany SET cOwnCompAbbName = @cOwnCompAbbName, cLegalPerson = @cLegalPerson, cHeadPhone = @cHeadPhone,
-    cEmail = @cEmail, cFax = @cFax, cAddress = @cAddress, cRoadTransOperateNum = @cRoadTransOperateNum,
-    cVenRegCode = @cVenRegCode, cRemark1 = @cRemark1, cRemark2 = @cRemark2, cRemark3 = @cRemark3
-WHERE cOwnCompName = @cOwnCompName
+UPDATE PrintOrders SET cProName = @cProName, iNumber = @iNumber, dWeight = @dWeight, dCube = @dCube, inid = @inid,
+    cPOrderCode = @cPOrderCode, cRemark = @cRemark, cPacking = @cPacking, cInsured = @cInsured, iReturnNumber = @iReturnNumber,
+    cReturnAsk = @cReturnAsk
+WHERE cPrintsOrder = @cPrintsOrder
 GO
-CREATE TABLE companyInfo (
+CREATE TABLE Stowage (
+    cDotOperCode nvarchar(50),
+    cPOrderCode nvarchar(50),
+    cOperDot nvarchar(50),
+    bOwn int,
+    bCarrier int,
+    cDriver nvarchar(50),
+    cOwnPhone nvarchar(50),
+    cCarrierName nvarchar(100),
+    cCarrierMen nvarchar(50),
+    cCarrierPhone nvarchar(50),
+    dStoDate datetime,
+    cCarCode nvarchar(50),
+    clicense nvarchar(50),
+    bArrival int,
+    dArrivalDate datetime,
+    bStart int,
+    cStartBatch nvarchar(50),
+    dStartDate datetime,
+    bSto int,
+    cArrivalWorker nvarchar(50),
+    iArrivalNum int,
+    cStoWorker nvarchar(50),
+    cStartWorker nvarchar(50),
+    cStartNum int,
+    cStartRemark nvarchar(500),
+    cArrivalRemark nvarchar(500),
+    cStoRemark nvarchar(500),
+    cNextDot nvarchar(50),
+    bStartDot int,
+    bChangedDot int,
+    bEndDot int,
+    dWeight decimal(18,2),
+    dCube decimal(18,2)
+)
+GO
+CREATE PROCEDURE AddStowage @cDotOperCode nvarchar(50) = NULL, @cPOrderCode nvarchar(50) = NULL, @bOwn int = NULL,
+    @bCarrier int = NULL, @cDriver nvarchar(50) = NULL, @cOwnPhone nvarchar(50) = NULL, @cCarrierName nvarchar(100) = NULL,
+    @cCarrierMen nvarchar(50) = NULL, @cCarrierPhone nvarchar(50) = NULL, @dStoDate datetime = NULL, @cCarCode nvarchar(50) = NULL,
+    @clicense nvarchar(50) = NULL, @cOperDot nvarchar(50) = NULL, @bArrival int = NULL, @dArrivalDate datetime = NULL,
+    @bStart int = NULL, @cStartBatch nvarchar(50) = NULL, @dStartDate datetime = NULL, @bSto int = NULL,
+    @cStartRemark nvarchar(500) = NULL, @cArrivalRemark nvarchar(500) = NULL, @cNextDot nvarchar(50) = NULL,
+    @cArrivalWorker nvarchar(50) = NULL, @iArrivalNum int = NULL, @dWeight decimal(18,2) = NULL, @dCube decimal(18,2) = NULL,
+    @bStartDot int = NULL, @bChangedDot int = NULL, @bEndDot int = NULL
+AS
+INSERT INTO Stowage (cDotOperCode, cPOrderCode, bOwn, bCarrier, cDriver, cOwnPhone, cCarrierName, cCarrierMen, cCarrierPhone,
+    dStoDate, cCarCode, clicense, cOperDot, bArrival, dArrivalDate, bStart, cStartBatch, dStartDate, bSto, cStartRemark,
+    cArrivalRemark, cNextDot, cArrivalWorker, iArrivalNum, dWeight, dCube, bStartDot, bChangedDot, bEndDot)
+VALUES (@cDotOperCode, @cPOrderCode, @bOwn, @bCarrier, @cDriver, @cOwnPhone, @cCarrierName, @cCarrierMen, @cCarrierPhone,
+    @dStoDate, @cCarCode, @clicense, @cOperDot, @bArrival, @dArrivalDate, @bStart, @cStartBatch, @dStartDate, @bSto, @cStartRemark,
+    @cArrivalRemark, @cNextDot, @cArrivalWorker, @iArrivalNum, @dWeight, @dCube, @bStartDot, @bChangedDot, @bEndDot)
+GO
+CREATE PROCEDURE UpdateStowage @cDotOperCode nvarchar(50) = NULL, @cPOrderCode nvarchar(50) = NULL, @bOwn int = NULL,
+    @bCarrier int = NULL, @cDriver nvarchar(50) = NULL, @cOwnPhone nvarchar(50) = NULL, @cCarrierName nvarchar(100) = NULL,
+    @cCarrierMen nvarchar(50) = NULL, @cCarrierPhone nvarchar(50) = NULL, @dStoDate datetime = NULL, @cCarCode nvarchar(50) = NULL,
+    @clicense nvarchar(50) = NULL, @cOperDot nvarchar(50) = NULL, @bArrival int = NULL, @dArrivalDate datetime = NULL,
+    @bStart int = NULL, @cStartBatch nvarchar(50) = NULL, @dStartDate datetime = NULL, @bSto int = NULL,
+    @cStartRemark nvarchar(500) = NULL, @cArrivalRemark nvarchar(500) = NULL, @cNextDot nvarchar(50) = NULL,
+    @iArrivalNum int = NULL, @cStoRemark nvarchar(500) = NULL, @cStoWorker nvarchar(50) = NULL, @cStartWorker nvarchar(50) = NULL,
+    @dWeight decimal(18,2) = NULL, @dCube decimal(18,2) = NULL, @bStartDot int = NULL, @bChangedDot int = NULL, @bEndDot int = NULL
+AS
+UPDATE Stowage SET cDotOperCode = @cDotOperCode, bOwn = @bOwn, bCarrier = @bCarrier, cDriver = @cDriver, cOwnPhone = @cOwnPhone,
+    cCarrierName = @cCarrierName, cCarrierMen = @cCarrierMen, cCarrierPhone = @cCarrierPhone, dStoDate = @dStoDate,
+    cCarCode = @cCarCode, clicense = @clicense, bArrival = @bArrival, dArrivalDate = @dArrivalDate, bStart = @bStart,
+    cStartBatch = @cStartBatch, dStartDate = @dStartDate, bSto = @bSto, cStartRemark = @cStartRemark,
+    cArrivalRemark = @cArrivalRemark, cNextDot = @cNextDot, iArrivalNum = @iArrivalNum, cStoRemark = @cStoRemark,
+    cStoWorker = @cStoWorker, cStartWorker = @cStartWorker, dWeight = @dWeight, dCube = @dCube, bStartDot = @bStartDot,
+    bChangedDot = @bChangedDot, bEndDot = @bEndDot
+WHERE cPOrderCode = @cPOrderCode AND cOperDot = @cOperDot
+GO
+CREATE TABLE Shipping (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    cStartBatch nvarchar(50),
+    cPOrderCode nvarchar(50),
+    LoadingNumber int,
+    InputNumber int,
+    ScanningNumber int,
+    UniNumber int,
+    UniInputNumber int,
+    UniScanningNumber int,
+    ActualNumber int,
+    AddTime datetime,
+    DealMan nvarchar(50),
+    Remark nvarchar(500)
+)
+GO
+CREATE TABLE ShippingMain (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    cStartBatch nvarchar(50),
+    TrainCode nvarchar(50),
+    CarNumber nvarchar(50),
+    Driver nvarchar(50),
+    Dots nvarchar(500),
+    IState int,
+    StartDate datetime,
+    ArriveDate datetime,
+    Remark nvarchar(500),
+    StartMan nvarchar(50),
+    ArriveMan nvarchar(50),
+    OperDot nvarchar(50),
+    DFMoney decimal(18,2),
+    YFMoney decimal(18,2),
+    XFMoney decimal(18,2),
+    HDFMoney decimal(18,2),
+    YJMoney decimal(18,2),
+    DFType int,
+    HDFType int,
+    XFType int,
+    YJType int,
+    startDot nvarchar(50),
+    endDot nvarchar(50)
+)
+GO
+CREATE TABLE Sign (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    cPOrderCode nvarchar(50),
+    cSigner nvarchar(50),
+    cSignRemark nvarchar(500),
+    cSignWorker nvarchar(50),
+    dSignDate datetime,
+    bSign bit,
+    cqsPhone nvarchar(50),
+    cqsID nvarchar(50),
+    Remark1 nvarchar(500),
+    Remark2 nvarchar(500)
+)
+GO
+CREATE TABLE Receipt (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    POrderCode nvarchar(50),
+    DealDot nvarchar(50),
+    BillSignMan nvarchar(50),
+    SignDate datetime,
+    BeSign bit,
+    HdSignMan nvarchar(50),
+    HdDealDot nvarchar(50),
+    HdSignDate datetime,
+    HdState bit,
+    SendMan nvarchar(50),
+    SendDot nvarchar(50),
+    SendDate datetime,
+    SendRemark nvarchar(500),
+    BackMan nvarchar(50),
+    BackDot nvarchar(50),
+    BackDate datetime,
+    BackState bit,
+    GiveMan nvarchar(50),
+    GiveDot nvarchar(50),
+    GiveDate datetime,
+    GiveState bit,
+    GiveRemark nvarchar(500),
+    receiptState int,
+    iReturnNumber int,
+    cReturnAsk nvarchar(200),
+    mhdf decimal(18,2)
+)
+GO
+CREATE TABLE Transfer (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    cPOrderCode nvarchar(50),
+    dTransferDate datetime,
+    cTransferCode nvarchar(50),
+    mTransfer decimal(18,2),
+    cTransferDot nvarchar(50),
+    cTransferNumber nvarchar(50),
+    bTransferReturn bit,
+    cTransferSendWorker nvarchar(50),
+    ctsPhone nvarchar(50),
+    ctsdMan nvarchar(50),
+    ctsdPhone nvarchar(50),
+    ctsType int,
+    ctsCheckOut bit,
+    ctsRemark nvarchar(500),
+    ctsDealMan nvarchar(50),
+    istate int
+)
+GO
+CREATE TABLE Transport (
+    cPOrderCode nvarchar(50) PRIMARY KEY,
+    cConsigneePhone nvarchar(50),
+    cVenCode nvarchar(50),
+    dTransportDate datetime,
+    cTransportWorker nvarchar(50),
+    cTransportRemark nvarchar(500),
+    bTransport int,
+    cTransportNumber nvarchar(50),
+    bTransportReturn int,
+    cTransportReturnCode nvarchar(50),
+    dTransportReturnDate datetime,
+    cTransportReturnWorker nvarchar(50),
+    cTransportReturnRemark nvarchar(500),
+    bTransportPay int,
+    dTransportPayDate datetime,
+    cTransportPayRemark nvarchar(500),
+    mTransport decimal(18,2),
+    mPaidTransport decimal(18,2),
+    cTransortPayWorker nvarchar(50),
+    cTransportDot nvarchar(50),
+    bCollection int,
+    mCollection decimal(18,2)
+)
+GO
+CREATE PROCEDURE AddTransport @cPOrderCode nvarchar(50) = NULL, @cConsigneePhone nvarchar(50) = NULL, @cVenCode nvarchar(50) = NULL,
+    @dTransportDate datetime = NULL, @cTransportWorker nvarchar(50) = NULL, @cTransportRemark nvarchar(500) = NULL,
+    @bTransport int = NULL, @cTransportNumber nvarchar(50) = NULL, @bTransportReturn int = NULL,
+    @cTransportReturnCode nvarchar(50) = NULL, @dTransportReturnDate datetime = NULL, @cTransportReturnWorker nvarchar(50) = NULL,
+    @cTransportReturnRemark nvarchar(500) = NULL, @bTransportPay int = NULL, @dTransportPayDate datetime = NULL,
+    @cTransportPayRemark nvarchar(500) = NULL, @mTransport decimal(18,2) = NULL, @cTransportDot nvarchar(50) = NULL,
+    @bCollection int = NULL, @mCollection decimal(18,2) = NULL
+AS
+INSERT INTO Transport (cPOrderCode, cConsigneePhone, cVenCode, dTransportDate, cTransportWorker, cTransportRemark, bTransport,
+    cTransportNumber, bTransportReturn, cTransportReturnCode, dTransportReturnDate, cTransportReturnWorker, cTransportReturnRemark,
+    bTransportPay, dTransportPayDate, cTransportPayRemark, mTransport, cTransportDot, bCollection, mCollection)
+VALUES (@cPOrderCode, @cConsigneePhone, @cVenCode, @dTransportDate, @cTransportWorker, @cTransportRemark, @bTransport,
+    @cTransportNumber, @bTransportReturn, @cTransportReturnCode, @dTransportReturnDate, @cTransportReturnWorker, @cTransportReturnRemark,
+    @bTransportPay, @dTransportPayDate, @cTransportPayRemark, @mTransport, @cTransportDot, @bCollection, @mCollection)
+GO
+CREATE PROCEDURE UpdateTransport @cPOrderCode nvarchar(50) = NULL, @cConsigneePhone nvarchar(50) = NULL, @cVenCode nvarchar(50) = NULL,
+    @dTransportDate datetime = NULL, @cTransportWorker nvarchar(50) = NULL, @cTransportRemark nvarchar(500) = NULL,
+    @bTransport int = NULL, @cTransportNumber nvarchar(50) = NULL, @bTransportReturn int = NULL,
+    @cTransportReturnCode nvarchar(50) = NULL, @dTransportReturnDate datetime = NULL, @cTransportReturnWorker nvarchar(50) = NULL,
+    @cTransportReturnRemark nvarchar(500) = NULL, @bTransportPay int = NULL, @dTransportPayDate datetime = NULL,
+    @cTransportPayRemark nvarchar(500) = NULL, @mTransport decimal(18,2) = NULL, @cTransportDot nvarchar(50) = NULL,
+    @bCollection int = NULL, @mCollection decimal(18,2) = NULL, @mPaidTransport decimal(18,2) = NULL,
+    @cTransortPayWorker nvarchar(50) = NULL
+AS
+UPDATE Transport SET cConsigneePhone = @cConsigneePhone, cVenCode = @cVenCode, dTransportDate = @dTransportDate,
+    cTransportWorker = @cTransportWorker, cTransportRemark = @cTransportRemark, bTransport = @bTransport,
+    cTransportNumber = @cTransportNumber, bTransportReturn = @bTransportReturn, cTransportReturnCode = @cTransportReturnCode,
+    dTransportReturnDate = @dTransportReturnDate, cTransportReturnWorker = @cTransportReturnWorker,
+    cTransportReturnRemark = @cTransportReturnRemark, bTransportPay = @bTransportPay, dTransportPayDate = @dTransportPayDate,
+    cTransportPayRemark = @cTransportPayRemark, mTransport = @mTransport, cTransportDot = @cTransportDot,
+    bCollection = @bCollection, mCollection = @mCollection, mPaidTransport = @mPaidTransport,
+    cTransortPayWorker = @cTransortPayWorker
+WHERE cPOrderCode = @cPOrderCode
+GO
+CREATE TABLE TrackingRecord (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    Type int,
+    DealTime datetime,
+    DealAction nvarchar(200),
+    DealNote nvarchar(500),
+    Remark nvarchar(500),
+    WaybillNO nvarchar(50),
+    Iindex int
+)
+GO
+CREATE TABLE WayBillLog (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    cPOrderCode nvarchar(50),
+    DealDot nvarchar(50),
+    LogType int,
+    ChangeNote nvarchar(500),
+    ChangeBefore nvarchar(4000),
+    ChangeAfter nvarchar(4000),
+    DealMan nvarchar(50),
+    DealDate datetime,
+    Remark nvarchar(500),
+    CheckState bit,
+    action nvarchar(50)
+)
+GO
+CREATE TABLE HomeDeli (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    CstartBacth nvarchar(50),
+    License nvarchar(50),
+    DeliveryDot int,
+    yds int,
+    hwjs int,
+    shfhj decimal(18,2),
+    shlwf decimal(18,2),
+    DealMan nvarchar(50),
+    DealDate datetime,
+    Remark nvarchar(500),
+    Driver nvarchar(50)
+)
+GO
+CREATE TABLE HomeDelivery (
+    cHomeDelCode nvarchar(50) PRIMARY KEY,
+    cDeliverMen nvarchar(50),
+    cDeliverPhone nvarchar(50),
+    cDeliverAddress nvarchar(200),
+    cProName nvarchar(100),
+    dEstiWeight decimal(18,2),
+    dContactDate datetime,
+    cRemark1 nvarchar(500),
+    cRemark2 nvarchar(500),
+    cRemark3 nvarchar(500),
+    bUsed int DEFAULT 0
+)
+GO
+CREATE PROCEDURE AddHomeDelivery @cHomeDelCode nvarchar(50) = NULL, @cDeliverMen nvarchar(50) = NULL,
+    @cDeliverPhone nvarchar(50) = NULL, @cDeliverAddress nvarchar(200) = NULL, @cProName nvarchar(100) = NULL,
+    @dEstiWeight decimal(18,2) = NULL, @dContactDate datetime = NULL, @cRemark1 nvarchar(500) = NULL,
+    @cRemark2 nvarchar(500) = NULL, @cRemark3 nvarchar(500) = NULL
+AS
+INSERT INTO HomeDelivery (cHomeDelCode, cDeliverMen, cDeliverPhone, cDeliverAddress, cProName, dEstiWeight, dContactDate,
+    cRemark1, cRemark2, cRemark3)
+VALUES (@cHomeDelCode, @cDeliverMen, @cDeliverPhone, @cDeliverAddress, @cProName, @dEstiWeight, @dContactDate,
+    @cRemark1, @cRemark2, @cRemark3)
+GO
+CREATE PROCEDURE UpdateHomeDelivery @cHomeDelCode nvarchar(50) = NULL, @cDeliverMen nvarchar(50) = NULL,
+    @cDeliverPhone nvarchar(50) = NULL, @cDeliverAddress nvarchar(200) = NULL, @cProName nvarchar(100) = NULL,
+    @dEstiWeight decimal(18,2) = NULL, @dContactDate datetime = NULL, @cRemark1 nvarchar(500) = NULL,
+    @cRemark2 nvarchar(500) = NULL, @cRemark3 nvarchar(500) = NULL
+AS
+UPDATE HomeDelivery SET cDeliverMen = @cDeliverMen, cDeliverPhone = @cDeliverPhone, cDeliverAddress = @cDeliverAddress,
+    cProName = @cProName, dEstiWeight = @dEstiWeight, dContactDate = @dContactDate, cRemark1 = @cRemark1,
+    cRemark2 = @cRemark2, cRemark3 = @cRemark3
+WHERE cHomeDelCode = @cHomeDelCode
+GO
+CREATE TABLE GoodsPay (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    cPOrderCode nvarchar(50),
+    RecoverMan nvarchar(50),
+    RecoverDate datetime,
+    RecoverSaleman nvarchar(50),
+    PayTypeR int,
+    PayNOR nvarchar(50),
+    PayBankR int,
+    PayNoteR nvarchar(500),
+    GiveMan nvarchar(50),
+    GiveDate datetime,
+    GiveSaleman nvarchar(50),
+    PayTypeG int,
+    PayNOG nvarchar(50),
+    PayBankG int,
+    PayNoteG nvarchar(500),
+    Remark1 nvarchar(500),
+    Remark2 nvarchar(500)
+)
+GO
+CREATE TABLE Peers (
     ID int IDENTITY(1,1) PRIMARY KEY,
     Name nvarchar(100),
-    Phone nvarchar(50),
-    ShortName nvarchar(50),
-    Address nvarchar(200),
-    Culture nvarchar(4000),
-    LogoPic nvarchar(200)
+    WeightUnit decimal(18,2),
+    VolumeUnit decimal(18,2),
+    NumberUnit decimal(18,2),
+    BelongDot nvarchar(50),
+    LocalMan nvarchar(50),
+    LocalPhone nvarchar(50),
+    ArriveMan nvarchar(50),
+    ArrivePhone nvarchar(50),
+    LocalAddress nvarchar(200),
+    ArriveAddress nvarchar(200),
+    DeliveryRatio decimal(18,2),
+    FreightRatio decimal(18,2),
+    Remark1 nvarchar(500),
+    Remark2 nvarchar(500)
 )
 GO
-CREATE TABLE provinces (
-    id int PRIMARY KEY,
-    provinceid nvarchar(20),
-    province nvarchar(50)
+CREATE TABLE Dots (
+    transSection nvarchar(50),
+    id nvarchar(50),
+    name nvarchar(100)
 )
 GO
-CREATE TABLE cities (
-    id int PRIMARY KEY,
-    cityid nvarchar(20),
-    city nvarchar(50),
-    provinceid nvarchar(20)
-)
-GO
-CREATE TABLE areas (
-    id int PRIMARY KEY,
-    areaid nvarchar(20),
-    area nvarchar(50),
-    cityid nvarchar(20)
-)
-GO
-CREATE TABLE SystemSet (
-    ID int IDENTITY(1,1) PRIMARY KEY,
-    localVersion nvarchar(50),
-    lastUdpate datetime,
-    secretKey nvarchar(200),
-    number1 nvarchar(50),
-    number2 nvarchar(50),
-    remark nvarchar(200),
-    remark1 nvarchar(200),
-    remark2 nvarchar(200)
-)
-GO
-CREATE TABLE SMS (
-    cServiceProCode int PRIMARY KEY,
-    cServiceProName nvarchar(100),
-    cUser nvarchar(50),
-    cPassword nvarchar(100),
-    cAPIName nvarchar(100),
-    cAPIPassword nvarchar(100),
-    state int
-)
-GO
-CREATE PROCEDURE AddSMS @cServiceProCode int = NULL, @cServiceProName nvarchar(100) = NULL,
-    @cUser nvarchar(50) = NULL, @cPassword nvarchar(100) = NULL, @cAPIName nvarchar(100) = NULL,
-    @cAPIPassword nvarchar(100) = NULL, @state int = NULL
+CREATE PROCEDURE AddDots @transSection nvarchar(50) = NULL, @id nvarchar(50) = NULL, @name nvarchar(100) = NULL
 AS
-INSERT INTO SMS (cServiceProCode, cServiceProName, cUser, cPassword, cAPIName, cAPIPassword, state)
-VALUES (@cServiceProCode, @cServiceProName, @cUser, @cPassword, @cAPIName, @cAPIPassword, @state)
+INSERT INTO Dots (transSection, id, name) VALUES (@transSection, @id, @name)
 GO
-CREATE PROCEDURE UpdateSMS @cServiceProCode int = NULL, @cServiceProName nvarchar(100) = NULL,
-    @cUser nvarchar(50) = NULL, @cPassword nvarchar(100) = NULL, @cAPIName nvarchar(100) = NULL,
-    @cAPIPassword nvarchar(100) = NULL, @state int = NULL
+CREATE PROCEDURE UpdateDots @transSection nvarchar(50) = NULL, @id nvarchar(50) = NULL, @name nvarchar(100) = NULL
 AS
-UPDATE SMS SET cServiceProName = @cServiceProName, cUser = @cUser, cPassword = @cPassword, cAPIName = @cAPIName,
-    cAPIPassword = @cAPIPassword, state = @state
-WHERE cServiceProCode = @cServiceProCode
-GO
-CREATE TABLE SendMsgContent (
-    cSendMsgCtCode nvarchar(50) PRIMARY KEY,
-    cSendMsgCtName nvarchar(100),
-    cSendMsgCtDesp nvarchar(500)
-)
-GO
-CREATE PROCEDURE AddSendMsgContent @cSendMsgCtCode nvarchar(50) = NULL, @cSendMsgCtName nvarchar(100) = NULL,
-    @cSendMsgCtDesp nvarchar(500) = NULL
-AS
-INSERT INTO SendMsgContent (cSendMsgCtCode, cSendMsgCtName, cSendMsgCtDesp)
-VALUES (@cSendMsgCtCode, @cSendMsgCtName, @cSendMsgCtDesp)
-GO
-CREATE PROCEDURE UpdateSendMsgContent @cSendMsgCtCode nvarchar(50) = NULL, @cSendMsgCtName nvarchar(100) = NULL,
-    @cSendMsgCtDesp nvarchar(500) = NULL
-AS
-UPDATE SendMsgContent SET cSendMsgCtName = @cSendMsgCtName, cSendMsgCtDesp = @cSendMsgCtDesp
-WHERE cSendMsgCtCode = @cSendMsgCtCode
-GO
-CREATE TABLE Columnset (
-    cKey nvarchar(50) PRIMARY KEY,
-    cFld nvarchar(4000),
-    cCaption nvarchar(4000)
-)
-GO
-CREATE PROCEDURE AddColumnset @cKey nvarchar(50) = NULL, @cFld nvarchar(4000) = NULL, @cCaption nvarchar(4000) = NULL
-AS
-INSERT INTO Columnset (cKey, cFld, cCaption)
-VALUES (@cKey, @cFld, @cCaption)
-GO
-CREATE PROCEDURE UpdateColumnset @cKey nvarchar(50) = NULL, @cFld nvarchar(4000) = NULL,
-    @cCaption nvarchar(4000) = NULL
-AS
-UPDATE Columnset SET cFld = @cFld, cCaption = @cCaption
-WHERE cKey = @cKey
-GO
-CREATE TABLE AutoRecommend (
-    cAutoReCode nvarchar(50) PRIMARY KEY,
-    cTypeName nvarchar(100),
-    iClick int,
-    cUser nvarchar(50),
-    cTypeText nvarchar(200),
-    cClass nvarchar(50)
-)
-GO
-CREATE PROCEDURE AddAutoRecommend @cAutoReCode nvarchar(50) = NULL, @cTypeName nvarchar(100) = NULL,
-    @iClick int = NULL, @cUser nvarchar(50) = NULL, @cTypeText nvarchar(200) = NULL, @cClass nvarchar(50) = NULL
-AS
-INSERT INTO AutoRecommend (cAutoReCode, cTypeName, iClick, cUser, cTypeText, cClass)
-VALUES (@cAutoReCode, @cTypeName, @iClick, @cUser, @cTypeText, @cClass)
-GO
-CREATE PROCEDURE UpdateAutoRecommend @cAutoReCode nvarchar(50) = NULL, @cTypeName nvarchar(100) = NULL,
-    @iClick int = NULL, @cUser nvarchar(50) = NULL, @cTypeText nvarchar(200) = NULL, @cClass nvarchar(50) = NULL
-AS
-UPDATE AutoRecommend SET cTypeName = @cTypeName, iClick = @iClick, cUser = @cUser, cTypeText = @cTypeText,
-    cClass = @cClass
-WHERE cAutoReCode = @cAutoReCode
-GO
-CREATE TABLE PrintSet (
-    ID int IDENTITY(1,1) PRIMARY KEY,
-    Name nvarchar(100),
-    printer nvarchar(100),
-    PrintMode int,
-    PrintTemplateID int,
-    PrintDirection int,
-    Pages int,
-    Remark nvarchar(200)
-)
-GO
-CREATE TABLE PrintSize (
-    cPriSizeCode nvarchar(50) PRIMARY KEY,
-    iLength int,
-    iWidth int,
-    iPixLength int,
-    iPixWidth int
-)
-GO
-CREATE PROCEDURE AddPrintSize @cPriSizeCode nvarchar(50) = NULL, @iLength int = NULL, @iWidth int = NULL,
-    @iPixLength int = NULL, @iPixWidth int = NULL
-AS
-INSERT INTO PrintSize (cPriSizeCode, iLength, iWidth, iPixLength, iPixWidth)
-VALUES (@cPriSizeCode, @iLength, @iWidth, @iPixLength, @iPixWidth)
-GO
-CREATE PROCEDURE UpdatePrintSize @cPriSizeCode nvarchar(50) = NULL, @iLength int = NULL, @iWidth int = NULL,
-    @iPixLength int = NULL, @iPixWidth int = NULL
-AS
-UPDATE PrintSize SET iLength = @iLength, iWidth = @iWidth, iPixLength = @iPixLength, iPixWidth = @iPixWidth
-WHERE cPriSizeCode = @cPriSizeCode
-GO
-CREATE TABLE PrintTemplate (
-    ID int IDENTITY(1,1) PRIMARY KEY,
-    TemplateName nvarchar(100),
-    Remark nvarchar(200),
-    ColumnText nvarchar(200),
-    ColumnValue nvarchar(200),
-    FontSize decimal(18,2),
-    X int,
-    Y int,
-    ColumnType int,
-    LineDirection int,
-    LineLength int,
-    LineWidth int,
-    TemplateWidth int,
-    TemplateHeight int,
-    ptCode nvarchar(50)
-)
-GO
-CREATE TABLE operation_Log (
-    id int,
-    userName nvarchar(50),
-    opr_time datetime,
-    opr_ip nvarchar(50),
-    fun_module nvarchar(100),
-    opr_button nvarchar(100),
-    result nvarchar(200),
-    action nvarchar(200),
-    dot int,
-    waybill nvarchar(50)
-)
-GO
-CREATE PROCEDURE Addoperation_Log @id int = NULL, @userName nvarchar(50) = NULL, @opr_time datetime = NULL,
-    @opr_ip nvarchar(50) = NULL, @fun_module nvarchar(100) = NULL, @opr_button nvarchar(100) = NULL,
-    @result nvarchar(200) = NULL, @action nvarchar(200) = NULL, @dot int = NULL, @waybill nvarchar(50) = NULL
-AS
-INSERT INTO operation_Log (id, userName, opr_time, opr_ip, fun_module, opr_button, result, action, dot, waybill)
-VALUES (@id, @userName, @opr_time, @opr_ip, @fun_module, @opr_button, @result, @action, @dot, @waybill)
-GO
-CREATE PROCEDURE Updateoperation_Log @id int = NULL, @userName nvarchar(50) = NULL, @opr_time datetime = NULL,
-    @opr_ip nvarchar(50) = NULL, @fun_module nvarchar(100) = NULL, @opr_button nvarchar(100) = NULL,
-    @result nvarchar(200) = NULL, @action nvarchar(200) = NULL, @dot int = NULL, @waybill nvarchar(50) = NULL
-AS
-UPDATE operation_Log SET userName = @userName, opr_time = @opr_time, opr_ip = @opr_ip, fun_module = @fun_module,
-    opr_button = @opr_button, result = @result, action = @action, dot = @dot, waybill = @waybill
-WHERE id = @id
+UPDATE Dots SET name = @name WHERE transSection = @transSection AND id = @id
 GO
 
 -- ===== C. Costs, settlement and fleet =====
@@ -2176,6 +2130,605 @@ UPDATE Wage SET cPsnCode = @cPsnCode, cPsnName = @cPsnName, mBasePay = @mBasePay
 WHERE cWageCode = @cWageCode
 GO
 
+-- ===== F. People, users and settings =====
+CREATE TABLE Person (
+    cPsn_Num nvarchar(50) PRIMARY KEY,
+    cPsn_Name nvarchar(50),
+    cDept_num nvarchar(50),
+    rSex nvarchar(20),
+    dBirthDate datetime,
+    rIDType nvarchar(20),
+    vIDNo nvarchar(50),
+    dEnterDate datetime,
+    cPsn_NameEN nvarchar(100),
+    rEmployState nvarchar(20),
+    cJobCode nvarchar(50),
+    cPsnBankCode nvarchar(50),
+    cPsnAccount nvarchar(50),
+    cPsnMobilePhone nvarchar(50),
+    cPsnEmail nvarchar(100),
+    cAccumulationFund nvarchar(50),
+    cSchool nvarchar(100),
+    cProfessional nvarchar(100),
+    cWage decimal(18,2),
+    remark1 nvarchar(200),
+    remark2 nvarchar(200),
+    remark3 nvarchar(200),
+    cPsnPostAddr nvarchar(200),
+    beSystemUser bit,
+    psd nvarchar(100)
+)
+GO
+CREATE PROCEDURE AddPerson @cPsn_Num nvarchar(50) = NULL, @cPsn_Name nvarchar(50) = NULL,
+    @cDept_num nvarchar(50) = NULL, @rSex nvarchar(20) = NULL, @dBirthDate datetime = NULL,
+    @rIDType nvarchar(20) = NULL, @vIDNo nvarchar(50) = NULL, @dEnterDate datetime = NULL,
+    @cPsn_NameEN nvarchar(100) = NULL, @rEmployState nvarchar(20) = NULL, @cJobCode nvarchar(50) = NULL,
+    @cPsnBankCode nvarchar(50) = NULL, @cPsnAccount nvarchar(50) = NULL, @cPsnMobilePhone nvarchar(50) = NULL,
+    @cPsnEmail nvarchar(100) = NULL, @cAccumulationFund nvarchar(50) = NULL, @cSchool nvarchar(100) = NULL,
+    @cProfessional nvarchar(100) = NULL, @cWage decimal(18,2) = NULL, @remark1 nvarchar(200) = NULL,
+    @remark2 nvarchar(200) = NULL, @remark3 nvarchar(200) = NULL, @cPsnPostAddr nvarchar(200) = NULL,
+    @beSystemUser bit = NULL, @psd nvarchar(100) = NULL
+AS
+INSERT INTO Person (cPsn_Num, cPsn_Name, cDept_num, rSex, dBirthDate, rIDType, vIDNo, dEnterDate, cPsn_NameEN,
+    rEmployState, cJobCode, cPsnBankCode, cPsnAccount, cPsnMobilePhone, cPsnEmail, cAccumulationFund, cSchool,
+    cProfessional, cWage, remark1, remark2, remark3, cPsnPostAddr, beSystemUser, psd)
+VALUES (@cPsn_Num, @cPsn_Name, @cDept_num, @rSex, @dBirthDate, @rIDType, @vIDNo, @dEnterDate, @cPsn_NameEN,
+    @rEmployState, @cJobCode, @cPsnBankCode, @cPsnAccount, @cPsnMobilePhone, @cPsnEmail, @cAccumulationFund, @cSchool,
+    @cProfessional, @cWage, @remark1, @remark2, @remark3, @cPsnPostAddr, @beSystemUser, @psd)
+GO
+CREATE PROCEDURE UpdatePerson @cPsn_Num nvarchar(50) = NULL, @cPsn_Name nvarchar(50) = NULL,
+    @cDept_num nvarchar(50) = NULL, @rSex nvarchar(20) = NULL, @dBirthDate datetime = NULL,
+    @vIDNo nvarchar(50) = NULL, @dEnterDate datetime = NULL, @cPsn_NameEN nvarchar(100) = NULL,
+    @rEmployState nvarchar(20) = NULL, @cJobCode nvarchar(50) = NULL, @cPsnBankCode nvarchar(50) = NULL,
+    @cPsnAccount nvarchar(50) = NULL, @cPsnMobilePhone nvarchar(50) = NULL, @cPsnEmail nvarchar(100) = NULL,
+    @cAccumulationFund nvarchar(50) = NULL, @cSchool nvarchar(100) = NULL, @cProfessional nvarchar(100) = NULL,
+    @cWage decimal(18,2) = NULL, @remark1 nvarchar(200) = NULL, @remark2 nvarchar(200) = NULL,
+    @remark3 nvarchar(200) = NULL, @cPsnPostAddr nvarchar(200) = NULL, @beSystemUser bit = NULL,
+    @psd nvarchar(100) = NULL
+AS
+UPDATE Person SET cPsn_Name = @cPsn_Name, cDept_num = @cDept_num, rSex = @rSex, dBirthDate = @dBirthDate,
+    vIDNo = @vIDNo, dEnterDate = @dEnterDate, cPsn_NameEN = @cPsn_NameEN, rEmployState = @rEmployState,
+    cJobCode = @cJobCode, cPsnBankCode = @cPsnBankCode, cPsnAccount = @cPsnAccount,
+    cPsnMobilePhone = @cPsnMobilePhone, cPsnEmail = @cPsnEmail, cAccumulationFund = @cAccumulationFund,
+    cSchool = @cSchool, cProfessional = @cProfessional, cWage = @cWage, remark1 = @remark1, remark2 = @remark2,
+    remark3 = @remark3, cPsnPostAddr = @cPsnPostAddr, beSystemUser = @beSystemUser, psd = @psd
+WHERE cPsn_Num = @cPsn_Num
+GO
+CREATE TABLE Department (
+    cDepCode nvarchar(50) PRIMARY KEY,
+    bDepEnd int,
+    cDepName nvarchar(100),
+    iDepGrade int,
+    cDepPerson nvarchar(50),
+    cDepPhone nvarchar(50),
+    cDepAddress nvarchar(200),
+    dDepBeginDate datetime,
+    cDepFax nvarchar(50),
+    cDepEmail nvarchar(100),
+    cDepNameEn nvarchar(100),
+    cRemark1 nvarchar(200),
+    cRemark2 nvarchar(200),
+    cRemark3 nvarchar(200),
+    rDepType int,
+    cProvice nvarchar(50),
+    cTity nvarchar(50),
+    cArea nvarchar(50)
+)
+GO
+CREATE PROCEDURE AddDepartment @cDepCode nvarchar(50) = NULL, @bDepEnd int = NULL, @cDepName nvarchar(100) = NULL,
+    @iDepGrade int = NULL, @cDepPerson nvarchar(50) = NULL, @cDepPhone nvarchar(50) = NULL,
+    @cDepAddress nvarchar(200) = NULL, @dDepBeginDate datetime = NULL, @cDepFax nvarchar(50) = NULL,
+    @cDepEmail nvarchar(100) = NULL, @cDepNameEn nvarchar(100) = NULL, @cRemark1 nvarchar(200) = NULL,
+    @cRemark2 nvarchar(200) = NULL, @cRemark3 nvarchar(200) = NULL, @rDepType int = NULL,
+    @cProvice nvarchar(50) = NULL, @cTity nvarchar(50) = NULL, @cArea nvarchar(50) = NULL
+AS
+INSERT INTO Department (cDepCode, bDepEnd, cDepName, iDepGrade, cDepPerson, cDepPhone, cDepAddress, dDepBeginDate,
+    cDepFax, cDepEmail, cDepNameEn, cRemark1, cRemark2, cRemark3, rDepType, cProvice, cTity, cArea)
+VALUES (@cDepCode, @bDepEnd, @cDepName, @iDepGrade, @cDepPerson, @cDepPhone, @cDepAddress, @dDepBeginDate, @cDepFax,
+    @cDepEmail, @cDepNameEn, @cRemark1, @cRemark2, @cRemark3, @rDepType, @cProvice, @cTity, @cArea)
+GO
+CREATE PROCEDURE UpdateDepartment @cDepCode nvarchar(50) = NULL, @bDepEnd int = NULL, @cDepName nvarchar(100) = NULL,
+    @iDepGrade int = NULL, @cDepPerson nvarchar(50) = NULL, @cDepPhone nvarchar(50) = NULL,
+    @cDepAddress nvarchar(200) = NULL, @dDepBeginDate datetime = NULL, @cDepFax nvarchar(50) = NULL,
+    @cDepEmail nvarchar(100) = NULL, @cDepNameEn nvarchar(100) = NULL, @cRemark1 nvarchar(200) = NULL,
+    @cRemark2 nvarchar(200) = NULL, @cRemark3 nvarchar(200) = NULL, @rDepType int = NULL,
+    @cProvice nvarchar(50) = NULL, @cTity nvarchar(50) = NULL, @cArea nvarchar(50) = NULL
+AS
+UPDATE Department SET bDepEnd = @bDepEnd, cDepName = @cDepName, iDepGrade = @iDepGrade, cDepPerson = @cDepPerson,
+    cDepPhone = @cDepPhone, cDepAddress = @cDepAddress, dDepBeginDate = @dDepBeginDate, cDepFax = @cDepFax,
+    cDepEmail = @cDepEmail, cDepNameEn = @cDepNameEn, cRemark1 = @cRemark1, cRemark2 = @cRemark2,
+    cRemark3 = @cRemark3, rDepType = @rDepType, cProvice = @cProvice, cTity = @cTity, cArea = @cArea
+WHERE cDepCode = @cDepCode
+GO
+CREATE TABLE DepartScope (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    Name nvarchar(100),
+    Igrade int,
+    [Index] int,
+    Remark nvarchar(200)
+)
+GO
+CREATE TABLE duty (
+    cDutycode nvarchar(50) PRIMARY KEY,
+    dutyname nvarchar(100),
+    remark nvarchar(200),
+    cType nvarchar(50)
+)
+GO
+CREATE PROCEDURE Addduty @cDutycode nvarchar(50) = NULL, @dutyname nvarchar(100) = NULL, @remark nvarchar(200) = NULL,
+    @cType nvarchar(50) = NULL
+AS
+INSERT INTO duty (cDutycode, dutyname, remark, cType)
+VALUES (@cDutycode, @dutyname, @remark, @cType)
+GO
+CREATE PROCEDURE Updateduty @cDutycode nvarchar(50) = NULL, @dutyname nvarchar(100) = NULL,
+    @remark nvarchar(200) = NULL, @cType nvarchar(50) = NULL
+AS
+UPDATE duty SET dutyname = @dutyname, remark = @remark, cType = @cType
+WHERE cDutycode = @cDutycode
+GO
+CREATE TABLE SystemUser (
+    cUser_Id nvarchar(50) PRIMARY KEY,
+    cUser_Name nvarchar(50),
+    cPassword nvarchar(100),
+    iAdmin int,
+    cDept nvarchar(50),
+    cBelongGrp nvarchar(50),
+    iState int,
+    cUserEmail nvarchar(100),
+    cUserHand nvarchar(50),
+    bLogined int,
+    iErrorCount int,
+    dCrDate datetime,
+    iUserType int
+)
+GO
+CREATE PROCEDURE AddSystemUser @cUser_Id nvarchar(50) = NULL, @cUser_Name nvarchar(50) = NULL,
+    @cPassword nvarchar(100) = NULL, @iAdmin int = NULL, @cDept nvarchar(50) = NULL, @cBelongGrp nvarchar(50) = NULL,
+    @iState int = NULL, @cUserEmail nvarchar(100) = NULL, @cUserHand nvarchar(50) = NULL, @bLogined int = NULL,
+    @iErrorCount int = NULL, @dCrDate datetime = NULL, @iUserType int = NULL
+AS
+INSERT INTO SystemUser (cUser_Id, cUser_Name, cPassword, iAdmin, cDept, cBelongGrp, iState, cUserEmail, cUserHand,
+    bLogined, iErrorCount, dCrDate, iUserType)
+VALUES (@cUser_Id, @cUser_Name, @cPassword, @iAdmin, @cDept, @cBelongGrp, @iState, @cUserEmail, @cUserHand, @bLogined,
+    @iErrorCount, @dCrDate, @iUserType)
+GO
+CREATE PROCEDURE UpdateSystemUser @cUser_Id nvarchar(50) = NULL, @cUser_Name nvarchar(50) = NULL,
+    @cPassword nvarchar(100) = NULL, @iAdmin int = NULL, @cDept nvarchar(50) = NULL, @cBelongGrp nvarchar(50) = NULL,
+    @iState int = NULL, @cUserEmail nvarchar(100) = NULL, @cUserHand nvarchar(50) = NULL, @bLogined int = NULL,
+    @iErrorCount int = NULL, @dCrDate datetime = NULL, @iUserType int = NULL
+AS
+UPDATE SystemUser SET cUser_Name = @cUser_Name, cPassword = @cPassword, iAdmin = @iAdmin, cDept = @cDept,
+    cBelongGrp = @cBelongGrp, iState = @iState, cUserEmail = @cUserEmail, cUserHand = @cUserHand,
+    bLogined = @bLogined, iErrorCount = @iErrorCount, dCrDate = @dCrDate, iUserType = @iUserType
+WHERE cUser_Id = @cUser_Id
+GO
+CREATE TABLE SysUser (
+    cPersonEN nvarchar(50) PRIMARY KEY,
+    cPassword nvarchar(100),
+    cRoleCode nvarchar(50),
+    cDataPower nvarchar(200)
+)
+GO
+CREATE PROCEDURE AddSysUser @cPersonEN nvarchar(50) = NULL, @cPassword nvarchar(100) = NULL,
+    @cRoleCode nvarchar(50) = NULL, @cDataPower nvarchar(200) = NULL
+AS
+INSERT INTO SysUser (cPersonEN, cPassword, cRoleCode, cDataPower)
+VALUES (@cPersonEN, @cPassword, @cRoleCode, @cDataPower)
+GO
+CREATE PROCEDURE UpdateSysUser @cPersonEN nvarchar(50) = NULL, @cPassword nvarchar(100) = NULL,
+    @cRoleCode nvarchar(50) = NULL, @cDataPower nvarchar(200) = NULL
+AS
+UPDATE SysUser SET cPassword = @cPassword, cRoleCode = @cRoleCode, cDataPower = @cDataPower
+WHERE cPersonEN = @cPersonEN
+GO
+CREATE TABLE UAGroup (
+    cGroup_Id nvarchar(50) PRIMARY KEY,
+    cGroup_Name nvarchar(100),
+    cRemark nvarchar(200)
+)
+GO
+CREATE PROCEDURE AddUAGroup @cGroup_Id nvarchar(50) = NULL, @cGroup_Name nvarchar(100) = NULL,
+    @cRemark nvarchar(200) = NULL
+AS
+INSERT INTO UAGroup (cGroup_Id, cGroup_Name, cRemark)
+VALUES (@cGroup_Id, @cGroup_Name, @cRemark)
+GO
+CREATE PROCEDURE UpdateUAGroup @cGroup_Id nvarchar(50) = NULL, @cGroup_Name nvarchar(100) = NULL,
+    @cRemark nvarchar(200) = NULL
+AS
+UPDATE UAGroup SET cGroup_Name = @cGroup_Name, cRemark = @cRemark
+WHERE cGroup_Id = @cGroup_Id
+GO
+CREATE TABLE Auth (
+    cAuth_Id nvarchar(50) PRIMARY KEY,
+    cAuth_Name nvarchar(100),
+    cSub_Id nvarchar(50),
+    iGrade int,
+    cSupAuth_Id nvarchar(50),
+    bEndGrade int,
+    iOrder int,
+    cAcc_Id nvarchar(50)
+)
+GO
+CREATE PROCEDURE AddAuth @cAuth_Id nvarchar(50) = NULL, @cAuth_Name nvarchar(100) = NULL,
+    @cSub_Id nvarchar(50) = NULL, @iGrade int = NULL, @cSupAuth_Id nvarchar(50) = NULL, @bEndGrade int = NULL,
+    @iOrder int = NULL, @cAcc_Id nvarchar(50) = NULL
+AS
+INSERT INTO Auth (cAuth_Id, cAuth_Name, cSub_Id, iGrade, cSupAuth_Id, bEndGrade, iOrder, cAcc_Id)
+VALUES (@cAuth_Id, @cAuth_Name, @cSub_Id, @iGrade, @cSupAuth_Id, @bEndGrade, @iOrder, @cAcc_Id)
+GO
+CREATE PROCEDURE UpdateAuth @cAuth_Id nvarchar(50) = NULL, @cAuth_Name nvarchar(100) = NULL,
+    @cSub_Id nvarchar(50) = NULL, @iGrade int = NULL, @cSupAuth_Id nvarchar(50) = NULL, @bEndGrade int = NULL,
+    @iOrder int = NULL, @cAcc_Id nvarchar(50) = NULL
+AS
+UPDATE Auth SET cAuth_Name = @cAuth_Name, cSub_Id = @cSub_Id, iGrade = @iGrade, cSupAuth_Id = @cSupAuth_Id,
+    bEndGrade = @bEndGrade, iOrder = @iOrder, cAcc_Id = @cAcc_Id
+WHERE cAuth_Id = @cAuth_Id
+GO
+CREATE TABLE Auth_base (
+    cAuth_Id nvarchar(50) PRIMARY KEY,
+    cAllSupAuths nvarchar(200),
+    bEndGrade int,
+    cSub_Id nvarchar(50),
+    cSupAuth_Id nvarchar(50),
+    iOrder int,
+    cAcc_Id nvarchar(50),
+    iGrade int
+)
+GO
+CREATE PROCEDURE AddAuth_base @cAuth_Id nvarchar(50) = NULL, @cAllSupAuths nvarchar(200) = NULL,
+    @bEndGrade int = NULL, @cSub_Id nvarchar(50) = NULL, @cSupAuth_Id nvarchar(50) = NULL, @iOrder int = NULL,
+    @cAcc_Id nvarchar(50) = NULL, @iGrade int = NULL
+AS
+INSERT INTO Auth_base (cAuth_Id, cAllSupAuths, bEndGrade, cSub_Id, cSupAuth_Id, iOrder, cAcc_Id, iGrade)
+VALUES (@cAuth_Id, @cAllSupAuths, @bEndGrade, @cSub_Id, @cSupAuth_Id, @iOrder, @cAcc_Id, @iGrade)
+GO
+CREATE PROCEDURE UpdateAuth_base @cAuth_Id nvarchar(50) = NULL, @cAllSupAuths nvarchar(200) = NULL,
+    @bEndGrade int = NULL, @cSub_Id nvarchar(50) = NULL, @cSupAuth_Id nvarchar(50) = NULL, @iOrder int = NULL,
+    @cAcc_Id nvarchar(50) = NULL, @iGrade int = NULL
+AS
+UPDATE Auth_base SET cAllSupAuths = @cAllSupAuths, bEndGrade = @bEndGrade, cSub_Id = @cSub_Id,
+    cSupAuth_Id = @cSupAuth_Id, iOrder = @iOrder, cAcc_Id = @cAcc_Id, iGrade = @iGrade
+WHERE cAuth_Id = @cAuth_Id
+GO
+CREATE TABLE LoginState (
+    cLoginCode nvarchar(50) PRIMARY KEY,
+    cMAC nvarchar(50),
+    cUser nvarchar(50),
+    cPassword nvarchar(100),
+    cDot nvarchar(50),
+    rState int,
+    dLastLoginDate datetime
+)
+GO
+CREATE PROCEDURE AddLoginState @cLoginCode nvarchar(50) = NULL, @cMAC nvarchar(50) = NULL, @cUser nvarchar(50) = NULL,
+    @cPassword nvarchar(100) = NULL, @cDot nvarchar(50) = NULL, @rState int = NULL, @dLastLoginDate datetime = NULL
+AS
+INSERT INTO LoginState (cLoginCode, cMAC, cUser, cPassword, cDot, rState, dLastLoginDate)
+VALUES (@cLoginCode, @cMAC, @cUser, @cPassword, @cDot, @rState, @dLastLoginDate)
+GO
+CREATE PROCEDURE UpdateLoginState @cLoginCode nvarchar(50) = NULL, @cMAC nvarchar(50) = NULL,
+    @cUser nvarchar(50) = NULL, @cPassword nvarchar(100) = NULL, @cDot nvarchar(50) = NULL, @rState int = NULL
+AS
+UPDATE LoginState SET cMAC = @cMAC, cUser = @cUser, cPassword = @cPassword, cDot = @cDot, rState = @rState
+WHERE cLoginCode = @cLoginCode
+GO
+CREATE TABLE CustomerPay (
+    cCusPayCode nvarchar(50) PRIMARY KEY,
+    rPayType int,
+    cCusCode nvarchar(50),
+    cCusName nvarchar(100),
+    mm decimal(18,2),
+    cProNot nvarchar(50),
+    cMen nvarchar(50),
+    dDate datetime,
+    cPOrderCode nvarchar(50),
+    cPayRemark nvarchar(200)
+)
+GO
+CREATE PROCEDURE AddCustomerPay @cCusPayCode nvarchar(50) = NULL, @rPayType int = NULL, @cCusCode nvarchar(50) = NULL,
+    @cCusName nvarchar(100) = NULL, @mm decimal(18,2) = NULL, @cProNot nvarchar(50) = NULL, @cMen nvarchar(50) = NULL,
+    @dDate datetime = NULL, @cPOrderCode nvarchar(50) = NULL, @cPayRemark nvarchar(200) = NULL
+AS
+INSERT INTO CustomerPay (cCusPayCode, rPayType, cCusCode, cCusName, mm, cProNot, cMen, dDate, cPOrderCode, cPayRemark)
+VALUES (@cCusPayCode, @rPayType, @cCusCode, @cCusName, @mm, @cProNot, @cMen, @dDate, @cPOrderCode, @cPayRemark)
+GO
+CREATE PROCEDURE UpdateCustomerPay @cCusPayCode nvarchar(50) = NULL, @rPayType int = NULL,
+    @cCusCode nvarchar(50) = NULL, @cCusName nvarchar(100) = NULL, @mm decimal(18,2) = NULL,
+    @cProNot nvarchar(50) = NULL, @cMen nvarchar(50) = NULL, @dDate datetime = NULL, @cPOrderCode nvarchar(50) = NULL,
+    @cPayRemark nvarchar(200) = NULL
+AS
+UPDATE CustomerPay SET rPayType = @rPayType, cCusCode = @cCusCode, cCusName = @cCusName, mm = @mm, cProNot = @cProNot,
+    cMen = @cMen, dDate = @dDate, cPOrderCode = @cPOrderCode, cPayRemark = @cPayRemark
+WHERE cCusPayCode = @cCusPayCode
+GO
+CREATE TABLE Supplier (
+    cVenCode nvarchar(50) PRIMARY KEY,
+    cVenName nvarchar(100),
+    cVenAbbName nvarchar(100),
+    fRegistFund nvarchar(50),
+    cVenBank nvarchar(100),
+    cVenAccount nvarchar(50),
+    iVenTaxRate int,
+    cVenBankCode nvarchar(50),
+    cVenPerson nvarchar(50),
+    cVenPhone nvarchar(50),
+    cVenHand nvarchar(50),
+    dVenCreateDatetime datetime,
+    cVenDefine1 nvarchar(100),
+    cVenDefine2 nvarchar(100),
+    cVenDefine3 nvarchar(100),
+    rType int,
+    cUseDot nvarchar(50)
+)
+GO
+CREATE PROCEDURE AddSupplier @cVenCode nvarchar(50) = NULL, @cVenName nvarchar(100) = NULL,
+    @cVenAbbName nvarchar(100) = NULL, @fRegistFund nvarchar(50) = NULL, @cVenBank nvarchar(100) = NULL,
+    @cVenAccount nvarchar(50) = NULL, @iVenTaxRate int = NULL, @cVenBankCode nvarchar(50) = NULL,
+    @cVenPerson nvarchar(50) = NULL, @cVenPhone nvarchar(50) = NULL, @cVenHand nvarchar(50) = NULL,
+    @dVenCreateDatetime datetime = NULL, @cVenDefine1 nvarchar(100) = NULL, @cVenDefine2 nvarchar(100) = NULL,
+    @cVenDefine3 nvarchar(100) = NULL, @rType int = NULL, @cUseDot nvarchar(50) = NULL
+AS
+INSERT INTO Supplier (cVenCode, cVenName, cVenAbbName, fRegistFund, cVenBank, cVenAccount, iVenTaxRate, cVenBankCode,
+    cVenPerson, cVenPhone, cVenHand, dVenCreateDatetime, cVenDefine1, cVenDefine2, cVenDefine3, rType, cUseDot)
+VALUES (@cVenCode, @cVenName, @cVenAbbName, @fRegistFund, @cVenBank, @cVenAccount, @iVenTaxRate, @cVenBankCode,
+    @cVenPerson, @cVenPhone, @cVenHand, @dVenCreateDatetime, @cVenDefine1, @cVenDefine2, @cVenDefine3, @rType,
+    @cUseDot)
+GO
+CREATE PROCEDURE UpdateSupplier @cVenCode nvarchar(50) = NULL, @cVenName nvarchar(100) = NULL,
+    @cVenAbbName nvarchar(100) = NULL, @fRegistFund nvarchar(50) = NULL, @cVenBank nvarchar(100) = NULL,
+    @cVenAccount nvarchar(50) = NULL, @iVenTaxRate int = NULL, @cVenBankCode nvarchar(50) = NULL,
+    @cVenPerson nvarchar(50) = NULL, @cVenPhone nvarchar(50) = NULL, @cVenHand nvarchar(50) = NULL,
+    @dVenCreateDatetime datetime = NULL, @cVenDefine1 nvarchar(100) = NULL, @cVenDefine2 nvarchar(100) = NULL,
+    @cVenDefine3 nvarchar(100) = NULL, @rType int = NULL, @cUseDot nvarchar(50) = NULL
+AS
+UPDATE Supplier SET cVenName = @cVenName, cVenAbbName = @cVenAbbName, fRegistFund = @fRegistFund,
+    cVenBank = @cVenBank, cVenAccount = @cVenAccount, iVenTaxRate = @iVenTaxRate, cVenBankCode = @cVenBankCode,
+    cVenPerson = @cVenPerson, cVenPhone = @cVenPhone, cVenHand = @cVenHand, dVenCreateDatetime = @dVenCreateDatetime,
+    cVenDefine1 = @cVenDefine1, cVenDefine2 = @cVenDefine2, cVenDefine3 = @cVenDefine3, rType = @rType,
+    cUseDot = @cUseDot
+WHERE cVenCode = @cVenCode
+GO
+CREATE TABLE OwnCompany (
+    cOwnCompName nvarchar(100) PRIMARY KEY,
+    cOwnCompAbbName nvarchar(100),
+    cLegalPerson nvarchar(50),
+    cHeadPhone nvarchar(50),
+    cEmail nvarchar(100),
+    cFax nvarchar(50),
+    cAddress nvarchar(200),
+    cRoadTransOperateNum nvarchar(50),
+    cVenRegCode nvarchar(50),
+    cRemark1 nvarchar(200),
+    cRemark2 nvarchar(200),
+    cRemark3 nvarchar(200)
+)
+GO
+CREATE PROCEDURE AddOwnCompany @cOwnCompName nvarchar(100) = NULL, @cOwnCompAbbName nvarchar(100) = NULL,
+    @cLegalPerson nvarchar(50) = NULL, @cHeadPhone nvarchar(50) = NULL, @cEmail nvarchar(100) = NULL,
+    @cFax nvarchar(50) = NULL, @cAddress nvarchar(200) = NULL, @cRoadTransOperateNum nvarchar(50) = NULL,
+    @cVenRegCode nvarchar(50) = NULL, @cRemark1 nvarchar(200) = NULL, @cRemark2 nvarchar(200) = NULL,
+    @cRemark3 nvarchar(200) = NULL
+AS
+INSERT INTO OwnCompany (cOwnCompName, cOwnCompAbbName, cLegalPerson, cHeadPhone, cEmail, cFax, cAddress,
+    cRoadTransOperateNum, cVenRegCode, cRemark1, cRemark2, cRemark3)
+VALUES (@cOwnCompName, @cOwnCompAbbName, @cLegalPerson, @cHeadPhone, @cEmail, @cFax, @cAddress, @cRoadTransOperateNum,
+    @cVenRegCode, @cRemark1, @cRemark2, @cRemark3)
+GO
+CREATE PROCEDURE UpdateOwnCompany @cOwnCompName nvarchar(100) = NULL, @cOwnCompAbbName nvarchar(100) = NULL,
+    @cLegalPerson nvarchar(50) = NULL, @cHeadPhone nvarchar(50) = NULL, @cEmail nvarchar(100) = NULL,
+    @cFax nvarchar(50) = NULL, @cAddress nvarchar(200) = NULL, @cRoadTransOperateNum nvarchar(50) = NULL,
+    @cVenRegCode nvarchar(50) = NULL, @cRemark1 nvarchar(200) = NULL, @cRemark2 nvarchar(200) = NULL,
+    @cRemark3 nvarchar(200) = NULL
+AS
+UPDATE OwnCompany SET cOwnCompAbbName = @cOwnCompAbbName, cLegalPerson = @cLegalPerson, cHeadPhone = @cHeadPhone,
+    cEmail = @cEmail, cFax = @cFax, cAddress = @cAddress, cRoadTransOperateNum = @cRoadTransOperateNum,
+    cVenRegCode = @cVenRegCode, cRemark1 = @cRemark1, cRemark2 = @cRemark2, cRemark3 = @cRemark3
+WHERE cOwnCompName = @cOwnCompName
+GO
+CREATE TABLE companyInfo (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    Name nvarchar(100),
+    Phone nvarchar(50),
+    ShortName nvarchar(50),
+    Address nvarchar(200),
+    Culture nvarchar(4000),
+    LogoPic nvarchar(200)
+)
+GO
+CREATE TABLE provinces (
+    id int PRIMARY KEY,
+    provinceid nvarchar(20),
+    province nvarchar(50)
+)
+GO
+CREATE TABLE cities (
+    id int PRIMARY KEY,
+    cityid nvarchar(20),
+    city nvarchar(50),
+    provinceid nvarchar(20)
+)
+GO
+CREATE TABLE areas (
+    id int PRIMARY KEY,
+    areaid nvarchar(20),
+    area nvarchar(50),
+    cityid nvarchar(20)
+)
+GO
+CREATE TABLE SystemSet (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    localVersion nvarchar(50),
+    lastUdpate datetime,
+    secretKey nvarchar(200),
+    number1 nvarchar(50),
+    number2 nvarchar(50),
+    remark nvarchar(200),
+    remark1 nvarchar(200),
+    remark2 nvarchar(200)
+)
+GO
+CREATE TABLE SMS (
+    cServiceProCode int PRIMARY KEY,
+    cServiceProName nvarchar(100),
+    cUser nvarchar(50),
+    cPassword nvarchar(100),
+    cAPIName nvarchar(100),
+    cAPIPassword nvarchar(100),
+    state int
+)
+GO
+CREATE PROCEDURE AddSMS @cServiceProCode int = NULL, @cServiceProName nvarchar(100) = NULL,
+    @cUser nvarchar(50) = NULL, @cPassword nvarchar(100) = NULL, @cAPIName nvarchar(100) = NULL,
+    @cAPIPassword nvarchar(100) = NULL, @state int = NULL
+AS
+INSERT INTO SMS (cServiceProCode, cServiceProName, cUser, cPassword, cAPIName, cAPIPassword, state)
+VALUES (@cServiceProCode, @cServiceProName, @cUser, @cPassword, @cAPIName, @cAPIPassword, @state)
+GO
+CREATE PROCEDURE UpdateSMS @cServiceProCode int = NULL, @cServiceProName nvarchar(100) = NULL,
+    @cUser nvarchar(50) = NULL, @cPassword nvarchar(100) = NULL, @cAPIName nvarchar(100) = NULL,
+    @cAPIPassword nvarchar(100) = NULL, @state int = NULL
+AS
+UPDATE SMS SET cServiceProName = @cServiceProName, cUser = @cUser, cPassword = @cPassword, cAPIName = @cAPIName,
+    cAPIPassword = @cAPIPassword, state = @state
+WHERE cServiceProCode = @cServiceProCode
+GO
+CREATE TABLE SendMsgContent (
+    cSendMsgCtCode nvarchar(50) PRIMARY KEY,
+    cSendMsgCtName nvarchar(100),
+    cSendMsgCtDesp nvarchar(500)
+)
+GO
+CREATE PROCEDURE AddSendMsgContent @cSendMsgCtCode nvarchar(50) = NULL, @cSendMsgCtName nvarchar(100) = NULL,
+    @cSendMsgCtDesp nvarchar(500) = NULL
+AS
+INSERT INTO SendMsgContent (cSendMsgCtCode, cSendMsgCtName, cSendMsgCtDesp)
+VALUES (@cSendMsgCtCode, @cSendMsgCtName, @cSendMsgCtDesp)
+GO
+CREATE PROCEDURE UpdateSendMsgContent @cSendMsgCtCode nvarchar(50) = NULL, @cSendMsgCtName nvarchar(100) = NULL,
+    @cSendMsgCtDesp nvarchar(500) = NULL
+AS
+UPDATE SendMsgContent SET cSendMsgCtName = @cSendMsgCtName, cSendMsgCtDesp = @cSendMsgCtDesp
+WHERE cSendMsgCtCode = @cSendMsgCtCode
+GO
+CREATE TABLE Columnset (
+    cKey nvarchar(50) PRIMARY KEY,
+    cFld nvarchar(4000),
+    cCaption nvarchar(4000)
+)
+GO
+CREATE PROCEDURE AddColumnset @cKey nvarchar(50) = NULL, @cFld nvarchar(4000) = NULL, @cCaption nvarchar(4000) = NULL
+AS
+INSERT INTO Columnset (cKey, cFld, cCaption)
+VALUES (@cKey, @cFld, @cCaption)
+GO
+CREATE PROCEDURE UpdateColumnset @cKey nvarchar(50) = NULL, @cFld nvarchar(4000) = NULL,
+    @cCaption nvarchar(4000) = NULL
+AS
+UPDATE Columnset SET cFld = @cFld, cCaption = @cCaption
+WHERE cKey = @cKey
+GO
+CREATE TABLE AutoRecommend (
+    cAutoReCode nvarchar(50) PRIMARY KEY,
+    cTypeName nvarchar(100),
+    iClick int,
+    cUser nvarchar(50),
+    cTypeText nvarchar(200),
+    cClass nvarchar(50)
+)
+GO
+CREATE PROCEDURE AddAutoRecommend @cAutoReCode nvarchar(50) = NULL, @cTypeName nvarchar(100) = NULL,
+    @iClick int = NULL, @cUser nvarchar(50) = NULL, @cTypeText nvarchar(200) = NULL, @cClass nvarchar(50) = NULL
+AS
+INSERT INTO AutoRecommend (cAutoReCode, cTypeName, iClick, cUser, cTypeText, cClass)
+VALUES (@cAutoReCode, @cTypeName, @iClick, @cUser, @cTypeText, @cClass)
+GO
+CREATE PROCEDURE UpdateAutoRecommend @cAutoReCode nvarchar(50) = NULL, @cTypeName nvarchar(100) = NULL,
+    @iClick int = NULL, @cUser nvarchar(50) = NULL, @cTypeText nvarchar(200) = NULL, @cClass nvarchar(50) = NULL
+AS
+UPDATE AutoRecommend SET cTypeName = @cTypeName, iClick = @iClick, cUser = @cUser, cTypeText = @cTypeText,
+    cClass = @cClass
+WHERE cAutoReCode = @cAutoReCode
+GO
+CREATE TABLE PrintSet (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    Name nvarchar(100),
+    printer nvarchar(100),
+    PrintMode int,
+    PrintTemplateID int,
+    PrintDirection int,
+    Pages int,
+    Remark nvarchar(200)
+)
+GO
+CREATE TABLE PrintSize (
+    cPriSizeCode nvarchar(50) PRIMARY KEY,
+    iLength int,
+    iWidth int,
+    iPixLength int,
+    iPixWidth int
+)
+GO
+CREATE PROCEDURE AddPrintSize @cPriSizeCode nvarchar(50) = NULL, @iLength int = NULL, @iWidth int = NULL,
+    @iPixLength int = NULL, @iPixWidth int = NULL
+AS
+INSERT INTO PrintSize (cPriSizeCode, iLength, iWidth, iPixLength, iPixWidth)
+VALUES (@cPriSizeCode, @iLength, @iWidth, @iPixLength, @iPixWidth)
+GO
+CREATE PROCEDURE UpdatePrintSize @cPriSizeCode nvarchar(50) = NULL, @iLength int = NULL, @iWidth int = NULL,
+    @iPixLength int = NULL, @iPixWidth int = NULL
+AS
+UPDATE PrintSize SET iLength = @iLength, iWidth = @iWidth, iPixLength = @iPixLength, iPixWidth = @iPixWidth
+WHERE cPriSizeCode = @cPriSizeCode
+GO
+CREATE TABLE PrintTemplate (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    TemplateName nvarchar(100),
+    Remark nvarchar(200),
+    ColumnText nvarchar(200),
+    ColumnValue nvarchar(200),
+    FontSize decimal(18,2),
+    X int,
+    Y int,
+    ColumnType int,
+    LineDirection int,
+    LineLength int,
+    LineWidth int,
+    TemplateWidth int,
+    TemplateHeight int,
+    ptCode nvarchar(50)
+)
+GO
+CREATE TABLE operation_Log (
+    id int,
+    userName nvarchar(50),
+    opr_time datetime,
+    opr_ip nvarchar(50),
+    fun_module nvarchar(100),
+    opr_button nvarchar(100),
+    result nvarchar(200),
+    action nvarchar(200),
+    dot int,
+    waybill nvarchar(50)
+)
+GO
+CREATE PROCEDURE Addoperation_Log @id int = NULL, @userName nvarchar(50) = NULL, @opr_time datetime = NULL,
+    @opr_ip nvarchar(50) = NULL, @fun_module nvarchar(100) = NULL, @opr_button nvarchar(100) = NULL,
+    @result nvarchar(200) = NULL, @action nvarchar(200) = NULL, @dot int = NULL, @waybill nvarchar(50) = NULL
+AS
+INSERT INTO operation_Log (id, userName, opr_time, opr_ip, fun_module, opr_button, result, action, dot, waybill)
+VALUES (@id, @userName, @opr_time, @opr_ip, @fun_module, @opr_button, @result, @action, @dot, @waybill)
+GO
+CREATE PROCEDURE Updateoperation_Log @id int = NULL, @userName nvarchar(50) = NULL, @opr_time datetime = NULL,
+    @opr_ip nvarchar(50) = NULL, @fun_module nvarchar(100) = NULL, @opr_button nvarchar(100) = NULL,
+    @result nvarchar(200) = NULL, @action nvarchar(200) = NULL, @dot int = NULL, @waybill nvarchar(50) = NULL
+AS
+UPDATE operation_Log SET userName = @userName, opr_time = @opr_time, opr_ip = @opr_ip, fun_module = @fun_module,
+    opr_button = @opr_button, result = @result, action = @action, dot = @dot, waybill = @waybill
+WHERE id = @id
+GO
+
 -- ===== G. Numbering, look-ups and financial reports =====
 -- Counters: the last number handed out per document type (sp_GetID), per period and voucher type (sp_GetVouchID),
 -- per unique-number type (GetUnique).
@@ -2309,555 +2862,4 @@ LEFT JOIN (SELECT ROW_NUMBER() OVER (ORDER BY c.ccode) AS iseq, c.ccode_name,
 WHERE a.iseq IS NOT NULL OR l.iseq IS NOT NULL
 ORDER BY n.iseq;
 SELECT assets, mAssYearBegin, mAssFinal, liabilities, mLiaYearBegin, mLiaFinal FROM Bill_BalanceSheet WHERE iyperiod = @iYPeriod ORDER BY iseq
--- ===== B. Waybills and their follow-up =====
-CREATE TABLE PrintOrder (
-    cPOrderCode nvarchar(50) PRIMARY KEY,
-    motherOrderCode nvarchar(50),
-    cPiaohao nvarchar(50),
-    cCusCode nvarchar(50),
-    cConsignee nvarchar(100),
-    cConsigneePhone nvarchar(50),
-    cConsigneeHand nvarchar(50),
-    cConAddress nvarchar(200),
-    cDeliverAddr nvarchar(200),
-    cProName nvarchar(100),
-    iNumber int,
-    iStock int,
-    dWeight decimal(18,2),
-    dCube decimal(18,2),
-    cPacking nvarchar(50),
-    cInsured decimal(18,2),
-    mFreight decimal(18,2),
-    mPaidFreight decimal(18,2),
-    mInsurance decimal(18,2),
-    mshf decimal(18,2),
-    mdf decimal(18,2),
-    mdfxf bit,
-    mywf decimal(18,2),
-    mjhf decimal(18,2),
-    mbf decimal(18,2),
-    mgbf decimal(18,2),
-    mhksxf decimal(18,2),
-    mhksxfdf bit,
-    mqtfy decimal(18,2),
-    mqtdk decimal(18,2),
-    mhdf decimal(18,2),
-    mSum decimal(18,2),
-    rPayType int,
-    cPayTypeName nvarchar(50),
-    rDelType int,
-    dCongiDate datetime,
-    cDeliverMen nvarchar(50),
-    cDeliverPhone nvarchar(50),
-    cDeliverID nvarchar(50),
-    cRemark1 nvarchar(500),
-    bHomeDeli int,
-    cHomeDelCode nvarchar(50),
-    bEntrust int,
-    cEntrustName nvarchar(100),
-    cEntrust_NO nvarchar(50),
-    dEntrustDate datetime,
-    csettle nvarchar(50),
-    cn_id nvarchar(50),
-    dt_date datetime,
-    cStartDot nvarchar(50),
-    cEndDot nvarchar(50),
-    cCurrentDot nvarchar(50),
-    contractualCustomer int,
-    cConsigneeID nvarchar(50),
-    cdestination nvarchar(100),
-    cConsigneeDot nvarchar(50),
-    cPaymentGoods decimal(18,2),
-    cPaymentGoodsType nvarchar(50),
-    cCardholder nvarchar(50),
-    cBank nvarchar(100),
-    cCardNumber nvarchar(50),
-    cReceivingDriver nvarchar(50),
-    cRecording nvarchar(50),
-    cMakeDate datetime,
-    iReturnNumber int,
-    cReturnAsk nvarchar(200),
-    csalesman nvarchar(50),
-    cVenCode nvarchar(50),
-    cVenAbbName nvarchar(100),
-    hkState int,
-    waybillState int,
-    transportState int,
-    bend int,
-    bSupplier int,
-    bTransferSend int,
-    dTransferSendDate datetime,
-    cTransferSendWorker nvarchar(50)
-)
-GO
-CREATE PROCEDURE AddPrintOrder @hkState int = NULL, @cPOrderCode nvarchar(50) = NULL, @motherOrderCode nvarchar(50) = NULL,
-    @cCusCode nvarchar(50) = NULL, @cConsignee nvarchar(100) = NULL, @cConsigneePhone nvarchar(50) = NULL,
-    @cConsigneeHand nvarchar(50) = NULL, @cConAddress nvarchar(200) = NULL, @cDeliverAddr nvarchar(200) = NULL,
-    @mFreight decimal(18,2) = NULL, @mPaidFreight decimal(18,2) = NULL, @mInsurance decimal(18,2) = NULL, @rPayType int = NULL,
-    @rDelType int = NULL, @dCongiDate datetime = NULL, @cDeliverMen nvarchar(50) = NULL, @cDeliverPhone nvarchar(50) = NULL,
-    @cRemark1 nvarchar(500) = NULL, @bHomeDeli int = NULL, @cCurrentDot nvarchar(50) = NULL, @cHomeDelCode nvarchar(50) = NULL,
-    @bEntrust int = NULL, @cEntrustName nvarchar(100) = NULL, @cEntrust_NO nvarchar(50) = NULL, @dEntrustDate datetime = NULL,
-    @csettle nvarchar(50) = NULL, @cn_id nvarchar(50) = NULL, @dt_date datetime = NULL, @cEndDot nvarchar(50) = NULL,
-    @cStartDot nvarchar(50) = NULL, @mshf decimal(18,2) = NULL, @mdf decimal(18,2) = NULL, @mdfxf bit = NULL,
-    @mywf decimal(18,2) = NULL, @mjhf decimal(18,2) = NULL, @mbf decimal(18,2) = NULL, @mgbf decimal(18,2) = NULL,
-    @mhksxf decimal(18,2) = NULL, @mhksxfdf bit = NULL, @mqtfy decimal(18,2) = NULL, @mqtdk decimal(18,2) = NULL,
-    @mSum decimal(18,2) = NULL, @cDeliverID nvarchar(50) = NULL, @contractualCustomer int = NULL, @cConsigneeID nvarchar(50) = NULL,
-    @cdestination nvarchar(100) = NULL, @cConsigneeDot nvarchar(50) = NULL, @cPaymentGoods decimal(18,2) = NULL,
-    @cPaymentGoodsType nvarchar(50) = NULL, @cCardholder nvarchar(50) = NULL, @cBank nvarchar(100) = NULL,
-    @cCardNumber nvarchar(50) = NULL, @cReceivingDriver nvarchar(50) = NULL, @cRecording nvarchar(50) = NULL,
-    @cMakeDate datetime = NULL, @cPacking nvarchar(50) = NULL, @cInsured decimal(18,2) = NULL, @iStock int = NULL,
-    @cProName nvarchar(100) = NULL, @iNumber int = NULL, @dWeight decimal(18,2) = NULL, @dCube decimal(18,2) = NULL,
-    @iReturnNumber int = NULL, @mhdf decimal(18,2) = NULL, @csalesman nvarchar(50) = NULL, @cReturnAsk nvarchar(200) = NULL,
-    @cVenCode nvarchar(50) = NULL, @cVenAbbName nvarchar(100) = NULL, @cPiaohao nvarchar(50) = NULL, @waybillState int = NULL,
-    @transportState int = NULL
-AS
-INSERT INTO PrintOrder (hkState, cPOrderCode, motherOrderCode, cCusCode, cConsignee, cConsigneePhone, cConsigneeHand, cConAddress,
-    cDeliverAddr, mFreight, mPaidFreight, mInsurance, rPayType, rDelType, dCongiDate, cDeliverMen, cDeliverPhone, cRemark1,
-    bHomeDeli, cCurrentDot, cHomeDelCode, bEntrust, cEntrustName, cEntrust_NO, dEntrustDate, csettle, cn_id, dt_date, cEndDot,
-    cStartDot, mshf, mdf, mdfxf, mywf, mjhf, mbf, mgbf, mhksxf, mhksxfdf, mqtfy, mqtdk, mSum, cDeliverID, contractualCustomer,
-    cConsigneeID, cdestination, cConsigneeDot, cPaymentGoods, cPaymentGoodsType, cCardholder, cBank, cCardNumber,
-    cReceivingDriver, cRecording, cMakeDate, cPacking, cInsured, iStock, cProName, iNumber, dWeight, dCube, iReturnNumber, mhdf,
-    csalesman, cReturnAsk, cVenCode, cVenAbbName, cPiaohao, waybillState, transportState)
-VALUES (@hkState, @cPOrderCode, @motherOrderCode, @cCusCode, @cConsignee, @cConsigneePhone, @cConsigneeHand, @cConAddress,
-    @cDeliverAddr, @mFreight, @mPaidFreight, @mInsurance, @rPayType, @rDelType, @dCongiDate, @cDeliverMen, @cDeliverPhone, @cRemark1,
-    @bHomeDeli, @cCurrentDot, @cHomeDelCode, @bEntrust, @cEntrustName, @cEntrust_NO, @dEntrustDate, @csettle, @cn_id, @dt_date, @cEndDot,
-    @cStartDot, @mshf, @mdf, @mdfxf, @mywf, @mjhf, @mbf, @mgbf, @mhksxf, @mhksxfdf, @mqtfy, @mqtdk, @mSum, @cDeliverID, @contractualCustomer,
-    @cConsigneeID, @cdestination, @cConsigneeDot, @cPaymentGoods, @cPaymentGoodsType, @cCardholder, @cBank, @cCardNumber,
-    @cReceivingDriver, @cRecording, @cMakeDate, @cPacking, @cInsured, @iStock, @cProName, @iNumber, @dWeight, @dCube, @iReturnNumber, @mhdf,
-    @csalesman, @cReturnAsk, @cVenCode, @cVenAbbName, @cPiaohao, @waybillState, @transportState)
-GO
-CREATE PROCEDURE UpdatePrintOrder @cPOrderCode nvarchar(50) = NULL, @cConsignee nvarchar(100) = NULL, @cCusCode nvarchar(50) = NULL,
-    @cConsigneePhone nvarchar(50) = NULL, @cConsigneeHand nvarchar(50) = NULL, @cConAddress nvarchar(200) = NULL,
-    @cDeliverAddr nvarchar(200) = NULL, @mFreight decimal(18,2) = NULL, @mPaidFreight decimal(18,2) = NULL,
-    @mInsurance decimal(18,2) = NULL, @rPayType int = NULL, @rDelType int = NULL, @dCongiDate datetime = NULL,
-    @cDeliverMen nvarchar(50) = NULL, @cDeliverPhone nvarchar(50) = NULL, @cRemark1 nvarchar(500) = NULL, @bHomeDeli int = NULL,
-    @cCurrentDot nvarchar(50) = NULL, @cHomeDelCode nvarchar(50) = NULL, @bEntrust int = NULL, @cEntrustName nvarchar(100) = NULL,
-    @cEntrust_NO nvarchar(50) = NULL, @dEntrustDate datetime = NULL, @csettle nvarchar(50) = NULL, @cn_id nvarchar(50) = NULL,
-    @dt_date datetime = NULL, @cEndDot nvarchar(50) = NULL, @cStartDot nvarchar(50) = NULL, @mshf decimal(18,2) = NULL,
-    @mdf decimal(18,2) = NULL, @mdfxf bit = NULL, @mywf decimal(18,2) = NULL, @mjhf decimal(18,2) = NULL, @mbf decimal(18,2) = NULL,
-    @mgbf decimal(18,2) = NULL, @mhksxf decimal(18,2) = NULL, @mhksxfdf bit = NULL, @mqtfy decimal(18,2) = NULL,
-    @mqtdk decimal(18,2) = NULL, @mSum decimal(18,2) = NULL, @cDeliverID nvarchar(50) = NULL, @contractualCustomer int = NULL,
-    @cConsigneeID nvarchar(50) = NULL, @cdestination nvarchar(100) = NULL, @cConsigneeDot nvarchar(50) = NULL,
-    @cPaymentGoods decimal(18,2) = NULL, @cPaymentGoodsType nvarchar(50) = NULL, @cCardholder nvarchar(50) = NULL,
-    @cBank nvarchar(100) = NULL, @cCardNumber nvarchar(50) = NULL, @cReceivingDriver nvarchar(50) = NULL,
-    @cRecording nvarchar(50) = NULL, @cMakeDate datetime = NULL, @cPacking nvarchar(50) = NULL, @cInsured decimal(18,2) = NULL,
-    @iStock int = NULL, @cProName nvarchar(100) = NULL, @iNumber int = NULL, @dWeight decimal(18,2) = NULL,
-    @dCube decimal(18,2) = NULL, @iReturnNumber int = NULL, @mhdf decimal(18,2) = NULL, @csalesman nvarchar(50) = NULL,
-    @cReturnAsk nvarchar(200) = NULL
-AS
-UPDATE PrintOrder SET cConsignee = @cConsignee, cCusCode = @cCusCode, cConsigneePhone = @cConsigneePhone,
-    cConsigneeHand = @cConsigneeHand, cConAddress = @cConAddress, cDeliverAddr = @cDeliverAddr, mFreight = @mFreight,
-    mPaidFreight = @mPaidFreight, mInsurance = @mInsurance, rPayType = @rPayType, rDelType = @rDelType, dCongiDate = @dCongiDate,
-    cDeliverMen = @cDeliverMen, cDeliverPhone = @cDeliverPhone, cRemark1 = @cRemark1, bHomeDeli = @bHomeDeli,
-    cCurrentDot = @cCurrentDot, cHomeDelCode = @cHomeDelCode, bEntrust = @bEntrust, cEntrustName = @cEntrustName,
-    cEntrust_NO = @cEntrust_NO, dEntrustDate = @dEntrustDate, csettle = @csettle, cn_id = @cn_id, dt_date = @dt_date,
-    cEndDot = @cEndDot, cStartDot = @cStartDot, mshf = @mshf, mdf = @mdf, mdfxf = @mdfxf, mywf = @mywf, mjhf = @mjhf, mbf = @mbf,
-    mgbf = @mgbf, mhksxf = @mhksxf, mhksxfdf = @mhksxfdf, mqtfy = @mqtfy, mqtdk = @mqtdk, mSum = @mSum, cDeliverID = @cDeliverID,
-    contractualCustomer = @contractualCustomer, cConsigneeID = @cConsigneeID, cdestination = @cdestination,
-    cConsigneeDot = @cConsigneeDot, cPaymentGoods = @cPaymentGoods, cPaymentGoodsType = @cPaymentGoodsType,
-    cCardholder = @cCardholder, cBank = @cBank, cCardNumber = @cCardNumber, cReceivingDriver = @cReceivingDriver,
-    cRecording = @cRecording, cMakeDate = @cMakeDate, cPacking = @cPacking, cInsured = @cInsured, iStock = @iStock,
-    cProName = @cProName, iNumber = @iNumber, dWeight = @dWeight, dCube = @dCube, iReturnNumber = @iReturnNumber, mhdf = @mhdf,
-    csalesman = @csalesman, cReturnAsk = @cReturnAsk
-WHERE cPOrderCode = @cPOrderCode
-GO
-CREATE TABLE PrintOrders (
-    cPrintsOrder nvarchar(50) PRIMARY KEY,
-    cPOrderCode nvarchar(50),
-    inid int,
-    cProName nvarchar(100),
-    iNumber int,
-    dWeight decimal(18,2),
-    dCube decimal(18,2),
-    cPacking nvarchar(50),
-    cInsured decimal(18,2),
-    iReturnNumber smallint,
-    cReturnAsk nvarchar(200),
-    cRemark nvarchar(500)
-)
-GO
-CREATE PROCEDURE AddPrintOrders @cPrintsOrder nvarchar(50) = NULL, @cProName nvarchar(100) = NULL, @iNumber int = NULL,
-    @dWeight decimal(18,2) = NULL, @dCube decimal(18,2) = NULL, @inid int = NULL, @cPOrderCode nvarchar(50) = NULL,
-    @cRemark nvarchar(500) = NULL, @cPacking nvarchar(50) = NULL, @cInsured decimal(18,2) = NULL, @iReturnNumber smallint = NULL,
-    @cReturnAsk nvarchar(200) = NULL
-AS
-INSERT INTO PrintOrders (cPrintsOrder, cProName, iNumber, dWeight, dCube, inid, cPOrderCode, cRemark, cPacking, cInsured,
-    iReturnNumber, cReturnAsk)
-VALUES (@cPrintsOrder, @cProName, @iNumber, @dWeight, @dCube, @inid, @cPOrderCode, @cRemark, @cPacking, @cInsured,
-    @iReturnNumber, @cReturnAsk)
-GO
-CREATE PROCEDURE UpdatePrintOrders @cPrintsOrder nvarchar(50) = NULL, @cProName nvarchar(100) = NULL, @iNumber int = NULL,
-    @dWeight decimal(18,2) = NULL, @dCube decimal(18,2) = NULL, @inid int = NULL, @cPOrderCode nvarchar(50) = NULL,
-    @cRemark nvarchar(500) = NULL, @cPacking nvarchar(50) = NULL, @cInsured decimal(18,2) = NULL, @iReturnNumber smallint = NULL,
-    @cReturnAsk nvarchar(200) = NULL
-AS
-UPDATE PrintOrders SET cProName = @cProName, iNumber = @iNumber, dWeight = @dWeight, dCube = @dCube, inid = @inid,
-    cPOrderCode = @cPOrderCode, cRemark = @cRemark, cPacking = @cPacking, cInsured = @cInsured, iReturnNumber = @iReturnNumber,
-    cReturnAsk = @cReturnAsk
-WHERE cPrintsOrder = @cPrintsOrder
-GO
-CREATE TABLE Stowage (
-    cDotOperCode nvarchar(50),
-    cPOrderCode nvarchar(50),
-    cOperDot nvarchar(50),
-    bOwn int,
-    bCarrier int,
-    cDriver nvarchar(50),
-    cOwnPhone nvarchar(50),
-    cCarrierName nvarchar(100),
-    cCarrierMen nvarchar(50),
-    cCarrierPhone nvarchar(50),
-    dStoDate datetime,
-    cCarCode nvarchar(50),
-    clicense nvarchar(50),
-    bArrival int,
-    dArrivalDate datetime,
-    bStart int,
-    cStartBatch nvarchar(50),
-    dStartDate datetime,
-    bSto int,
-    cArrivalWorker nvarchar(50),
-    iArrivalNum int,
-    cStoWorker nvarchar(50),
-    cStartWorker nvarchar(50),
-    cStartNum int,
-    cStartRemark nvarchar(500),
-    cArrivalRemark nvarchar(500),
-    cStoRemark nvarchar(500),
-    cNextDot nvarchar(50),
-    bStartDot int,
-    bChangedDot int,
-    bEndDot int,
-    dWeight decimal(18,2),
-    dCube decimal(18,2)
-)
-GO
-CREATE PROCEDURE AddStowage @cDotOperCode nvarchar(50) = NULL, @cPOrderCode nvarchar(50) = NULL, @bOwn int = NULL,
-    @bCarrier int = NULL, @cDriver nvarchar(50) = NULL, @cOwnPhone nvarchar(50) = NULL, @cCarrierName nvarchar(100) = NULL,
-    @cCarrierMen nvarchar(50) = NULL, @cCarrierPhone nvarchar(50) = NULL, @dStoDate datetime = NULL, @cCarCode nvarchar(50) = NULL,
-    @clicense nvarchar(50) = NULL, @cOperDot nvarchar(50) = NULL, @bArrival int = NULL, @dArrivalDate datetime = NULL,
-    @bStart int = NULL, @cStartBatch nvarchar(50) = NULL, @dStartDate datetime = NULL, @bSto int = NULL,
-    @cStartRemark nvarchar(500) = NULL, @cArrivalRemark nvarchar(500) = NULL, @cNextDot nvarchar(50) = NULL,
-    @cArrivalWorker nvarchar(50) = NULL, @iArrivalNum int = NULL, @dWeight decimal(18,2) = NULL, @dCube decimal(18,2) = NULL,
-    @bStartDot int = NULL, @bChangedDot int = NULL, @bEndDot int = NULL
-AS
-INSERT INTO Stowage (cDotOperCode, cPOrderCode, bOwn, bCarrier, cDriver, cOwnPhone, cCarrierName, cCarrierMen, cCarrierPhone,
-    dStoDate, cCarCode, clicense, cOperDot, bArrival, dArrivalDate, bStart, cStartBatch, dStartDate, bSto, cStartRemark,
-    cArrivalRemark, cNextDot, cArrivalWorker, iArrivalNum, dWeight, dCube, bStartDot, bChangedDot, bEndDot)
-VALUES (@cDotOperCode, @cPOrderCode, @bOwn, @bCarrier, @cDriver, @cOwnPhone, @cCarrierName, @cCarrierMen, @cCarrierPhone,
-    @dStoDate, @cCarCode, @clicense, @cOperDot, @bArrival, @dArrivalDate, @bStart, @cStartBatch, @dStartDate, @bSto, @cStartRemark,
-    @cArrivalRemark, @cNextDot, @cArrivalWorker, @iArrivalNum, @dWeight, @dCube, @bStartDot, @bChangedDot, @bEndDot)
-GO
-CREATE PROCEDURE UpdateStowage @cDotOperCode nvarchar(50) = NULL, @cPOrderCode nvarchar(50) = NULL, @bOwn int = NULL,
-    @bCarrier int = NULL, @cDriver nvarchar(50) = NULL, @cOwnPhone nvarchar(50) = NULL, @cCarrierName nvarchar(100) = NULL,
-    @cCarrierMen nvarchar(50) = NULL, @cCarrierPhone nvarchar(50) = NULL, @dStoDate datetime = NULL, @cCarCode nvarchar(50) = NULL,
-    @clicense nvarchar(50) = NULL, @cOperDot nvarchar(50) = NULL, @bArrival int = NULL, @dArrivalDate datetime = NULL,
-    @bStart int = NULL, @cStartBatch nvarchar(50) = NULL, @dStartDate datetime = NULL, @bSto int = NULL,
-    @cStartRemark nvarchar(500) = NULL, @cArrivalRemark nvarchar(500) = NULL, @cNextDot nvarchar(50) = NULL,
-    @iArrivalNum int = NULL, @cStoRemark nvarchar(500) = NULL, @cStoWorker nvarchar(50) = NULL, @cStartWorker nvarchar(50) = NULL,
-    @dWeight decimal(18,2) = NULL, @dCube decimal(18,2) = NULL, @bStartDot int = NULL, @bChangedDot int = NULL, @bEndDot int = NULL
-AS
-UPDATE Stowage SET cDotOperCode = @cDotOperCode, bOwn = @bOwn, bCarrier = @bCarrier, cDriver = @cDriver, cOwnPhone = @cOwnPhone,
-    cCarrierName = @cCarrierName, cCarrierMen = @cCarrierMen, cCarrierPhone = @cCarrierPhone, dStoDate = @dStoDate,
-    cCarCode = @cCarCode, clicense = @clicense, bArrival = @bArrival, dArrivalDate = @dArrivalDate, bStart = @bStart,
-    cStartBatch = @cStartBatch, dStartDate = @dStartDate, bSto = @bSto, cStartRemark = @cStartRemark,
-    cArrivalRemark = @cArrivalRemark, cNextDot = @cNextDot, iArrivalNum = @iArrivalNum, cStoRemark = @cStoRemark,
-    cStoWorker = @cStoWorker, cStartWorker = @cStartWorker, dWeight = @dWeight, dCube = @dCube, bStartDot = @bStartDot,
-    bChangedDot = @bChangedDot, bEndDot = @bEndDot
-WHERE cPOrderCode = @cPOrderCode AND cOperDot = @cOperDot
-GO
-CREATE TABLE Shipping (
-    ID int IDENTITY(1,1) PRIMARY KEY,
-    cStartBatch nvarchar(50),
-    cPOrderCode nvarchar(50),
-    LoadingNumber int,
-    InputNumber int,
-    ScanningNumber int,
-    UniNumber int,
-    UniInputNumber int,
-    UniScanningNumber int,
-    ActualNumber int,
-    AddTime datetime,
-    DealMan nvarchar(50),
-    Remark nvarchar(500)
-)
-GO
-CREATE TABLE ShippingMain (
-    ID int IDENTITY(1,1) PRIMARY KEY,
-    cStartBatch nvarchar(50),
-    TrainCode nvarchar(50),
-    CarNumber nvarchar(50),
-    Driver nvarchar(50),
-    Dots nvarchar(500),
-    IState int,
-    StartDate datetime,
-    ArriveDate datetime,
-    Remark nvarchar(500),
-    StartMan nvarchar(50),
-    ArriveMan nvarchar(50),
-    OperDot nvarchar(50),
-    DFMoney decimal(18,2),
-    YFMoney decimal(18,2),
-    XFMoney decimal(18,2),
-    HDFMoney decimal(18,2),
-    YJMoney decimal(18,2),
-    DFType int,
-    HDFType int,
-    XFType int,
-    YJType int,
-    startDot nvarchar(50),
-    endDot nvarchar(50)
-)
-GO
-CREATE TABLE Sign (
-    ID int IDENTITY(1,1) PRIMARY KEY,
-    cPOrderCode nvarchar(50),
-    cSigner nvarchar(50),
-    cSignRemark nvarchar(500),
-    cSignWorker nvarchar(50),
-    dSignDate datetime,
-    bSign bit,
-    cqsPhone nvarchar(50),
-    cqsID nvarchar(50),
-    Remark1 nvarchar(500),
-    Remark2 nvarchar(500)
-)
-GO
-CREATE TABLE Receipt (
-    ID int IDENTITY(1,1) PRIMARY KEY,
-    POrderCode nvarchar(50),
-    DealDot nvarchar(50),
-    BillSignMan nvarchar(50),
-    SignDate datetime,
-    BeSign bit,
-    HdSignMan nvarchar(50),
-    HdDealDot nvarchar(50),
-    HdSignDate datetime,
-    HdState bit,
-    SendMan nvarchar(50),
-    SendDot nvarchar(50),
-    SendDate datetime,
-    SendRemark nvarchar(500),
-    BackMan nvarchar(50),
-    BackDot nvarchar(50),
-    BackDate datetime,
-    BackState bit,
-    GiveMan nvarchar(50),
-    GiveDot nvarchar(50),
-    GiveDate datetime,
-    GiveState bit,
-    GiveRemark nvarchar(500),
-    receiptState int,
-    iReturnNumber int,
-    cReturnAsk nvarchar(200),
-    mhdf decimal(18,2)
-)
-GO
-CREATE TABLE Transfer (
-    ID int IDENTITY(1,1) PRIMARY KEY,
-    cPOrderCode nvarchar(50),
-    dTransferDate datetime,
-    cTransferCode nvarchar(50),
-    mTransfer decimal(18,2),
-    cTransferDot nvarchar(50),
-    cTransferNumber nvarchar(50),
-    bTransferReturn bit,
-    cTransferSendWorker nvarchar(50),
-    ctsPhone nvarchar(50),
-    ctsdMan nvarchar(50),
-    ctsdPhone nvarchar(50),
-    ctsType int,
-    ctsCheckOut bit,
-    ctsRemark nvarchar(500),
-    ctsDealMan nvarchar(50),
-    istate int
-)
-GO
-CREATE TABLE Transport (
-    cPOrderCode nvarchar(50) PRIMARY KEY,
-    cConsigneePhone nvarchar(50),
-    cVenCode nvarchar(50),
-    dTransportDate datetime,
-    cTransportWorker nvarchar(50),
-    cTransportRemark nvarchar(500),
-    bTransport int,
-    cTransportNumber nvarchar(50),
-    bTransportReturn int,
-    cTransportReturnCode nvarchar(50),
-    dTransportReturnDate datetime,
-    cTransportReturnWorker nvarchar(50),
-    cTransportReturnRemark nvarchar(500),
-    bTransportPay int,
-    dTransportPayDate datetime,
-    cTransportPayRemark nvarchar(500),
-    mTransport decimal(18,2),
-    mPaidTransport decimal(18,2),
-    cTransortPayWorker nvarchar(50),
-    cTransportDot nvarchar(50),
-    bCollection int,
-    mCollection decimal(18,2)
-)
-GO
-CREATE PROCEDURE AddTransport @cPOrderCode nvarchar(50) = NULL, @cConsigneePhone nvarchar(50) = NULL, @cVenCode nvarchar(50) = NULL,
-    @dTransportDate datetime = NULL, @cTransportWorker nvarchar(50) = NULL, @cTransportRemark nvarchar(500) = NULL,
-    @bTransport int = NULL, @cTransportNumber nvarchar(50) = NULL, @bTransportReturn int = NULL,
-    @cTransportReturnCode nvarchar(50) = NULL, @dTransportReturnDate datetime = NULL, @cTransportReturnWorker nvarchar(50) = NULL,
-    @cTransportReturnRemark nvarchar(500) = NULL, @bTransportPay int = NULL, @dTransportPayDate datetime = NULL,
-    @cTransportPayRemark nvarchar(500) = NULL, @mTransport decimal(18,2) = NULL, @cTransportDot nvarchar(50) = NULL,
-    @bCollection int = NULL, @mCollection decimal(18,2) = NULL
-AS
-INSERT INTO Transport (cPOrderCode, cConsigneePhone, cVenCode, dTransportDate, cTransportWorker, cTransportRemark, bTransport,
-    cTransportNumber, bTransportReturn, cTransportReturnCode, dTransportReturnDate, cTransportReturnWorker, cTransportReturnRemark,
-    bTransportPay, dTransportPayDate, cTransportPayRemark, mTransport, cTransportDot, bCollection, mCollection)
-VALUES (@cPOrderCode, @cConsigneePhone, @cVenCode, @dTransportDate, @cTransportWorker, @cTransportRemark, @bTransport,
-    @cTransportNumber, @bTransportReturn, @cTransportReturnCode, @dTransportReturnDate, @cTransportReturnWorker, @cTransportReturnRemark,
-    @bTransportPay, @dTransportPayDate, @cTransportPayRemark, @mTransport, @cTransportDot, @bCollection, @mCollection)
-GO
-CREATE PROCEDURE UpdateTransport @cPOrderCode nvarchar(50) = NULL, @cConsigneePhone nvarchar(50) = NULL, @cVenCode nvarchar(50) = NULL,
-    @dTransportDate datetime = NULL, @cTransportWorker nvarchar(50) = NULL, @cTransportRemark nvarchar(500) = NULL,
-    @bTransport int = NULL, @cTransportNumber nvarchar(50) = NULL, @bTransportReturn int = NULL,
-    @cTransportReturnCode nvarchar(50) = NULL, @dTransportReturnDate datetime = NULL, @cTransportReturnWorker nvarchar(50) = NULL,
-    @cTransportReturnRemark nvarchar(500) = NULL, @bTransportPay int = NULL, @dTransportPayDate datetime = NULL,
-    @cTransportPayRemark nvarchar(500) = NULL, @mTransport decimal(18,2) = NULL, @cTransportDot nvarchar(50) = NULL,
-    @bCollection int = NULL, @mCollection decimal(18,2) = NULL, @mPaidTransport decimal(18,2) = NULL,
-    @cTransortPayWorker nvarchar(50) = NULL
-AS
-UPDATE Transport SET cConsigneePhone = @cConsigneePhone, cVenCode = @cVenCode, dTransportDate = @dTransportDate,
-    cTransportWorker = @cTransportWorker, cTransportRemark = @cTransportRemark, bTransport = @bTransport,
-    cTransportNumber = @cTransportNumber, bTransportReturn = @bTransportReturn, cTransportReturnCode = @cTransportReturnCode,
-    dTransportReturnDate = @dTransportReturnDate, cTransportReturnWorker = @cTransportReturnWorker,
-    cTransportReturnRemark = @cTransportReturnRemark, bTransportPay = @bTransportPay, dTransportPayDate = @dTransportPayDate,
-    cTransportPayRemark = @cTransportPayRemark, mTransport = @mTransport, cTransportDot = @cTransportDot,
-    bCollection = @bCollection, mCollection = @mCollection, mPaidTransport = @mPaidTransport,
-    cTransortPayWorker = @cTransortPayWorker
-WHERE cPOrderCode = @cPOrderCode
-GO
-CREATE TABLE TrackingRecord (
-    ID int IDENTITY(1,1) PRIMARY KEY,
-    Type int,
-    DealTime datetime,
-    DealAction nvarchar(200),
-    DealNote nvarchar(500),
-    Remark nvarchar(500),
-    WaybillNO nvarchar(50),
-    Iindex int
-)
-GO
-CREATE TABLE WayBillLog (
-    ID int IDENTITY(1,1) PRIMARY KEY,
-    cPOrderCode nvarchar(50),
-    DealDot nvarchar(50),
-    LogType int,
-    ChangeNote nvarchar(500),
-    ChangeBefore nvarchar(4000),
-    ChangeAfter nvarchar(4000),
-    DealMan nvarchar(50),
-    DealDate datetime,
-    Remark nvarchar(500),
-    CheckState bit,
-    action nvarchar(50)
-)
-GO
-CREATE TABLE HomeDeli (
-    ID int IDENTITY(1,1) PRIMARY KEY,
-    CstartBacth nvarchar(50),
-    License nvarchar(50),
-    DeliveryDot int,
-    yds int,
-    hwjs int,
-    shfhj decimal(18,2),
-    shlwf decimal(18,2),
-    DealMan nvarchar(50),
-    DealDate datetime,
-    Remark nvarchar(500),
-    Driver nvarchar(50)
-)
-GO
-CREATE TABLE HomeDelivery (
-    cHomeDelCode nvarchar(50) PRIMARY KEY,
-    cDeliverMen nvarchar(50),
-    cDeliverPhone nvarchar(50),
-    cDeliverAddress nvarchar(200),
-    cProName nvarchar(100),
-    dEstiWeight decimal(18,2),
-    dContactDate datetime,
-    cRemark1 nvarchar(500),
-    cRemark2 nvarchar(500),
-    cRemark3 nvarchar(500),
-    bUsed int DEFAULT 0
-)
-GO
-CREATE PROCEDURE AddHomeDelivery @cHomeDelCode nvarchar(50) = NULL, @cDeliverMen nvarchar(50) = NULL,
-    @cDeliverPhone nvarchar(50) = NULL, @cDeliverAddress nvarchar(200) = NULL, @cProName nvarchar(100) = NULL,
-    @dEstiWeight decimal(18,2) = NULL, @dContactDate datetime = NULL, @cRemark1 nvarchar(500) = NULL,
-    @cRemark2 nvarchar(500) = NULL, @cRemark3 nvarchar(500) = NULL
-AS
-INSERT INTO HomeDelivery (cHomeDelCode, cDeliverMen, cDeliverPhone, cDeliverAddress, cProName, dEstiWeight, dContactDate,
-    cRemark1, cRemark2, cRemark3)
-VALUES (@cHomeDelCode, @cDeliverMen, @cDeliverPhone, @cDeliverAddress, @cProName, @dEstiWeight, @dContactDate,
-    @cRemark1, @cRemark2, @cRemark3)
-GO
-CREATE PROCEDURE UpdateHomeDelivery @cHomeDelCode nvarchar(50) = NULL, @cDeliverMen nvarchar(50) = NULL,
-    @cDeliverPhone nvarchar(50) = NULL, @cDeliverAddress nvarchar(200) = NULL, @cProName nvarchar(100) = NULL,
-    @dEstiWeight decimal(18,2) = NULL, @dContactDate datetime = NULL, @cRemark1 nvarchar(500) = NULL,
-    @cRemark2 nvarchar(500) = NULL, @cRemark3 nvarchar(500) = NULL
-AS
-UPDATE HomeDelivery SET cDeliverMen = @cDeliverMen, cDeliverPhone = @cDeliverPhone, cDeliverAddress = @cDeliverAddress,
-    cProName = @cProName, dEstiWeight = @dEstiWeight, dContactDate = @dContactDate, cRemark1 = @cRemark1,
-    cRemark2 = @cRemark2, cRemark3 = @cRemark3
-WHERE cHomeDelCode = @cHomeDelCode
-GO
-CREATE TABLE GoodsPay (
-    ID int IDENTITY(1,1) PRIMARY KEY,
-    cPOrderCode nvarchar(50),
-    RecoverMan nvarchar(50),
-    RecoverDate datetime,
-    RecoverSaleman nvarchar(50),
-    PayTypeR int,
-    PayNOR nvarchar(50),
-    PayBankR int,
-    PayNoteR nvarchar(500),
-    GiveMan nvarchar(50),
-    GiveDate datetime,
-    GiveSaleman nvarchar(50),
-    PayTypeG int,
-    PayNOG nvarchar(50),
-    PayBankG int,
-    PayNoteG nvarchar(500),
-    Remark1 nvarchar(500),
-    Remark2 nvarchar(500)
-)
-GO
-CREATE TABLE Peers (
-    ID int IDENTITY(1,1) PRIMARY KEY,
-    Name nvarchar(100),
-    WeightUnit decimal(18,2),
-    VolumeUnit decimal(18,2),
-    NumberUnit decimal(18,2),
-    BelongDot nvarchar(50),
-    LocalMan nvarchar(50),
-    LocalPhone nvarchar(50),
-    ArriveMan nvarchar(50),
-    ArrivePhone nvarchar(50),
-    LocalAddress nvarchar(200),
-    ArriveAddress nvarchar(200),
-    DeliveryRatio decimal(18,2),
-    FreightRatio decimal(18,2),
-    Remark1 nvarchar(500),
-    Remark2 nvarchar(500)
-)
-GO
-CREATE TABLE Dots (
-    transSection nvarchar(50),
-    id nvarchar(50),
-    name nvarchar(100)
-)
-GO
-CREATE PROCEDURE AddDots @transSection nvarchar(50) = NULL, @id nvarchar(50) = NULL, @name nvarchar(100) = NULL
-AS
-INSERT INTO Dots (transSection, id, name) VALUES (@transSection, @id, @name)
-GO
-CREATE PROCEDURE UpdateDots @transSection nvarchar(50) = NULL, @id nvarchar(50) = NULL, @name nvarchar(100) = NULL
-AS
-UPDATE Dots SET name = @name WHERE transSection = @transSection AND id = @id
 GO
