@@ -2748,6 +2748,7 @@ GO
 -- asset accounts (class 1) beside the liability and equity accounts (classes 2 and 4), row by row; year begin = VouchSum
 -- opening of the first period of the year, final = VouchSum opening of @iYPeriod plus its booked voucher lines;
 -- assets debit-positive, liabilities and equity credit-positive.
+-- Directions are the words that VouchSum (cbegind_c) and code (idirection) hold: 借 debit, 贷 credit, 平 nil.
 CREATE TABLE MaxID (
     cVouchType nvarchar(50) PRIMARY KEY,
     imaxId int
