@@ -98,17 +98,17 @@ namespace Backend.Tests.People
         public void DutiesAreAddedListedChangedAndDeleted()
         {
             dutyBL duties = new dutyBL();
-            duties.Createduty(new dutyML { cDutycode = "J01", dutyname = "Driver", cType = "1", remark = "B licence" });
-            duties.Createduty(new dutyML { cDutycode = "J02", dutyname = "Clerk", cType = "2" });
+            Assert.True(duties.Createduty(new dutyML { cDutycode = "J01", dutyname = "Driver", cType = "1", remark = "B licence" }));
+            Assert.True(duties.Createduty(new dutyML { cDutycode = "J02", dutyname = "Clerk", cType = "2" }));
 
             var list = duties.getdutyList(new dutyML(), "", FirstPage);
             Assert.Equal(new[] { "Driver", "Clerk" }, list.ConvertAll(d => d.dutyname));
             Assert.Equal("B licence", duties.getdutyDetails(new dutyML { cDutycode = "J01" }).remark);
 
-            duties.updateduty(new dutyML { cDutycode = "J02", dutyname = "Cashier", cType = "2" });
+            Assert.True(duties.updateduty(new dutyML { cDutycode = "J02", dutyname = "Cashier", cType = "2" }));
             Assert.Equal("Cashier", duties.getdutyDetails(new dutyML { cDutycode = "J02" }).dutyname);
 
-            duties.Deleteduty(new dutyML { cDutycode = "J01" });
+            Assert.True(duties.Deleteduty(new dutyML { cDutycode = "J01" }));
             Assert.Equal(1, duties.getCounts(""));
             Assert.Equal(0, duties.getCounts("where cType = '1'"));
             AssertNoErrorLogged();

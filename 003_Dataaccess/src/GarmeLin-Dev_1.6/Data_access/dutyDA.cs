@@ -42,7 +42,7 @@ namespace Data_access
                 {
                     base.DbObject.AddInParameter(cmd, "@cType", DbType.String, entity.cType);
                 }
-                result = !(base.ExecuteReturnValue(cmd) == 0);
+                result = (base.ExecuteReturnValue(cmd) == 0);
             }
             catch (Exception ex)
             {
@@ -78,7 +78,7 @@ namespace Data_access
                 {
                     base.DbObject.AddInParameter(cmd, "@cType", DbType.String, entity.cType);
                 }
-                result = !(base.ExecuteReturnValue(cmd) == 0);
+                result = (base.ExecuteReturnValue(cmd) == 0);
             }
             catch (Exception ex)
             {
@@ -99,7 +99,7 @@ namespace Data_access
             {
                 DbCommand cmd = base.DbObject.GetSqlStringCommand("delete from duty where cDutycode=@cDutycode");
                 base.DbObject.AddInParameter(cmd, "@cDutycode", DbType.String, entity.cDutycode);
-                result = !(base.ExecuteReturnValue(cmd) == 0);
+                result = (base.ExecuteReturnValue(cmd) == 0);
             }
             catch (Exception ex)
             {
