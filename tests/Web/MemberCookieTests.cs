@@ -1,4 +1,4 @@
-using System.Web;
+using System;
 using Business.Common.Encrypt;
 using Business.Common.PageUI;
 using Xunit;
@@ -74,7 +74,7 @@ namespace Backend.Tests.Web
             Assert.Equal("|False", page["GetNickName"]);
             Assert.Equal("False||||False", page["box"]);
 
-            page = browser.Get("MemberCookiePage.aspx", "do=set&name=" + HttpUtility.UrlEncode("张三 Li"));
+            page = browser.Get("MemberCookiePage.aspx", "do=set&name=" + Uri.EscapeDataString("张三 Li"));
             Assert.Equal(new[] { "False", "True", "True", "True", "True" }, new[] { page["empty"], page["member"], page["nick"], page["user"], page["psw"] });
             Assert.Equal("", page["GetUserName"]);
             string setCookies = string.Join("\n", browser.Last.Header("Set-Cookie"));
@@ -83,7 +83,7 @@ namespace Backend.Tests.Web
             Assert.Matches("user=[0-9a-f]+; path=/; expires=", setCookies);
 
             browser.SetCookie("divShow", "1");
-            browser.SetCookie("uc_s_key", EncryptString.Encrypt(HttpUtility.UrlEncode("S 42"), EncryptString.GenerateKey()));
+            browser.SetCookie("uc_s_key", EncryptString.Encrypt(Uri.EscapeDataString("S 42"), EncryptString.GenerateKey()));
             page = browser.Get("MemberCookiePage.aspx");
             Assert.Equal("True", page["MemberLoginStatus"]);
             Assert.Equal("张三 Li", page["GetUserName"]);
@@ -114,7 +114,7 @@ namespace Backend.Tests.Web
             browser.Send("MemberCookiePage.aspx", "do=boxCheck");
             Assert.Equal("/Login.aspx", browser.Last.Header("Location")[0]);
             browser.Send("MemberCookiePage.aspx", "do=ebay&x=1");
-            Assert.Equal("/shop/EBayLogin.aspx?returnUrl=" + HttpUtility.UrlEncode("http://127.0.0.1/MemberCookiePage.aspx?do=ebay&x=1"), browser.Last.Header("Location")[0]);
+            Assert.Equal("/shop/EBayLogin.aspx?returnUrl=http%3a%2f%2f127.0.0.1%2fMemberCookiePage.aspx%3fdo%3debay%26x%3d1", browser.Last.Header("Location")[0]);
 
             browser.Get("MemberCookiePage.aspx", "do=set&remember=1&name=Zhao");
             Assert.Matches("userIdCookie=[0-9a-f]+; path=/; expires=", string.Join("\n", browser.Last.Header("Set-Cookie")));

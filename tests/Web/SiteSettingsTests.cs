@@ -1,3 +1,4 @@
+using System;
 using Xunit;
 
 namespace Backend.Tests.Web
@@ -35,7 +36,7 @@ namespace Backend.Tests.Web
 
             browser.Send("SiteSettingsPage.aspx", "do=message&ok=1");
             Assert.Equal(302, browser.Last.Status);
-            Assert.Equal("/Message.aspx?success=T&title=Saved&message=Waybill 7", System.Web.HttpUtility.UrlDecode(browser.Last.Header("Location")[0]));
+            Assert.Equal("/Message.aspx?success=T&title=Saved&message=Waybill 7", Uri.UnescapeDataString(browser.Last.Header("Location")[0]));
             browser.Send("SiteSettingsPage.aspx", "do=message");
             Assert.StartsWith("/Message.aspx?success=F&", browser.Last.Header("Location")[0]);
 

@@ -3,7 +3,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
-using System.Web;
 using Xunit;
 
 namespace Backend.Tests.Web
@@ -38,7 +37,7 @@ namespace Backend.Tests.Web
                     while (true)
                     {
                         HttpListenerContext context = listener.GetContext();
-                        byte[] page = Encoding.UTF8.GetBytes("<html><body><div id=\"word\">" + HttpUtility.HtmlEncode(context.Request.QueryString["q"])
+                        byte[] page = Encoding.UTF8.GetBytes("<html><body><div id=\"word\">" + System.Security.SecurityElement.Escape(context.Request.QueryString["q"])
                             + "</div><a href=\"more.html\">more</a></body></html>");
                         context.Response.ContentType = "text/html; charset=utf-8";
                         context.Response.OutputStream.Write(page, 0, page.Length);
@@ -66,12 +65,12 @@ namespace Backend.Tests.Web
         {
             Browser browser = new Browser();
             int port = FreePort();
-            string api = HttpUtility.UrlEncode("http://127.0.0.1:" + port + "/dict/?q=");
+            string api = Uri.EscapeDataString("http://127.0.0.1:" + port + "/dict/?q=");
             using (HttpListener dictionary = ServeDictionary(port))
             {
-                Assert.Equal("货物 cargo", browser.Get("TranslationPage.aspx", "do=word&q=" + HttpUtility.UrlEncode("货物 cargo") + "&api=" + api + "&xpath=//div[@id='word']")["TransWord"]);
+                Assert.Equal("货物 cargo", browser.Get("TranslationPage.aspx", "do=word&q=" + Uri.EscapeDataString("货物 cargo") + "&api=" + api + "&xpath=//div[@id='word']")["TransWord"]);
                 Assert.Equal("more", browser.Get("TranslationPage.aspx", "do=word&q=x&api=" + api
-                    + "&xpath=" + HttpUtility.UrlEncode("//a[@href='http://127.0.0.1:" + port + "/dict/more.html']"))["TransWord"]);
+                    + "&xpath=" + Uri.EscapeDataString("//a[@href='http://127.0.0.1:" + port + "/dict/more.html']"))["TransWord"]);
                 Assert.Equal("", browser.Get("TranslationPage.aspx", "do=word&q=x&api=" + api + "&xpath=//span")["TransWord"]);
             }
             int logged = WebSite.Log().Length;

@@ -14,6 +14,8 @@ namespace Backend.Tests.Web
     /// The test site: a folder beside the tests with a Web.config and a bin/ holding these assemblies,
     /// its ASP.NET application hosted in this process by the example's SiteHost (ApplicationHost +
     /// HttpRuntime.ProcessRequest). Each ProbePage class of this assembly is served as NAME.aspx.
+    /// The tests themselves do not call System.Web's HttpUtility: under Mono it loads the web
+    /// configuration into the calling domain, and the tests' App.config (CubeConn) would be lost.
     /// The translation stand-in runs beside it on 127.0.0.1, and TranslatorUrl points at it.
     /// </summary>
     public static class WebSite
