@@ -21,14 +21,15 @@ namespace Backend.Tests.Web
             {
                 case "set":
                     Show("empty", SetMemberCookie(""));
-                    Show("member", Request.QueryString["remember"] == "1" ? SetCheckedCookie(name) : SetMemberCookie(name));
-                    Show("nick", box.SetNickNameCookie("Nick " + name));
+                    bool remember = Request.QueryString["remember"] == "1";
+                    Show("member", remember ? SetCheckedCookie(name) : SetMemberCookie(name));
+                    Show("nick", remember ? SetNickCheckedCookie("Nick " + name) : SetNickNameCookie("Nick " + name));
                     Show("user", SetUserCookie("u-" + name));
                     Show("psw", SetPSWCookie("p&w'd"));
                     break;
-                case "setNick":
-                    Show("nick", SetNickCheckedCookie("Remembered " + name));
-                    Show("boxMember", box.SetMemberCookie(name));
+                case "boxSet":
+                    Show("nick", box.SetNickNameCookie("Box " + name));
+                    Show("member", box.SetMemberCookie(name));
                     break;
                 case "logout":
                     LogOutUserName(GetUserName());
@@ -79,11 +80,13 @@ namespace Backend.Tests.Web
             Assert.Equal("", page["GetUserName"]);
             string setCookies = string.Join("\n", browser.Last.Header("Set-Cookie"));
             Assert.DoesNotContain("Li", setCookies);
-            Assert.Matches("userIdCookie=[0-9a-f]+; path=/", setCookies);
+            Assert.Matches("userIdCookie=[0-9a-f]+; path=/\n", setCookies);
+            Assert.Matches("nickNameCookie=[0-9a-f]+; path=/\n", setCookies);
             Assert.Matches("user=[0-9a-f]+; path=/; expires=", setCookies);
 
             browser.SetCookie("divShow", "1");
-            browser.SetCookie("uc_s_key", EncryptString.Encrypt(Uri.EscapeDataString("S 42"), EncryptString.GenerateKey()));
+            string unionPay = EncryptString.Encrypt(Uri.EscapeDataString("S 42"), EncryptString.GenerateKey());
+            browser.SetCookie("uc_s_key", unionPay);
             page = browser.Get("MemberCookiePage.aspx");
             Assert.Equal("True", page["MemberLoginStatus"]);
             Assert.Equal("张三 Li", page["GetUserName"]);
@@ -92,21 +95,22 @@ namespace Backend.Tests.Web
             Assert.Equal("u-张三 Li|True", page["GetUser"]);
             Assert.Equal("p&w'd|True", page["GetPSW"]);
             Assert.Equal("1", page["GetshowDivCookie"]);
+            Assert.Equal(unionPay, page["GetUnionPayCookie"]);
             Assert.Equal("S 42", page["GetUnionPaySessionIdCookie"]);
             Assert.Equal("True|张三 Li|张三 Li|Nick 张三 Li|True", page["box"]);
             Assert.Equal("True", browser.Get("MemberCookiePage.aspx", "do=check")["passed"]);
 
-            page = browser.Get("MemberCookiePage.aspx", "do=setNick&name=Wang");
-            Assert.Matches("nickNameCookie=[0-9a-f]+; path=/; expires=", string.Join("\n", browser.Last.Header("Set-Cookie")));
+            page = browser.Get("MemberCookiePage.aspx", "do=boxSet&name=Wang");
+            Assert.Equal("True|True", page["nick"] + "|" + page["member"]);
             page = browser.Get("MemberCookiePage.aspx");
-            Assert.Equal("Remembered Wang|True", page["GetNickName"]);
+            Assert.Equal("Box Wang|True", page["GetNickName"]);
             Assert.Equal("Wang", page["GetUserName"]);
 
             browser.Get("MemberCookiePage.aspx", "do=logout");
             page = browser.Get("MemberCookiePage.aspx");
             Assert.Equal("False", page["MemberLoginStatus"]);
             Assert.Equal("", page["GetshowDivCookie"]);
-            Assert.Equal("False|||Remembered Wang|True", page["box"]);
+            Assert.Equal("False|||Box Wang|True", page["box"]);
 
             browser.Send("MemberCookiePage.aspx", "do=check");
             Assert.Equal(302, browser.Last.Status);
@@ -117,8 +121,12 @@ namespace Backend.Tests.Web
             Assert.Equal("/shop/EBayLogin.aspx?returnUrl=http%3a%2f%2f127.0.0.1%2fMemberCookiePage.aspx%3fdo%3debay%26x%3d1", browser.Last.Header("Location")[0]);
 
             browser.Get("MemberCookiePage.aspx", "do=set&remember=1&name=Zhao");
-            Assert.Matches("userIdCookie=[0-9a-f]+; path=/; expires=", string.Join("\n", browser.Last.Header("Set-Cookie")));
-            Assert.Equal("Zhao", browser.Get("MemberCookiePage.aspx")["GetUserName"]);
+            setCookies = string.Join("\n", browser.Last.Header("Set-Cookie"));
+            Assert.Matches("userIdCookie=[0-9a-f]+; path=/; expires=", setCookies);
+            Assert.Matches("nickNameCookie=[0-9a-f]+; path=/; expires=", setCookies);
+            page = browser.Get("MemberCookiePage.aspx");
+            Assert.Equal("Zhao", page["GetUserName"]);
+            Assert.Equal("Nick Zhao|True", page["GetNickName"]);
             browser.Get("MemberCookiePage.aspx", "do=logoutCookie");
             Assert.Equal("False", browser.Get("MemberCookiePage.aspx")["MemberLoginStatus"]);
         }
