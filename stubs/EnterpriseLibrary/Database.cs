@@ -173,12 +173,12 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
                     values[parameter.ParameterName] = parameter.Value;
 
             List<string> statements = SplitOutside(body, ';').Where(s => s.Trim().Length > 0).ToList();
-            int resultIndex = wantRows ? statements.FindLastIndex(s => !IsAssignment(s)) : -1;
+            int resultIndex = wantRows ? statements.FindLastIndex(s => !Assignment.IsMatch(s)) : -1;
             object result = null;
             for (int i = 0; i < statements.Count; i++)
             {
                 string statement = statements[i].Trim();
-                Match assignment = Regex.Match(statement, @"^SELECT\s+(TOP\s+\d+\s+)?(@\w+)\s*=\s*", RegexOptions.IgnoreCase);
+                Match assignment = Assignment.Match(statement);
                 Match exec = Regex.Match(statement, @"^EXEC(UTE)?\s*\((.*)\)\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                 if (assignment.Success)
                 {
@@ -200,10 +200,8 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
             return result;
         }
 
-        static bool IsAssignment(string statement)
-        {
-            return Regex.IsMatch(statement, @"^\s*SELECT\s+(TOP\s+\d+\s+)?@\w+\s*=", RegexOptions.IgnoreCase);
-        }
+        /// <summary>SELECT [TOP n] @p = expr ...: sets the variable @p.</summary>
+        static readonly Regex Assignment = new Regex(@"^\s*SELECT\s+(TOP\s+\d+\s+)?(@\w+)\s*=\s*", RegexOptions.IgnoreCase);
 
         /// <summary>
         /// Keeps CREATE PROCEDURE name @p type [= default] [OUTPUT], ... AS body in the table sys_procedures.
@@ -223,12 +221,16 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
         static SqliteCommand NewCommand(SqliteConnection connection, string sql, IDictionary<string, object> values)
         {
             // T-SQL parameter names are case-insensitive; SQLite's are not: each is written as it was added.
+            List<SqliteParameter> parameters = new List<SqliteParameter>();
             foreach (KeyValuePair<string, object> value in values)
-                sql = Regex.Replace(sql, Regex.Escape(value.Key) + @"\b", value.Key.Replace("$", "$$"), RegexOptions.IgnoreCase);
+            {
+                Regex name = new Regex(Regex.Escape(value.Key) + @"\b", RegexOptions.IgnoreCase);
+                if (!name.IsMatch(sql)) continue;
+                sql = name.Replace(sql, value.Key.Replace("$", "$$"));
+                parameters.Add(new SqliteParameter(value.Key, ToSqlite(value.Value)));
+            }
             SqliteCommand command = new SqliteCommand(sql, connection);
-            foreach (KeyValuePair<string, object> value in values)
-                if (Regex.IsMatch(sql, Regex.Escape(value.Key) + @"\b", RegexOptions.IgnoreCase))
-                    command.Parameters.Add(new SqliteParameter(value.Key, ToSqlite(value.Value)));
+            command.Parameters.AddRange(parameters.ToArray());
             return command;
         }
 
