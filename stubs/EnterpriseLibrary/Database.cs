@@ -109,6 +109,9 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
         /// </summary>
         object Run(DbCommand command, bool wantRows, Func<SqliteCommand, object> last, bool keepOpen = false)
         {
+            // As SQL Server (error 8143), a parameter may be supplied only once.
+            foreach (var name in command.Parameters.Cast<DbParameter>().GroupBy(p => p.ParameterName, StringComparer.OrdinalIgnoreCase))
+                if (name.Count() > 1) throw new InvalidOperationException("Parameter '" + name.Key + "' was supplied multiple times.");
             SqliteConnection connection = new SqliteConnection(connectionString);
             connection.Open();
             bool handedOn = false;

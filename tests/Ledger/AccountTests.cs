@@ -87,6 +87,7 @@ namespace Backend.Tests.Ledger
             BautotranML detail = transfers.getBautotranDetails(new BautotranML { i_id = 1 });
             Assert.Equal("结转损益", detail.ctext);
             Assert.Equal("QM(6001)", detail.cformula);
+            Assert.Equal("计提折旧", transfers.getBautotranDetails(new BautotranML { i_id = 2 }).ctext);
 
             Assert.True(transfers.updateBautotran(new BautotranML { i_id = 2, itype = 20, ctran_id = "T02", csign = "记", ctext = "计提累计折旧", ccode = "1602", bd_c = "贷", cformula = "QM(1601)", rate = 0.5m }));
             Assert.Equal("计提累计折旧", transfers.getBautotranList(null, FirstPage)[1].ctext);

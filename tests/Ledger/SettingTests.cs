@@ -20,6 +20,7 @@ namespace Backend.Tests.Ledger
             VouchMendML detail = mends.getVouchMendDetails(new VouchMendML { iperiod = 1 });
             Assert.Equal(new DateTime(2026, 1, 31), detail.dpri_check);
             Assert.Equal("2026", detail.iyear);
+            Assert.Equal("202602", mends.getVouchMendDetails(new VouchMendML { iperiod = 2 }).iYPeriod);
 
             Assert.True(mends.updateVouchMend(new VouchMendML { iperiod = 2, bflag = 1, bcheck = 1, dpri_check = new DateTime(2026, 2, 28), iyear = "2026", iYPeriod = "202602" }));
             Assert.Equal(1, mends.getVouchMendList(null, FirstPage)[1].bflag);
@@ -66,6 +67,7 @@ namespace Backend.Tests.Ledger
             cashTableML detail = lines.getcashTableDetails(new cashTableML { i_id = list[0].i_id });
             Assert.Equal("01", detail.cCashItem);
             Assert.Equal(500m, detail.md);
+            Assert.Equal(200m, lines.getcashTableDetails(new cashTableML { i_id = list[1].i_id }).mc);
 
             cashTableML second = list[1];
             second.cCashItem = "03";
@@ -172,6 +174,7 @@ namespace Backend.Tests.Ledger
             Assert.Equal(new[] { "cCusName", "cVenName" }, list.ConvertAll(a => a.cField));
             Assert.Equal(2, list[1].iSort);
             Assert.Equal("SK", abstracts.getAbstractDetails(new AbstractML { cVouchType = "SK" }).cVouchType);
+            Assert.Equal("cVenName", abstracts.getAbstractDetails(new AbstractML { cVouchType = "FK", cBusinessType = "银行" }).cField);
 
             Assert.True(abstracts.updateAbstract(new AbstractML { cVouchType = "SK", cBusinessType = "现金", cField = "cDigest", iSort = 3 }));
             Assert.Equal("cDigest", abstracts.getAbstractDetails(new AbstractML { cVouchType = "SK" }).cField);

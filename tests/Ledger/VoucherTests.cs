@@ -20,6 +20,7 @@ namespace Backend.Tests.Ledger
         {
             voucherBL vouchers = new voucherBL();
             voucherML first = Line(1, new DateTime(2026, 3, 5), "alice", "货款收入", 500m, 0m, 0);
+            first.ccheck = "dave";
             Assert.True(vouchers.Createvoucher(first));
             Assert.True(vouchers.Createvoucher(Line(2, new DateTime(2026, 3, 20), "bob", "支付运费", 0m, 200m, 1)));
 
@@ -32,6 +33,7 @@ namespace Backend.Tests.Ledger
             voucherML detail = vouchers.getvoucherDetails(new voucherML { i_id = list[0].i_id });
             Assert.Equal(new DateTime(2026, 3, 5), detail.dbill_date);
             Assert.Equal("alice", detail.cbill);
+            Assert.Equal("dave", detail.ccheck);
             Assert.Equal(500m, detail.md);
 
             first.md = 600m;

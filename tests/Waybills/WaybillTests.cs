@@ -20,7 +20,7 @@ namespace Backend.Tests.Waybills
             PrintOrderBL orders = new PrintOrderBL();
             Assert.True(orders.CreatePrintOrder(new PrintOrderML { cPOrderCode = "P001", cConsignee = "Wang", cConsigneePhone = "138", mFreight = 120.5m,
                 mPaidFreight = 20m, rPayType = 1, dCongiDate = Day.One, cStartDot = "HZ", cEndDot = "SH", cCurrentDot = "HZ", iNumber = 3,
-                dWeight = 12.5m, mdfxf = true, contractualCustomer = 2, cMakeDate = Day.One, waybillState = 1, cVenCode = "V1", cCusCode = "C001" }));
+                dWeight = 12.5m, mdfxf = true, contractualCustomer = 2, cMakeDate = Day.One, waybillState = 1, cVenCode = "V1", cCusCode = "C001", mgbf = 5m }));
             Assert.True(orders.CreatePrintOrder(new PrintOrderML { cPOrderCode = "P002", cConsignee = "Li", mFreight = 80m, dCongiDate = Day.One.AddDays(1),
                 cStartDot = "HZ", cEndDot = "BJ", cCurrentDot = "HZ" }));
 
@@ -37,6 +37,7 @@ namespace Backend.Tests.Waybills
             Assert.Equal("Wang", detail.cConsignee);
             Assert.Equal(Day.One, detail.dCongiDate);
             Assert.Equal(12.5m, detail.dWeight);
+            Assert.Equal(5m, detail.mgbf);
             Assert.Equal(1, detail.waybillState);
             Assert.NotEqual(DateTime.MinValue, detail.cMakeDate);
 

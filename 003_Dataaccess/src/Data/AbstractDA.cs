@@ -186,9 +186,25 @@ namespace Data_access
                 string rowFields = " *";
                 string tablename = "Abstract";
                 string where = " WHERE 1=1";
+                if (entity != null && entity.cVouchType != null)
+                {
+                    where += "  and cVouchType=@cVouchType ";
+                }
+                if (entity != null && entity.cBusinessType != null)
+                {
+                    where += "  and cBusinessType=@cBusinessType ";
+                }
                 string sql = string.Format("SELECT TOP 1 {0} FROM {1} WITH (NOLOCK) {2}", rowFields, tablename, where);
 
                 DbCommand dbCmd = DbObject.GetSqlStringCommand(sql);
+                if (entity != null && entity.cVouchType != null)
+                {
+                    DbObject.AddInParameter(dbCmd, "@cVouchType", DbType.String, entity.cVouchType);
+                }
+                if (entity != null && entity.cBusinessType != null)
+                {
+                    DbObject.AddInParameter(dbCmd, "@cBusinessType", DbType.String, entity.cBusinessType);
+                }
                 using (IDataReader dataReader = DbObject.ExecuteReader(dbCmd))
                 {
                     while (dataReader.Read())

@@ -402,7 +402,7 @@ DbObject.AddInParameter(cmd, "@i_id", DbType.Int32, entity.i_id);
                 string tbname = "Bautotran";
 
 
-                string where = " WHERE 1=1";
+                string where = " WHERE 1=1 and i_id=@i_id";
 
 
 
@@ -412,6 +412,7 @@ DbObject.AddInParameter(cmd, "@i_id", DbType.Int32, entity.i_id);
                 string sqlStr = string.Format("SELECT TOP 1 {0} FROM {1} WITH (NOLOCK) {2}", attrs, tbname, where);
 
                 DbCommand dbCommand = DbObject.GetSqlStringCommand(sqlStr);
+                DbObject.AddInParameter(dbCommand, "@i_id", DbType.Int32, entity.i_id);
 
                 using (IDataReader dr = DbObject.ExecuteReader(dbCommand))
                 {

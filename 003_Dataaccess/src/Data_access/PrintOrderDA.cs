@@ -171,7 +171,6 @@ namespace Data_access
                     DbObject.AddInParameter(command, "@cPiaohao", DbType.String, entity.cPiaohao);
                 DbObject.AddInParameter(command, "@waybillState", DbType.Int32, entity.waybillState);
                 DbObject.AddInParameter(command, "@transportState", DbType.Int32, entity.transportState);
-                DbObject.AddInParameter(command, "@mgbf", DbType.Decimal, entity.mgbf);
 
                 bExcute = ((ExecuteReturnValue(command) == 0) ? true : false);
             }

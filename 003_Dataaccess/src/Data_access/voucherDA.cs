@@ -167,10 +167,6 @@ namespace Data_access
                         {
                             DbObject.AddInParameter(dbCmd, "@cblueoutno_id", DbType.String, entity.cblueoutno_id);
                         }
-                        if (entity !=null && !string.IsNullOrEmpty(entity.ccheck))
-                        {
-                            DbObject.AddInParameter(dbCmd, "@ccheck", DbType.String, entity.ccheck);
-                        }
                      int ire = ExecuteReturnValue(dbCmd);
                      IsCreate = ire == 0 ? true : false;
                  }  

@@ -190,10 +190,11 @@ namespace Data_access
             {
                 string cloumn = " *";
                 string table = "VouchMend";
-                string orderBy = " WHERE 1=1";
+                string orderBy = " WHERE 1=1 and iperiod=@iperiod";
 
                 string sqlString = string.Format("SELECT TOP 1 {0} FROM {1} WITH (NOLOCK) {2}", cloumn, table, orderBy);
                 DbCommand dbCommand = this.DbObject.GetSqlStringCommand(sqlString);
+                this.DbObject.AddInParameter(dbCommand, "@iperiod", DbType.Int32, entity.iperiod);
 
                 using (IDataReader rs = this.DbObject.ExecuteReader(dbCommand))
                 {

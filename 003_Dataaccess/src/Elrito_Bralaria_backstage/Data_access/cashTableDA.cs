@@ -210,10 +210,11 @@ namespace Data_access
             {
                 string fields = " *";
                 string table = "cashTable";
-                string where = " WHERE 1=1";
+                string where = " WHERE 1=1 and i_id=@i_id";
 
                 string sql = string.Format("SELECT TOP 1 {0} FROM {1} WITH (NOLOCK) {2}", fields, table, where);
                 DbCommand cmd = DbObject.GetSqlStringCommand(sql);
+                DbObject.AddInParameter(cmd, "@i_id", DbType.Int32, entity.i_id);
                
                 using (IDataReader reader = DbObject.ExecuteReader(cmd))
                 {
