@@ -2102,7 +2102,7 @@ CREATE TABLE Wage (
 )
 GO
 CREATE PROCEDURE AddWage @cWageCode nvarchar(50) = NULL, @cPsnCode nvarchar(50) = NULL, @cPsnName nvarchar(50) = NULL,
-    @mBasePay decimal(18,2) = NULL, @mSubsidy decimal(18,2) = NULL, @mBonus decimal(18,2) = NULL, @mReimbursement decimal(18,2) = NULL,
+    @mBasePay decimal(18,2) = 0, @mSubsidy decimal(18,2) = NULL, @mBonus decimal(18,2) = NULL, @mReimbursement decimal(18,2) = NULL,
     @mFine decimal(18,2) = NULL, @mOvertime decimal(18,2) = NULL, @mLeave decimal(18,2) = NULL, @mOhersAdd decimal(18,2) = NULL,
     @mOhersReduce decimal(18,2) = NULL, @mCompreInsur decimal(18,2) = NULL, @mPsnBurden decimal(18,2) = NULL, @mCmpBurden decimal(18,2) = NULL,
     @mTaxReturns decimal(18,2) = NULL, @mObjectAmount decimal(18,2) = NULL, @mIndivInTax decimal(18,2) = NULL, @mAfterTax decimal(18,2) = NULL,
@@ -2116,7 +2116,7 @@ VALUES (@cWageCode, @cPsnCode, @cPsnName, @mBasePay, @mSubsidy, @mBonus, @mReimb
     @iYPeriod, @cDeptCode, @bGrant)
 GO
 CREATE PROCEDURE UpdateWage @cWageCode nvarchar(50) = NULL, @cPsnCode nvarchar(50) = NULL, @cPsnName nvarchar(50) = NULL,
-    @mBasePay decimal(18,2) = NULL, @mSubsidy decimal(18,2) = NULL, @mBonus decimal(18,2) = NULL, @mReimbursement decimal(18,2) = NULL,
+    @mBasePay decimal(18,2) = 0, @mSubsidy decimal(18,2) = NULL, @mBonus decimal(18,2) = NULL, @mReimbursement decimal(18,2) = NULL,
     @mFine decimal(18,2) = NULL, @mOvertime decimal(18,2) = NULL, @mLeave decimal(18,2) = NULL, @mOhersAdd decimal(18,2) = NULL,
     @mOhersReduce decimal(18,2) = NULL, @mCompreInsur decimal(18,2) = NULL, @mPsnBurden decimal(18,2) = NULL, @mCmpBurden decimal(18,2) = NULL,
     @mTaxReturns decimal(18,2) = NULL, @mObjectAmount decimal(18,2) = NULL, @mIndivInTax decimal(18,2) = NULL, @mAfterTax decimal(18,2) = NULL,
@@ -2749,41 +2749,48 @@ GO
 -- opening of the first period of the year, final = VouchSum opening of @iYPeriod plus its booked voucher lines;
 -- assets debit-positive, liabilities and equity credit-positive.
 -- Directions are the words that VouchSum (cbegind_c) and code (idirection) hold: 借 debit, 贷 credit, 平 nil.
+-- The chart of accounts is kept per year: the reports read the accounts of the year of their period, or with iyear 0.
 CREATE TABLE MaxID (
-    cVouchType nvarchar(50) PRIMARY KEY,
+    cVouchType nvarchar(50) NOT NULL PRIMARY KEY,
     imaxId int
 )
 GO
 CREATE TABLE MaxVouchID (
-    iYPeroid nvarchar(20),
-    csign nvarchar(50),
+    iYPeroid nvarchar(20) NOT NULL,
+    csign nvarchar(50) NOT NULL,
     imaxId int,
     PRIMARY KEY (iYPeroid, csign)
 )
 GO
 CREATE TABLE UniqueCode (
-    type int PRIMARY KEY,
+    type int NOT NULL PRIMARY KEY,
     cvalue int
 )
 GO
 CREATE PROCEDURE sp_GetID @cVouchType nvarchar(50) = NULL, @iAmount int = 1, @imaxId int = NULL OUTPUT
 AS
+BEGIN TRANSACTION;
 UPDATE MaxID SET imaxId = imaxId + @iAmount WHERE cVouchType = @cVouchType;
 INSERT INTO MaxID (cVouchType, imaxId) SELECT @cVouchType, @iAmount WHERE NOT EXISTS (SELECT 1 FROM MaxID WHERE cVouchType = @cVouchType);
-SELECT @imaxId = imaxId FROM MaxID WHERE cVouchType = @cVouchType
+SELECT @imaxId = imaxId FROM MaxID WHERE cVouchType = @cVouchType;
+COMMIT TRANSACTION
 GO
 CREATE PROCEDURE sp_GetVouchID @iYPeroid nvarchar(20) = NULL, @csign nvarchar(50) = NULL, @iAmount int = 1, @imaxId int = NULL OUTPUT
 AS
+BEGIN TRANSACTION;
 UPDATE MaxVouchID SET imaxId = imaxId + @iAmount WHERE iYPeroid = @iYPeroid AND csign = @csign;
 INSERT INTO MaxVouchID (iYPeroid, csign, imaxId) SELECT @iYPeroid, @csign, @iAmount
 WHERE NOT EXISTS (SELECT 1 FROM MaxVouchID WHERE iYPeroid = @iYPeroid AND csign = @csign);
-SELECT @imaxId = imaxId FROM MaxVouchID WHERE iYPeroid = @iYPeroid AND csign = @csign
+SELECT @imaxId = imaxId FROM MaxVouchID WHERE iYPeroid = @iYPeroid AND csign = @csign;
+COMMIT TRANSACTION
 GO
 CREATE PROCEDURE GetUnique @type int = NULL, @cvalue int = NULL OUTPUT
 AS
+BEGIN TRANSACTION;
 UPDATE UniqueCode SET cvalue = cvalue + 1 WHERE type = @type;
 INSERT INTO UniqueCode (type, cvalue) SELECT @type, 1 WHERE NOT EXISTS (SELECT 1 FROM UniqueCode WHERE type = @type);
-SELECT @cvalue = cvalue FROM UniqueCode WHERE type = @type
+SELECT @cvalue = cvalue FROM UniqueCode WHERE type = @type;
+COMMIT TRANSACTION
 GO
 CREATE PROCEDURE PROC_Bill_Balance @iYPeriod1 nvarchar(20) = NULL, @iYPeriod2 nvarchar(20) = NULL, @ibk int = NULL,
     @c_code1 nvarchar(50) = NULL, @c_code2 nvarchar(50) = NULL, @n_jc1 int = NULL, @n_jc2 int = NULL, @isend int = NULL,
@@ -2802,7 +2809,8 @@ FROM (SELECT c.ccode, c.ccode_name, c.igrade,
     FROM code c
     WHERE (@c_code1 IS NULL OR c.ccode >= @c_code1) AND (@c_code2 IS NULL OR c.ccode <= @c_code2 OR c.ccode LIKE @c_code2 + '%')
         AND (@n_jc1 IS NULL OR c.igrade >= @n_jc1) AND (@n_jc2 IS NULL OR c.igrade <= @n_jc2)
-        AND (@isend IS NULL OR @isend <> 1 OR c.bend = 1) AND (@kmlx IS NULL OR c.cclass = @kmlx)) b
+        AND (@isend IS NULL OR @isend <> 1 OR c.bend = 1) AND (@kmlx IS NULL OR c.cclass = @kmlx)
+        AND (@iYPeriod1 IS NULL OR c.iyear IN (0, @iYPeriod1 / 100))) b
 ORDER BY ccode
 GO
 CREATE PROCEDURE PROC_Bill_MSA @where nvarchar(4000) = NULL, @rAux nvarchar(1000) = NULL
@@ -2826,7 +2834,7 @@ SELECT c.ccode, c.ccode_name,
     ISNULL(SUM(CASE WHEN c.idirection = '贷' THEN v.mc ELSE v.md END), 0) AS mYear
 FROM code c LEFT JOIN voucher v ON v.ccode LIKE c.ccode + '%' AND v.ibook = 1
     AND v.iYPeriod >= @iYPeriod / 100 * 100 + 1 AND v.iYPeriod <= @iYPeriod
-WHERE c.igrade = 1 AND c.ccode LIKE '6%'
+WHERE c.igrade = 1 AND c.ccode LIKE '6%' AND c.iyear IN (0, @iYPeriod / 100)
 GROUP BY c.ccode, c.ccode_name, c.idirection
 ORDER BY c.ccode
 GO
@@ -2845,22 +2853,22 @@ AS
 DELETE FROM Bill_BalanceSheet WHERE iyperiod = @iYPeriod;
 INSERT INTO Bill_BalanceSheet (iyperiod, assets, mAssYearBegin, mAssFinal, liabilities, mLiaYearBegin, mLiaFinal)
 SELECT @iYPeriod, a.ccode_name, a.mYearBegin, a.mFinal, l.ccode_name, -l.mYearBegin, -l.mFinal
-FROM (SELECT ROW_NUMBER() OVER (ORDER BY ccode) AS iseq FROM code WHERE igrade = 1) n
+FROM (SELECT ROW_NUMBER() OVER (ORDER BY ccode) AS iseq FROM code WHERE igrade = 1 AND iyear IN (0, @iYPeriod / 100)) n
 LEFT JOIN (SELECT ROW_NUMBER() OVER (ORDER BY c.ccode) AS iseq, c.ccode_name,
         ISNULL((SELECT SUM(CASE WHEN s.cbegind_c = '贷' THEN -s.mb ELSE s.mb END) FROM VouchSum s
             WHERE s.ccode = c.ccode AND s.iYPeriod = @iYPeriod / 100 * 100 + 1), 0) AS mYearBegin,
         ISNULL((SELECT SUM(CASE WHEN s.cbegind_c = '贷' THEN -s.mb ELSE s.mb END) FROM VouchSum s
             WHERE s.ccode = c.ccode AND s.iYPeriod = @iYPeriod), 0)
         + ISNULL((SELECT SUM(v.md - v.mc) FROM voucher v WHERE v.ccode LIKE c.ccode + '%' AND v.ibook = 1 AND v.iYPeriod = @iYPeriod), 0) AS mFinal
-    FROM code c WHERE c.igrade = 1 AND c.ccode LIKE '1%') a ON a.iseq = n.iseq
+    FROM code c WHERE c.igrade = 1 AND c.ccode LIKE '1%' AND c.iyear IN (0, @iYPeriod / 100)) a ON a.iseq = n.iseq
 LEFT JOIN (SELECT ROW_NUMBER() OVER (ORDER BY c.ccode) AS iseq, c.ccode_name,
         ISNULL((SELECT SUM(CASE WHEN s.cbegind_c = '贷' THEN -s.mb ELSE s.mb END) FROM VouchSum s
             WHERE s.ccode = c.ccode AND s.iYPeriod = @iYPeriod / 100 * 100 + 1), 0) AS mYearBegin,
         ISNULL((SELECT SUM(CASE WHEN s.cbegind_c = '贷' THEN -s.mb ELSE s.mb END) FROM VouchSum s
             WHERE s.ccode = c.ccode AND s.iYPeriod = @iYPeriod), 0)
         + ISNULL((SELECT SUM(v.md - v.mc) FROM voucher v WHERE v.ccode LIKE c.ccode + '%' AND v.ibook = 1 AND v.iYPeriod = @iYPeriod), 0) AS mFinal
-    FROM code c WHERE c.igrade = 1 AND (c.ccode LIKE '2%' OR c.ccode LIKE '4%')) l ON l.iseq = n.iseq
-WHERE a.iseq IS NOT NULL OR l.iseq IS NOT NULL
+    FROM code c WHERE c.igrade = 1 AND (c.ccode LIKE '2%' OR c.ccode LIKE '4%') AND c.iyear IN (0, @iYPeriod / 100)) l ON l.iseq = n.iseq
+WHERE (a.iseq IS NOT NULL OR l.iseq IS NOT NULL) AND @iYPeriod IS NOT NULL
 ORDER BY n.iseq;
 SELECT assets, mAssYearBegin, mAssFinal, liabilities, mLiaYearBegin, mLiaFinal FROM Bill_BalanceSheet WHERE iyperiod = @iYPeriod ORDER BY iseq
 GO

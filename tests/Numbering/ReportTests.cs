@@ -24,7 +24,11 @@ namespace Backend.Tests.Numbering
                 new[] { "100201", "Bank ICBC", "2", "资产", "借", "1" }, new[] { "1122", "Receivables", "1", "资产", "借", "1" },
                 new[] { "2202", "Payables", "1", "负债", "贷", "1" }, new[] { "4001", "Capital", "1", "权益", "贷", "1" },
                 new[] { "6001", "Revenue", "1", "损益", "贷", "1" }, new[] { "6602", "Admin expenses", "1", "损益", "借", "1" } })
-                Assert.True(codes.Createcode(new codeML { ccode = c[0], ccode_name = c[1], igrade = int.Parse(c[2]), cclass = c[3], idirection = c[4], bend = int.Parse(c[5]) }));
+            {
+                // The chart of 2026 (6602 kept for every year, iyear 0) beside the chart of 2025.
+                Assert.True(codes.Createcode(new codeML { ccode = c[0], ccode_name = c[1], igrade = int.Parse(c[2]), cclass = c[3], idirection = c[4], bend = int.Parse(c[5]), iyear = c[0] == "6602" ? 0 : 2026 }));
+                Assert.True(codes.Createcode(new codeML { ccode = c[0], ccode_name = c[1] + " 2025", igrade = int.Parse(c[2]), cclass = c[3], idirection = c[4], bend = int.Parse(c[5]), iyear = 2025 }));
+            }
 
             // Openings as the ledger keeps them: amount and direction.
             Sum(202601, "1001", "借", 500); Sum(202601, "1002", "借", 1000); Sum(202601, "100201", "借", 1000);
@@ -135,6 +139,7 @@ namespace Backend.Tests.Numbering
                 Assert.Equal(expected, finance.getBill_BalanceSheetList("202602").ConvertAll(r => string.Join(" ", r.assets, r.mAssYearBegin.ToString("0.##"),
                     r.mAssFinal.ToString("0.##"), r.liabilities, r.mLiaYearBegin.ToString("0.##"), r.mLiaFinal.ToString("0.##"))));
             Assert.Equal(300m, finance.getBill_BalanceSheetList("202601")[0].mAssFinal);
+            Assert.Empty(finance.getBill_BalanceSheetList(""));
             Assert.Equal(6, new Bill_BalanceSheetBL().getCounts(""));
             AssertNoErrorLogged();
         }

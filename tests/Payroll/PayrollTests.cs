@@ -275,6 +275,8 @@ namespace Backend.Tests.Payroll
             Assert.Equal(900m, changed.mBonus);
             Assert.Equal(2, changed.rWageType);
             Assert.Equal(5500m, bl.getMBasePay("P01"));
+            Assert.True(bl.updateWage(new WageML { cWageCode = "W02", cPsnCode = "P02", cPsnName = "Li", mBasePay = 0m, iYPeriod = "2026-03" }));
+            Assert.Equal(0m, bl.getMBasePay("P02"));
 
             Assert.True(bl.ExeSql("update Wage set bGrant = 1 where iYPeriod = '2026-03' and bGrant is null"));
             Assert.Equal(2, bl.getCounts("where bGrant = 1"));
