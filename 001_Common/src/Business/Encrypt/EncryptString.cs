@@ -46,7 +46,8 @@ namespace Business.Common.Encrypt
                         byte[] bytes = Encoding.UTF8.GetBytes(text);
                         crypto.Write(bytes, 0, bytes.Length);
                     }
-                    return ToHex(stream.ToArray());
+                    byte[] data = stream.ToArray();
+                    return ToHex(data) + ToHex(ComputeMac(key, data, data.Length));
                 }
             }
         }
@@ -63,14 +64,38 @@ namespace Business.Common.Encrypt
             using (Aes aes = CreateAes(key))
             {
                 int ivLength = aes.BlockSize / 8;
+                int dataLength = bytes.Length - 32;
+                if (dataLength < ivLength)
+                {
+                    throw new CryptographicException();
+                }
+                byte[] mac = ComputeMac(key, bytes, dataLength);
+                int diff = 0;
+                for (int i = 0; i < mac.Length; i++)
+                {
+                    diff |= mac[i] ^ bytes[dataLength + i];
+                }
+                if (diff != 0)
+                {
+                    throw new CryptographicException();
+                }
                 byte[] iv = new byte[ivLength];
                 Array.Copy(bytes, iv, ivLength);
                 aes.IV = iv;
                 using (ICryptoTransform decryptor = aes.CreateDecryptor())
                 {
-                    byte[] plain = decryptor.TransformFinalBlock(bytes, ivLength, bytes.Length - ivLength);
+                    byte[] plain = decryptor.TransformFinalBlock(bytes, ivLength, dataLength - ivLength);
                     return Encoding.UTF8.GetString(plain);
                 }
+            }
+        }
+
+        private static byte[] ComputeMac(string key, byte[] data, int count)
+        {
+            using (SHA256 sha = SHA256.Create())
+            using (HMACSHA256 hmac = new HMACSHA256(sha.ComputeHash(Encoding.UTF8.GetBytes("mac:" + key))))
+            {
+                return hmac.ComputeHash(data, 0, count);
             }
         }
 
