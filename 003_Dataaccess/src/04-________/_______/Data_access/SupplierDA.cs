@@ -133,7 +133,7 @@ namespace Data_access
                 {
                     this.DbObject.AddInParameter(dbCommand, "@cVenAccount", DbType.String, entity.cVenAccount);
                 }
-                if (entity.iVenTaxRate != 0)
+                if (entity.iVenTaxRate != -1)
                 {
                     this.DbObject.AddInParameter(dbCommand, "@iVenTaxRate", DbType.Int32, entity.iVenTaxRate);
                 }
