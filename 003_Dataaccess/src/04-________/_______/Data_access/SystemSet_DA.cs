@@ -44,7 +44,7 @@ namespace Data_access
             }
             catch (Exception er)
             {
-
+                throw;
 
             }
             return SystemSet_ModelList;
@@ -85,7 +85,7 @@ namespace Data_access
             }
             catch (Exception er)
             {
-
+                throw;
             }
         }
 
