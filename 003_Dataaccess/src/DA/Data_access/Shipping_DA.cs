@@ -59,6 +59,7 @@ namespace Data_access
             }
             catch (System.Exception)
             {
+                throw;
             }
             return result;
         }
@@ -114,6 +115,7 @@ namespace Data_access
             }
             catch (System.Exception)
             {
+                throw;
             }
 
         }
