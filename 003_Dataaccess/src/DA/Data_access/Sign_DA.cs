@@ -110,6 +110,7 @@ namespace Data_access
             }
             catch (System.Exception)
             {
+                throw;
             }
 
         }
