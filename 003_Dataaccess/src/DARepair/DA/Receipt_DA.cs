@@ -184,6 +184,7 @@ namespace Data_access
             }
             catch (Exception ex)
             {
+                throw;
 
             }
 
@@ -210,6 +211,7 @@ namespace Data_access
             }
             catch (Exception ex)
             {
+                throw;
 
             }
 
@@ -239,7 +241,7 @@ namespace Data_access
 
                 DbObject.AddInParameter(dbCommand, "@BillSignMan", DbType.String, entity.BillSignMan);
 
-                DbObject.AddInParameter(dbCommand, "@SignDate", DbType.DateTime, entity.SignDate);
+                DbObject.AddInParameter(dbCommand, "@SignDate", DbType.DateTime, entity.SignDate == DateTime.MinValue ? System.Data.SqlTypes.SqlDateTime.MinValue : entity.SignDate);
 
                 DbObject.AddInParameter(dbCommand, "@BeSign", DbType.Boolean, entity.BeSign);
 
@@ -247,7 +249,7 @@ namespace Data_access
 
                 DbObject.AddInParameter(dbCommand, "@HdDealDot", DbType.String, entity.HdDealDot);
 
-                DbObject.AddInParameter(dbCommand, "@HdSignDate", DbType.DateTime, entity.HdSignDate);
+                DbObject.AddInParameter(dbCommand, "@HdSignDate", DbType.DateTime, entity.HdSignDate == DateTime.MinValue ? System.Data.SqlTypes.SqlDateTime.MinValue : entity.HdSignDate);
 
                 DbObject.AddInParameter(dbCommand, "@HdState", DbType.Boolean, entity.HdState);
 
@@ -255,7 +257,7 @@ namespace Data_access
 
                 DbObject.AddInParameter(dbCommand, "@SendDot", DbType.String, entity.SendDot);
 
-                DbObject.AddInParameter(dbCommand, "@SendDate", DbType.DateTime, entity.SendDate);
+                DbObject.AddInParameter(dbCommand, "@SendDate", DbType.DateTime, entity.SendDate == DateTime.MinValue ? System.Data.SqlTypes.SqlDateTime.MinValue : entity.SendDate);
 
                 DbObject.AddInParameter(dbCommand, "@SendRemark", DbType.String, entity.SendRemark);
 
@@ -263,7 +265,7 @@ namespace Data_access
 
                 DbObject.AddInParameter(dbCommand, "@BackDot", DbType.String, entity.BackDot);
 
-                DbObject.AddInParameter(dbCommand, "@BackDate", DbType.DateTime, entity.BackDate);
+                DbObject.AddInParameter(dbCommand, "@BackDate", DbType.DateTime, entity.BackDate == DateTime.MinValue ? System.Data.SqlTypes.SqlDateTime.MinValue : entity.BackDate);
 
                 DbObject.AddInParameter(dbCommand, "@BackState", DbType.Boolean, entity.BackState);
 
@@ -271,7 +273,7 @@ namespace Data_access
 
                 DbObject.AddInParameter(dbCommand, "@GiveDot", DbType.String, entity.GiveDot);
 
-                DbObject.AddInParameter(dbCommand, "@GiveDate", DbType.DateTime, entity.GiveDate);
+                DbObject.AddInParameter(dbCommand, "@GiveDate", DbType.DateTime, entity.GiveDate == DateTime.MinValue ? System.Data.SqlTypes.SqlDateTime.MinValue : entity.GiveDate);
 
                 DbObject.AddInParameter(dbCommand, "@GiveState", DbType.Boolean, entity.GiveState);
 
