@@ -110,6 +110,10 @@ namespace Data_access
             bool result = false;
             try
             {
+                if (entity == null || (entity.cVouchType == null && entity.cBusinessType == null))
+                {
+                    return result;
+                }
                 string where = "  where 1=1  ";
                 if (entity != null && entity.cVouchType != null)
                 {
