@@ -42,7 +42,7 @@ namespace Data_access
             }
             catch (Exception)
             {
-
+                throw;
             }
 
             return list;
@@ -86,7 +86,7 @@ namespace Data_access
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
 
