@@ -106,7 +106,7 @@ namespace Data_access
             try
             {
                 string sSql = string.Format("update HomeDeli set CstartBacth=@CstartBacth,License=@License,DeliveryDot=@DeliveryDot,yds=@yds,hwjs=@hwjs,"+
-                    "shfhj=@shfhj,shlwf=@shlwf,DealMan=@DealMan,DealDate=@DealDate,Remark=@Remark " +
+                    "shfhj=@shfhj,shlwf=@shlwf,DealMan=@DealMan,DealDate=@DealDate,Remark=@Remark,Driver=@Driver " +
                     " where ID = @ID");
                 DbCommand cmd = DbObject.GetSqlStringCommand(sSql);
                 DbObject.AddInParameter(cmd, "@ID", DbType.Int32, entity.ID);
