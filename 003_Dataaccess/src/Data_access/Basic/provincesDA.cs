@@ -38,6 +38,7 @@ namespace Data_access
             }
             catch (Exception ex)
             {
+                throw;
             }
             return list;
         }
@@ -69,6 +70,7 @@ namespace Data_access
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
         public int Updateprovinces(provincesML entity)
