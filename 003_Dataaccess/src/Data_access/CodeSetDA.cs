@@ -321,7 +321,7 @@ namespace Data_access
             List<string> list = new List<string>();
             try
             {
-                string sql = "select distinct cBusinessType,iseq from CodeSet where cVouchType=@cVouchType order by iseq ";
+                string sql = "select cBusinessType from CodeSet where cVouchType=@cVouchType group by cBusinessType order by min(iseq) ";
                 DbCommand dbCommand = base.DbObject.GetSqlStringCommand(sql);
                 base.DbObject.AddInParameter(dbCommand, "@cVouchType", DbType.String, cVouchType);
                 using (IDataReader rdr = base.DbObject.ExecuteReader(dbCommand))
