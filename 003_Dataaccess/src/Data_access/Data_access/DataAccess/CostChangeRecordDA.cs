@@ -61,7 +61,7 @@ namespace Data_access
                     }
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { throw; }
             return list;
         }
 
@@ -116,7 +116,7 @@ namespace Data_access
                   DbObject.AddInParameter(sqlStringCommand, "@ID", System.Data.DbType.Int32, ID);
                 int iRet = ExecuteReturnValue(sqlStringCommand); 
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { throw; }
         }
         #endregion
 
