@@ -52,7 +52,7 @@ namespace Data_access
                     }
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception) { throw; }
             return list;
         }
 
@@ -100,7 +100,7 @@ namespace Data_access
                   DbObject.AddInParameter(sqlStringCommand, "@ID", System.Data.DbType.Int32, ID);
                 int iRet = ExecuteReturnValue(sqlStringCommand); 
             }
-            catch (Exception ex) { }
+            catch (Exception) { throw; }
         }
         #endregion
 
