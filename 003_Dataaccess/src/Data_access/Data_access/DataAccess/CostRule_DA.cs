@@ -104,7 +104,7 @@ namespace Data_access
                   DbObject.AddInParameter(sqlStringCommand, "@ID", System.Data.DbType.Int32, ID);
                 int iRet = ExecuteReturnValue(sqlStringCommand); 
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { throw; }
         }
         #endregion
 
