@@ -103,7 +103,7 @@ namespace Data_access
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
 
