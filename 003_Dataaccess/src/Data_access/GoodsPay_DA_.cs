@@ -99,7 +99,7 @@ namespace Data_access
                 int i = ExecuteReturnValue(cmd);
             }
             catch (Exception ex)
-            { }
+            { throw; }
         }
         public int UpdateGoodsPay(GoodsPay_Model entity)
         {
