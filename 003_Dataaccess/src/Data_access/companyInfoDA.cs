@@ -89,6 +89,7 @@ namespace Data_access
             }
             catch
             {
+                throw;
                 
             }
         }
