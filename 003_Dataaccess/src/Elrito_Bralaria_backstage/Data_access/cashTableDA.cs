@@ -278,9 +278,10 @@ namespace Data_access
             mm = 0;
             string sql = string.Format("select  case when   SUM(md)  >0 then  SUM(md)  else  SUM(mc) end as mm from cashTable   {0}",  where);
             DbCommand cmd = DbObject.GetSqlStringCommand(sql);
-            if (DbObject.ExecuteScalar(cmd) !=null)
+            object result = DbObject.ExecuteScalar(cmd);
+            if (result != null && result != DBNull.Value)
             {
-                mm = Convert.ToDecimal(DbObject.ExecuteScalar(cmd));
+                mm = Convert.ToDecimal(result);
             }
             return mm;
         }
