@@ -304,6 +304,8 @@ namespace Data_access
                         detailEntity.cCusDefine2 = DbFieldHelper.GetString(dataReader, "cCusDefine2");
                         detailEntity.cCusDefine3 = DbFieldHelper.GetString(dataReader, "cCusDefine3");
                         detailEntity.cAddress = DbFieldHelper.GetString(dataReader, "cAddress");
+                        detailEntity.cUseDot = DbFieldHelper.GetString(dataReader, "cUseDot");
+                        detailEntity.cIDs = DbFieldHelper.GetString(dataReader, "cIDs");
 
                     }
                 }
