@@ -91,6 +91,10 @@ namespace Data_access
             bool result = false;
             try
             {
+                if (entity == null || (entity.id == null && entity.transSection == null))
+                {
+                    return result;
+                }
                 String where = " where 1=1  ";
                 if (entity != null && entity.id != null)
                 {
