@@ -79,6 +79,7 @@ namespace Data_access
 			}
 			catch (Exception ex)
 			{
+				throw;
 			}
 			return list;
 		}
@@ -154,6 +155,7 @@ namespace Data_access
 			}
 			catch (Exception ex)
 			{
+				throw;
 			}
 		}
 
