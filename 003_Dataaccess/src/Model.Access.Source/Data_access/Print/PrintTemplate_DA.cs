@@ -118,6 +118,7 @@ namespace Data_access
             catch (Exception ex)
             {
 
+                throw;
             }
         }
         public  int UpdatePrintTemplate(PrintTemplate_Model entity)
