@@ -96,22 +96,22 @@ namespace Data_access
                 if (entity.cWageCode != null) { DbObject.AddInParameter(cmd, "@cWageCode", DbType.String, entity.cWageCode); }
                 if (entity.cPsnCode != null) { DbObject.AddInParameter(cmd, "@cPsnCode", DbType.String, entity.cPsnCode); }
                 if (entity.cPsnName != null) { DbObject.AddInParameter(cmd, "@cPsnName", DbType.String, entity.cPsnName); }
-                if (entity.mBasePay != 0) { DbObject.AddInParameter(cmd, "@mBasePay", DbType.Decimal, entity.mBasePay); }
-                if (entity.mSubsidy != 0) { DbObject.AddInParameter(cmd, "@mSubsidy", DbType.Decimal, entity.mSubsidy); }
-                if (entity.mBonus != 0) { DbObject.AddInParameter(cmd, "@mBonus", DbType.Decimal, entity.mBonus); }
-                if (entity.mReimbursement != 0) { DbObject.AddInParameter(cmd, "@mReimbursement", DbType.Decimal, entity.mReimbursement); }
-                if (entity.mFine != 0) { DbObject.AddInParameter(cmd, "@mFine", DbType.Decimal, entity.mFine); }
-                if (entity.mOvertime != 0) { DbObject.AddInParameter(cmd, "@mOvertime", DbType.Decimal, entity.mOvertime); }
-                if (entity.mLeave != 0) { DbObject.AddInParameter(cmd, "@mLeave", DbType.Decimal, entity.mLeave); }
-                if (entity.mOhersAdd != 0) { DbObject.AddInParameter(cmd, "@mOhersAdd", DbType.Decimal, entity.mOhersAdd); }
-                if (entity.mOhersReduce != 0) { DbObject.AddInParameter(cmd, "@mOhersReduce", DbType.Decimal, entity.mOhersReduce); }
-                if (entity.mCompreInsur != 0) { DbObject.AddInParameter(cmd, "@mCompreInsur", DbType.Decimal, entity.mCompreInsur); }
-                if (entity.mPsnBurden != 0) { DbObject.AddInParameter(cmd, "@mPsnBurden", DbType.Decimal, entity.mPsnBurden); }
-                if (entity.mCmpBurden != 0) { DbObject.AddInParameter(cmd, "@mCmpBurden", DbType.Decimal, entity.mCmpBurden); }
-                if (entity.mTaxReturns != 0) { DbObject.AddInParameter(cmd, "@mTaxReturns", DbType.Decimal, entity.mTaxReturns); }
-                if (entity.mObjectAmount != 0) { DbObject.AddInParameter(cmd, "@mObjectAmount", DbType.Decimal, entity.mObjectAmount); }
-                if (entity.mIndivInTax != 0) { DbObject.AddInParameter(cmd, "@mIndivInTax", DbType.Decimal, entity.mIndivInTax); }
-                if (entity.mAfterTax != 0) { DbObject.AddInParameter(cmd, "@mAfterTax", DbType.Decimal, entity.mAfterTax); }
+                DbObject.AddInParameter(cmd, "@mBasePay", DbType.Decimal, entity.mBasePay);
+                DbObject.AddInParameter(cmd, "@mSubsidy", DbType.Decimal, entity.mSubsidy);
+                DbObject.AddInParameter(cmd, "@mBonus", DbType.Decimal, entity.mBonus);
+                DbObject.AddInParameter(cmd, "@mReimbursement", DbType.Decimal, entity.mReimbursement);
+                DbObject.AddInParameter(cmd, "@mFine", DbType.Decimal, entity.mFine);
+                DbObject.AddInParameter(cmd, "@mOvertime", DbType.Decimal, entity.mOvertime);
+                DbObject.AddInParameter(cmd, "@mLeave", DbType.Decimal, entity.mLeave);
+                DbObject.AddInParameter(cmd, "@mOhersAdd", DbType.Decimal, entity.mOhersAdd);
+                DbObject.AddInParameter(cmd, "@mOhersReduce", DbType.Decimal, entity.mOhersReduce);
+                DbObject.AddInParameter(cmd, "@mCompreInsur", DbType.Decimal, entity.mCompreInsur);
+                DbObject.AddInParameter(cmd, "@mPsnBurden", DbType.Decimal, entity.mPsnBurden);
+                DbObject.AddInParameter(cmd, "@mCmpBurden", DbType.Decimal, entity.mCmpBurden);
+                DbObject.AddInParameter(cmd, "@mTaxReturns", DbType.Decimal, entity.mTaxReturns);
+                DbObject.AddInParameter(cmd, "@mObjectAmount", DbType.Decimal, entity.mObjectAmount);
+                DbObject.AddInParameter(cmd, "@mIndivInTax", DbType.Decimal, entity.mIndivInTax);
+                DbObject.AddInParameter(cmd, "@mAfterTax", DbType.Decimal, entity.mAfterTax);
                 if (entity.rWageType != 0) { DbObject.AddInParameter(cmd, "@rWageType", DbType.Int32, entity.rWageType); }
                 if (entity.iYPeriod != null) { DbObject.AddInParameter(cmd, "@iYPeriod", DbType.String, entity.iYPeriod); }
 
