@@ -57,6 +57,7 @@ namespace Data_access
             }
             catch (Exception)
             {
+                throw;
             }
 
             return list;
@@ -109,6 +110,7 @@ namespace Data_access
             }
             catch (Exception)
             {
+                throw;
             }
             
         }
