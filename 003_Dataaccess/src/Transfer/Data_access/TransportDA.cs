@@ -454,6 +454,7 @@ namespace Data_access
                         m.dTransportPayDate = DbFieldHelper.GetDateTime(dr, "dTransportPayDate");
                         m.cTransportPayRemark = DbFieldHelper.GetString(dr, "cTransportPayRemark");
                         m.mTransport = DbFieldHelper.GetDecimal(dr, "mTransport");
+                        m.mPaidTransport = DbFieldHelper.GetDecimal(dr, "mPaidTransport");
                         m.cTransportDot = DbFieldHelper.GetString(dr, "cTransportDot");
                         m.bCollection = DbFieldHelper.GetInt(dr, "bCollection");
                         m.mCollection = DbFieldHelper.GetDecimal(dr, "mCollection");
