@@ -144,9 +144,13 @@ namespace Data_access
 			bool returnValue = false;
 			try
 			{
-				DbCommand dbCommand = this.DbObject.GetSqlStringCommand("delete from Bill_BalanceSheet where assets=@assets");
+				DbCommand dbCommand = this.DbObject.GetSqlStringCommand("delete from Bill_BalanceSheet where assets=@assets" + (string.IsNullOrEmpty(entity.iyperiod) ? "" : " and iyperiod=@iyperiod"));
 			
 				this.DbObject.AddInParameter(dbCommand,"@assets", DbType.String,entity.assets);
+				if (!string.IsNullOrEmpty(entity.iyperiod))
+				{
+					this.DbObject.AddInParameter(dbCommand,"@iyperiod", DbType.String,entity.iyperiod);
+				}
 
 				returnValue = Convert.ToBoolean(this.ExecuteReturnValue(dbCommand) == 0 ? 1 : 0);
 			}
@@ -184,7 +188,7 @@ namespace Data_access
                     where += " and  iyperiod = @iyperiod ";
 				}
 
-				string selectSql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)",pageinfo.PageSize,columns,order,tableName,where,pageinfo.PageIndex);
+				string selectSql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber",pageinfo.PageSize,columns,order,tableName,where,pageinfo.PageIndex);
 				
 				DbCommand dbCommond = this.DbObject.GetSqlStringCommand(selectSql);
 				if (entity != null && !string.IsNullOrEmpty(entity.iyperiod))
