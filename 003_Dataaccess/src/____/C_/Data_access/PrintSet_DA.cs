@@ -106,7 +106,7 @@ namespace Data_access
            }
            catch (Exception ex)
            {
-
+               throw;
            }
 
        }
