@@ -57,7 +57,7 @@ namespace Data_access
             }
             catch (Exception ex)
             {
-
+                throw;
             }
 
             return resList;
@@ -115,7 +115,7 @@ namespace Data_access
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
 
