@@ -89,15 +89,15 @@ namespace Data_access
                 {
                     DbObject.AddInParameter(dbCommand, "@cbegind_c_engl", DbType.String, entity.cbegind_c_engl);
                 }
-                if (entity != null && entity.mb > -1)
+                if (entity != null)
                 {
                     DbObject.AddInParameter(dbCommand, "@mb", DbType.Decimal, entity.mb);
                 }
-                if (entity != null && entity.md > -1)
+                if (entity != null)
                 {
                     DbObject.AddInParameter(dbCommand, "@md", DbType.Decimal, entity.md);
                 }
-                if (entity != null && entity.mc > -1)
+                if (entity != null)
                 {
                     DbObject.AddInParameter(dbCommand, "@mc", DbType.Decimal, entity.mc);
                 }
@@ -109,7 +109,7 @@ namespace Data_access
                 {
                     DbObject.AddInParameter(dbCommand, "@cendd_c_engl", DbType.String, entity.cendd_c_engl);
                 }
-                if (entity != null && entity.me > -1)
+                if (entity != null)
                 {
                     DbObject.AddInParameter(dbCommand, "@me", DbType.Decimal, entity.me);
                 }
