@@ -612,6 +612,10 @@ namespace Data_access
                         entitys.dWeight = DbFieldHelper.GetDecimal(reader, "dWeight");
                         entitys.iArrivalNum = DbFieldHelper.GetInt(reader, "iArrivalNum");
                         entitys.dCube = DbFieldHelper.GetDecimal(reader, "dCube");
+                        entitys.bArrival = DbFieldHelper.GetInt(reader, "bArrival");
+                        entitys.bStart = DbFieldHelper.GetInt(reader, "bStart");
+                        entitys.bSto = DbFieldHelper.GetInt(reader, "bSto");
+                        entitys.cStoRemark = DbFieldHelper.GetString(reader, "cStoRemark");
                     }
                 }
             }
