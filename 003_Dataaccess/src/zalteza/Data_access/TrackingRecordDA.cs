@@ -53,6 +53,7 @@ namespace Data_access
             }
             catch (Exception ex)
             {
+                throw;
             }
            
             return list;
@@ -106,6 +107,7 @@ namespace Data_access
             }
             catch (Exception ex)
             {
+                throw;
             }
            
         }
