@@ -150,7 +150,7 @@ namespace Data_access
                 {
                     where += " and  cPOrderCode = @cPOrderCode ";
                 }
-                string strSqlString = string.Format(@"SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)", new object[] { pageinfo.PageSize, fields, order, tablename, where, pageinfo.PageIndex });
+                string strSqlString = string.Format(@"SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber", new object[] { pageinfo.PageSize, fields, order, tablename, where, pageinfo.PageIndex });
                 DbCommand dbCommand = this.DbObject.GetSqlStringCommand(strSqlString);
 
 

@@ -201,7 +201,7 @@ namespace Data_access
                     where = swhere;
                 }
 
-                string sql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)", pageinfo.PageSize, rowFields, orderby, tablename, where, pageinfo.PageIndex);
+                string sql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber", pageinfo.PageSize, rowFields, orderby, tablename, where, pageinfo.PageIndex);
 
                 DbCommand dbCmd = DbObject.GetSqlStringCommand(sql);
                 if (byId)

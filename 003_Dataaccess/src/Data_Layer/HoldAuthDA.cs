@@ -142,7 +142,7 @@ namespace Data_access
                 {
                     whereClause += " and  cAcc_Id = @cAcc_Id ";
                 }
-                string sSql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)",
+                string sSql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber",
                     pageinfo.PageSize, selectColumn, orderColumn, tableName, whereClause, pageinfo.PageIndex);
                 DbCommand cmd = DbObject.GetSqlStringCommand(sSql);
                 if (entity != null && !string.IsNullOrEmpty(entity.cAcc_Id))

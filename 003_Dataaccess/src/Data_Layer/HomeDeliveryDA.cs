@@ -201,7 +201,7 @@ namespace Data_access
                 else
                     whereClause = swhere;
          
-                string sSql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)",
+                string sSql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber",
                     pageinfo.PageSize, selectColumn, orderColumn, tableName, whereClause, pageinfo.PageIndex);
                 DbCommand cmd = DbObject.GetSqlStringCommand(sSql);
                 if (swhere == "" && entity != null && !string.IsNullOrEmpty(entity.cHomeDelCode))

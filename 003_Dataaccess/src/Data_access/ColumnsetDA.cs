@@ -134,7 +134,7 @@ namespace Data_access
                 {
                     where += " and  cKey = @cKey ";
                 }
-                string sql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)", pageinfo.PageSize, fields, key, table, where, pageinfo.PageIndex);
+                string sql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber", pageinfo.PageSize, fields, key, table, where, pageinfo.PageIndex);
                 DbCommand dbCommand = base.DbObject.GetSqlStringCommand(sql);
                 if (entity != null && !string.IsNullOrEmpty(entity.cKey))
                 {

@@ -284,7 +284,7 @@ namespace Data_access
                     strwhere = swhere;
                 }
 
-                string sql = $"SELECT TOP  {pageinfo.PageSize} {filed} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {indexkey}) AS RowNumber,* FROM {tablename}  {strwhere}) A WHERE RowNumber > {pageinfo.PageSize}*({pageinfo.PageIndex}-1)";
+                string sql = $"SELECT TOP  {pageinfo.PageSize} {filed} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {indexkey}) AS RowNumber,* FROM {tablename}  {strwhere}) A WHERE RowNumber > {pageinfo.PageSize}*({pageinfo.PageIndex}-1) ORDER BY RowNumber";
                 DbCommand dbCmd = this.DbObject.GetSqlStringCommand(sql);
                 if (useCodeParam)
                 {

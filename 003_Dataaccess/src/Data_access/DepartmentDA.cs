@@ -265,7 +265,7 @@ namespace Data_access
                 {
                     strwhere = swhere;
                 }
-                string strsql = string.Format(@"SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)", pageinfo.PageSize, strfiled, strorder, strtable, strwhere, pageinfo.PageIndex);               
+                string strsql = string.Format(@"SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber", pageinfo.PageSize, strfiled, strorder, strtable, strwhere, pageinfo.PageIndex);               
                 DbCommand dbCommand = DbObject.GetSqlStringCommand(strsql);
                 if (entity != null && !string.IsNullOrEmpty(entity.cDepCode))
                 {

@@ -158,7 +158,7 @@ namespace Data_access
                 {
                     strwhere += string.Format(" and  rState = '{0}' ", entity.rState);
                 }
-                var strsql = string.Format(@"SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)", pageinfo.PageSize, strfiled, strorder, strtable, strwhere, pageinfo.PageIndex);
+                var strsql = string.Format(@"SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber", pageinfo.PageSize, strfiled, strorder, strtable, strwhere, pageinfo.PageIndex);
                 DbCommand dbCommand = DbObject.GetSqlStringCommand(strsql);               
                 if (entity != null && !string.IsNullOrEmpty(entity.cbusType))
                 {

@@ -148,7 +148,7 @@ namespace Data_access
                 {
                     orderbys += " and  cFiveRiCode = @cFiveRiCode ";
                 }
-                string sqlCommandText = string.Format(@"SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)"
+                string sqlCommandText = string.Format(@"SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber"
                                                          , pageinfo.PageSize, columns, identitycolumn, tableNames, orderbys, pageinfo.PageIndex);
                 DbCommand cmd = DbObject.GetSqlStringCommand(sqlCommandText);
                 if (entity != null && !string.IsNullOrEmpty(entity.cFiveRiCode))

@@ -375,7 +375,7 @@ namespace Data_access
                 
                 //分页SQL    
                 string strSQL = string.Format(
-                        "SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2} DESC) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)"
+                        "SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2} DESC) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber"
                         , pageinfo.PageSize, strColumn, cPOrderCode, strFrom, strWhere, pageinfo.PageIndex);
 
                 DbCommand command = DbObject.GetSqlStringCommand(strSQL);
@@ -693,7 +693,7 @@ namespace Data_access
 
                 //分页SQL    
                 string strSQL = string.Format(
-                        "SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)"
+                        "SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber"
                         , pageinfo.PageSize, strColumn, cPOrderCode, strFrom, where, pageinfo.PageIndex);
 
                 DbCommand command = DbObject.GetSqlStringCommand(strSQL);

@@ -146,7 +146,7 @@ namespace Data_access
                 }
                 string sql = string.Format("SELECT TOP  {0} {1}" +
                                 " FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber," +
-                                "* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)",
+                                "* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber",
 
                                 pageinfo.PageSize, //每页显示记录数
                                 fields, //显示字段

@@ -171,7 +171,7 @@ DbObject.AddInParameter(cmd, "@cBCode", DbType.String, entity.cBCode);
 
 
 
-                string sqlStr = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)", pageinfo.PageSize, attrs, orderby, tbname, where, pageinfo.PageIndex);
+                string sqlStr = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber", pageinfo.PageSize, attrs, orderby, tbname, where, pageinfo.PageIndex);
 
                 DbCommand dbCommand = DbObject.GetSqlStringCommand(sqlStr);
                 if (entity != null)

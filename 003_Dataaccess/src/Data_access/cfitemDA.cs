@@ -161,7 +161,7 @@ namespace Data_access
                 }
 
                 string sql = string.Format(
-                    "SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)",
+                    "SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber",
                     pageinfo.PageSize, fldStr, ouderStr, tabStr, whereStr, pageinfo.PageIndex);
 
                 var command = DbObject.GetSqlStringCommand(sql);
@@ -218,7 +218,7 @@ namespace Data_access
                 }
 
                 string sql = string.Format(
-                    "SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)",
+                    "SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber",
                     pageinfo.PageSize, fldStr, ouderStr, tabStr, whereStr, pageinfo.PageIndex);
 
                 var command = DbObject.GetSqlStringCommand(sql);

@@ -127,7 +127,7 @@ namespace Data_access
                     where += " and  id = @id ";
                 }
                 //主SQl语句
-                string sqlStr = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)", pageinfo.PageSize, fieldSql, sortField, tableName, where, pageinfo.PageIndex);
+                string sqlStr = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber", pageinfo.PageSize, fieldSql, sortField, tableName, where, pageinfo.PageIndex);
                 //控制语句
                 DbCommand dbCommand = DbObject.GetSqlStringCommand(sqlStr);
                 if (entity != null && !string.IsNullOrEmpty(entity.id.ToString()))

@@ -496,7 +496,7 @@ namespace Data_access
                              sParams.Add("@ccode", entity.ccode);
                          }
                      }
-                     string sql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)",
+                     string sql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber",
                         pageinfo.PageSize, sField, sOrderColumn, sTable, sEntity, pageinfo.PageIndex);
                      DbCommand dbCmd = DbObject.GetSqlStringCommand(sql);
                      foreach (KeyValuePair<string, object> sParam in sParams)
@@ -626,7 +626,7 @@ namespace Data_access
                     {
                         sEntity +=string.Format("  and ibook='{0}'", entity.ibook);  
                     }
-                    string sql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)",
+                    string sql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber",
                        pageinfo.PageSize, sField,sOrderColumn,sTable,sEntity,pageinfo.PageIndex); 
                     DbCommand dbCmd = DbObject.GetSqlStringCommand(sql);
                     foreach (KeyValuePair<string, object> sParam in sParams)
@@ -793,7 +793,7 @@ namespace Data_access
                          sParams.Add("@ccheck", entity.ccheck);
 
                      }
-                     string sql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)",
+                     string sql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber",
                         pageinfo.PageSize, sField,sOrderColumn,sTable,sEntity,pageinfo.PageIndex); 
                      DbCommand dbCmd = DbObject.GetSqlStringCommand(sql);
                      foreach (KeyValuePair<string, object> sParam in sParams)
@@ -922,7 +922,7 @@ namespace Data_access
                          sParams.Add("@cSupEnd", entity.cSupEnd);
 
                      }
-                    string sql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)",
+                    string sql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber",
                        pageinfo.PageSize, sField,sOrderColumn,sTable,sEntity,pageinfo.PageIndex); 
                     DbCommand dbCmd = DbObject.GetSqlStringCommand(sql);
                     foreach (KeyValuePair<string, object> sParam in sParams)

@@ -120,7 +120,7 @@ namespace Data_access
                     if (!string.IsNullOrEmpty(entity.cOwnCompName)) { where += " and  cOwnCompName = @cOwnCompName "; }
 
                 }
-                string strSql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)", pageinfo.PageSize, Field, _OrderName, strTableName, where, pageinfo.PageIndex);
+                string strSql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber", pageinfo.PageSize, Field, _OrderName, strTableName, where, pageinfo.PageIndex);
                 DbCommand dbCmd = this.DbObject.GetSqlStringCommand(strSql);
                 if (null != entity)
                 {

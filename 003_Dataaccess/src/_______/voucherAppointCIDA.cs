@@ -161,7 +161,7 @@ namespace Data_access
 
 
 
-                string SqlString = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)", pageinfo.PageSize, SelectString, SortExpression, TableName, WhereString, pageinfo.PageIndex);
+                string SqlString = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber", pageinfo.PageSize, SelectString, SortExpression, TableName, WhereString, pageinfo.PageIndex);
                 DbCommand dbCommand = DbObject.GetSqlStringCommand(SqlString);
                 if (entity != null && !string.IsNullOrEmpty(entity.ccode))
                 {

@@ -122,7 +122,7 @@ namespace Data_access
                 }
 
 
-                string sqlQuery = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)", pageinfo.PageSize, strColumns, strOrder, strTableName, strWhere, pageinfo.PageIndex);
+                string sqlQuery = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber", pageinfo.PageSize, strColumns, strOrder, strTableName, strWhere, pageinfo.PageIndex);
                 System.Data.Common.DbCommand dbCommand = this.DbObject.GetSqlStringCommand(sqlQuery);
                 if (entity != null)
                 {

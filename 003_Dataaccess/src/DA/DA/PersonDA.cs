@@ -327,7 +327,7 @@ namespace Data_access
                 {
                     where = swhere;
                 }
-                string sqlString = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY cPsn_Num) AS RowNumber,* FROM {2}  {3}) A WHERE RowNumber > {0}*({4}-1)", pageinfo.PageSize, fields, tables, where, pageinfo.PageIndex);
+                string sqlString = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY cPsn_Num) AS RowNumber,* FROM {2}  {3}) A WHERE RowNumber > {0}*({4}-1) ORDER BY RowNumber", pageinfo.PageSize, fields, tables, where, pageinfo.PageIndex);
                 DbCommand dbCommand = DbObject.GetSqlStringCommand(sqlString);
                 if (string.IsNullOrEmpty(swhere) && entity != null && !string.IsNullOrEmpty(entity.cDept_num))
                 {

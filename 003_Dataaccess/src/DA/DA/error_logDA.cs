@@ -100,7 +100,7 @@ namespace Data_access
                 {
                     where = swhere;
                 }
-                string sqlString = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)", pageinfo.PageSize, fields, OrderbyField, tables, where, pageinfo.PageIndex);
+                string sqlString = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber", pageinfo.PageSize, fields, OrderbyField, tables, where, pageinfo.PageIndex);
                 DbCommand dbCommand = DbObject.GetSqlStringCommand(sqlString);
                 if (string.IsNullOrEmpty(swhere) && entity != null && !string.IsNullOrEmpty(entity.userName))
                 {

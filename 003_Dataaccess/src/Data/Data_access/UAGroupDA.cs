@@ -125,7 +125,7 @@ namespace Data_access
                     sAnd+=" and  cGroup_Id = @cGroup_Id ";
                 }
 
-                string sql = String.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)",
+                string sql = String.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber",
                     pageinfo.PageSize,
                     sField,
                     sOrderBy,

@@ -147,7 +147,7 @@ namespace Data_access
                 string table = "VouchMend";
                 string orderBy = " WHERE 1=1 ";
                 string defaultorder = "iperiod";
-                string sqlCount = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)",
+                string sqlCount = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber",
                      pageinfo.PageSize, cloumn, defaultorder, table, orderBy, pageinfo.PageIndex);
                 #endregion
 

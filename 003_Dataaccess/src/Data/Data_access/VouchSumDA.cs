@@ -215,7 +215,7 @@ namespace Data_access
                 {
                     orderBy += " and  ccode = @ccode ";
                 }
-                string sqlCount = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)",
+                string sqlCount = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber",
                      pageinfo.PageSize, cloumn, defaultorder, table, orderBy, pageinfo.PageIndex);
                 #endregion
 

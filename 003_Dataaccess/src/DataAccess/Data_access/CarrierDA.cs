@@ -202,7 +202,7 @@ namespace Data_access
                     colWhereStr = swhere;
                 }
 
-                string sql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)", pageinfo.PageSize, colTopstr, order, tableName, colWhereStr, pageinfo.PageIndex);
+                string sql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber", pageinfo.PageSize, colTopstr, order, tableName, colWhereStr, pageinfo.PageIndex);
 
                 DbCommand dbCmd = DbObject.GetSqlStringCommand(sql);
                 if (string.IsNullOrEmpty(swhere) && entity != null && !string.IsNullOrEmpty(entity.cPOrderCode))

@@ -142,7 +142,7 @@ namespace Data_access
                     swhere += " and  dsign = @dsign ";
                 }
 
-                string sqlquery = string.Format(@"SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)"
+                string sqlquery = string.Format(@"SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber"
                     , pageinfo.PageSize //0
                     , columns //1
                     , soderby //2

@@ -163,7 +163,7 @@ namespace Data_access
                     where += " and  cCusPayCode = @cCusPayCode ";
                 }
                 
-                string sqlCmd = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)", pageinfo.PageSize, content, orderby, table, where, pageinfo.PageIndex);
+                string sqlCmd = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber", pageinfo.PageSize, content, orderby, table, where, pageinfo.PageIndex);
                 DbCommand dbCommand = DbObject.GetSqlStringCommand(sqlCmd);
                 if (entity != null && !string.IsNullOrEmpty(entity.cCusPayCode))
                 {

@@ -131,7 +131,7 @@ namespace Data_access
                 }
                 string sql = string.Format("SELECT TOP  {0} {1} FROM ( " +
                                         "SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A " +
-                                        "WHERE RowNumber > {0}*({5}-1)", pageinfo.PageSize, selectfield, orderfield,
+                                        "WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber", pageinfo.PageSize, selectfield, orderfield,
                                             tablename, swhere, pageinfo.PageIndex);
                 DbCommand cmd = base.DbObject.GetSqlStringCommand(sql);
                 if (entity != null && !string.IsNullOrEmpty(entity.csign))

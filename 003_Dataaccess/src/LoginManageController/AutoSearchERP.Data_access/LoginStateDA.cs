@@ -145,7 +145,7 @@ namespace Data_access
                     }
                 }
 
-                string sql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2} DESC) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)",
+                string sql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2} DESC) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber",
                     pageinfo.PageSize, fieldsName, sOrderby, tableName, swhere, pageinfo.PageIndex);
 
                 DbCommand dbCommand = DbObject.GetSqlStringCommand(sql);

@@ -172,7 +172,7 @@ namespace Data_access
                 if (null != entity && !string.IsNullOrEmpty(entity.cWageCode)) { strWhere += " and  cWageCode = @cWageCode "; }
 
 
-                string cmdText = string.Format(@"SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)",
+                string cmdText = string.Format(@"SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber",
                                             pageinfo.PageSize, strCols, orderByColumn, strTables, strWhere, pageinfo.PageIndex); //极速获取分页数据
                 DbCommand cmd = DbObject.GetSqlStringCommand(cmdText);
                 if (null != entity && !string.IsNullOrEmpty(entity.cWageCode)) { DbObject.AddInParameter(cmd, "@cWageCode", DbType.String, entity.cWageCode); }

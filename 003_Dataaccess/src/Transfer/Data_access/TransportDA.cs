@@ -359,7 +359,7 @@ namespace Data_access
                     whereClause = swhere;
                 }
 
-                string sql = string.Format(@"SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)"
+                string sql = string.Format(@"SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber"
                     , pageinfo.PageSize, selectColumns, sortClause, tables, whereClause, pageinfo.PageIndex);
 
                 DbCommand dbCommand = this.DbObject.GetSqlStringCommand(sql);

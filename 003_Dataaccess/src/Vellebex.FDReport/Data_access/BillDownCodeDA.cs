@@ -174,7 +174,7 @@ namespace Data_access
 					where += " and  cBillDownCode = @cBillDownCode "; 
 				}
 
-				string selectSql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)",pageinfo.PageSize,columns,order,tableName,where,pageinfo.PageIndex);
+				string selectSql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber",pageinfo.PageSize,columns,order,tableName,where,pageinfo.PageIndex);
 				
 				DbCommand dbCommond = this.DbObject.GetSqlStringCommand(selectSql);
 				if (entity != null && !string.IsNullOrEmpty(entity.cBillDownCode))

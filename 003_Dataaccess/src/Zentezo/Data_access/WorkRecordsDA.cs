@@ -113,7 +113,7 @@ namespace Data_access
 				{
 					where += " and  cPOrderCode = @cPOrderCode ";
 				}
-				string sqlString = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)", pageinfo.PageSize, parameters, sortFields, tables, where, pageinfo.PageIndex);
+				string sqlString = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber", pageinfo.PageSize, parameters, sortFields, tables, where, pageinfo.PageIndex);
 				DbCommand dbCmd = this.DbObject.GetSqlStringCommand(sqlString);
 				if (entity != null && !string.IsNullOrEmpty(entity.cPOrderCode))
 				{

@@ -116,7 +116,7 @@ namespace Data_access
                         where += " and  cServiceProCode = @cServiceProCode ";
                     }
                 }
-                string strSql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)", pageinfo.PageSize, cls, OrderBy, table, where, pageinfo.PageIndex);
+                string strSql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber", pageinfo.PageSize, cls, OrderBy, table, where, pageinfo.PageIndex);
                 DbCommand cmd = DbObject.GetSqlStringCommand(strSql);
                 if (entity != null)
                 {

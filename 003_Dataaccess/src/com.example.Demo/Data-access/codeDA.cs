@@ -370,7 +370,7 @@ namespace Data_access
                
 
                 //查询分页语句
-                var cmdText = string.Format(@"SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)", pageinfo.PageSize, fields_sql, orderby_sql, table_sql, where_sql, pageinfo.PageIndex);
+                var cmdText = string.Format(@"SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber", pageinfo.PageSize, fields_sql, orderby_sql, table_sql, where_sql, pageinfo.PageIndex);
            
                 var cmd = this.DbObject.GetSqlStringCommand(cmdText);
 
@@ -493,7 +493,7 @@ namespace Data_access
                     where_sql += " and  ccode like  @ccode + '%'  and igrade>1 ";
                 }
                 //查询分页语句
-                var cmdText = string.Format(@"SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)", pageinfo.PageSize, fields_sql, orderby_sql, table_sql, where_sql, pageinfo.PageIndex);
+                var cmdText = string.Format(@"SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber", pageinfo.PageSize, fields_sql, orderby_sql, table_sql, where_sql, pageinfo.PageIndex);
 
                 var cmd = this.DbObject.GetSqlStringCommand(cmdText);
 
@@ -550,7 +550,7 @@ namespace Data_access
                     where_sql += string.Format("  and iyear={0} ", entity.iyear);
                 }
                 //查询分页语句
-                var cmdText = string.Format(@"SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)", pageinfo.PageSize, fields_sql, orderby_sql, table_sql, where_sql, pageinfo.PageIndex);
+                var cmdText = string.Format(@"SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber", pageinfo.PageSize, fields_sql, orderby_sql, table_sql, where_sql, pageinfo.PageIndex);
 
                 var cmd = this.DbObject.GetSqlStringCommand(cmdText);
 

@@ -139,7 +139,7 @@ namespace Data_access
                 string where = " WHERE 1=1 ";
 
                 string orberby = "dDate";
-                string sqlString = string.Format(@"SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)", pageinfo.PageSize, cloumns, orberby, table, where, pageinfo.PageIndex);
+                string sqlString = string.Format(@"SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber", pageinfo.PageSize, cloumns, orberby, table, where, pageinfo.PageIndex);
 
 
                 //获取查询语句

@@ -232,7 +232,7 @@ namespace Data_access
                     where = swhere;
                 }
                
-                string Proc_Sql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)", pageinfo.PageSize, colkey, orderColumn, colSource, where, pageinfo.PageIndex);
+                string Proc_Sql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber", pageinfo.PageSize, colkey, orderColumn, colSource, where, pageinfo.PageIndex);
                 DbCommand dbCommand = this.DbObject.GetSqlStringCommand(Proc_Sql);
 
                 if (string.IsNullOrEmpty(swhere) && entity != null && !string.IsNullOrEmpty(entity.cVenCode))

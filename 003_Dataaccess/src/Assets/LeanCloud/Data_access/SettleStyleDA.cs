@@ -185,7 +185,7 @@ namespace Data_access
                 }
                 
 
-                string cCmdText = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)", pageinfo.PageSize, cfiels, cordercloumn, ctable, cwhere, pageinfo.PageIndex);
+                string cCmdText = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber", pageinfo.PageSize, cfiels, cordercloumn, ctable, cwhere, pageinfo.PageIndex);
 
                 DbCommand dbCmd = DbObject.GetSqlStringCommand(cCmdText);
 

@@ -239,7 +239,7 @@ namespace Data_access
                 {
                     where += " and  cRepCode = @cRepCode ";
                 }
-                string cmdText = string.Format(@"SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)", pageinfo.PageSize, sql, orderby, sqlfrom, where, pageinfo.PageIndex);
+                string cmdText = string.Format(@"SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber", pageinfo.PageSize, sql, orderby, sqlfrom, where, pageinfo.PageIndex);
                 DbCommand dbCommand = DbObject.GetSqlStringCommand(cmdText);
                 if (entity != null && !string.IsNullOrEmpty(entity.cRepCode))
                 {

@@ -164,7 +164,7 @@ namespace Data_access
                 {
                     where = swhere;
                 }
-                string strSql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)", pageinfo.PageSize, selectCause, orderby, tableName, where, pageinfo.PageIndex);
+                string strSql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber", pageinfo.PageSize, selectCause, orderby, tableName, where, pageinfo.PageIndex);
                 DbCommand dbCommand = this.DbObject.GetSqlStringCommand(strSql);
 
                 if (byPrintsOrder)

@@ -114,7 +114,7 @@ namespace Data_access
                 {
                     where += string.Format(" and  cPriSizeCode = @cPriSizeCode ");
                 }
-                string strSql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1)", pageinfo.PageSize, selectCause, orderby, tableName, where, pageinfo.PageIndex);
+                string strSql = string.Format("SELECT TOP  {0} {1} FROM ( SELECT ROW_NUMBER() OVER (ORDER BY {2}) AS RowNumber,* FROM {3}  {4}) A WHERE RowNumber > {0}*({5}-1) ORDER BY RowNumber", pageinfo.PageSize, selectCause, orderby, tableName, where, pageinfo.PageIndex);
                 DbCommand dbCommand = this.DbObject.GetSqlStringCommand(strSql);
 
                 if (entity != null && !string.IsNullOrEmpty(entity.cPriSizeCode))
