@@ -51,6 +51,7 @@ namespace Data_access
 			}
 			catch
 			{
+				throw;
 			}
 			return list;
 		}
@@ -92,6 +93,7 @@ namespace Data_access
 			}
 			catch
 			{
+				throw;
 			}
 		}
 

@@ -49,7 +49,8 @@ namespace Data_access
                
             }
             catch (Exception ex)
-            {             
+            {
+                throw;
             }
             return get;
         }
@@ -95,7 +96,8 @@ namespace Data_access
                 int bResult = this.ExecuteReturnValue(cmd);
             }
             catch (Exception ex)
-            {              
+            {
+                throw;
             }
         }
 

@@ -52,7 +52,7 @@ namespace Data_access
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             return EntityList;
         }

@@ -56,7 +56,7 @@ namespace Data_access
                 }
             }
             catch (Exception ex)
-            { }
+            { throw; }
             return gs;
         }
         public int SaveGoodsPay(GoodsPay_Model entity)

@@ -179,7 +179,7 @@ namespace Data_access
             }
             catch (Exception)
             {
-                
+                throw;
             }
             return datas;
         }
@@ -225,7 +225,7 @@ namespace Data_access
             }
             catch (Exception)
             {
-              
+                throw;
             }
             return Return;
         }

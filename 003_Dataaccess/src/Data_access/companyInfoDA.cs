@@ -44,7 +44,7 @@ namespace Data_access
             }
             catch (Exception)
             {
-                
+                throw;
             }
             return list;
         }

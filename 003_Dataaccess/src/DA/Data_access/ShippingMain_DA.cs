@@ -69,6 +69,7 @@ namespace Data_access
             }
             catch (System.Exception)
             {
+                throw;
             }
             return result;
         }
@@ -107,6 +108,7 @@ namespace Data_access
             }
             catch (System.Exception)
             {
+                throw;
             }
             return result;
         }
@@ -168,6 +170,7 @@ namespace Data_access
             }
             catch (System.Exception)
             {
+                throw;
             }
 
         }

@@ -57,6 +57,7 @@ namespace Data_access
             }
             catch (System.Exception)
             {
+                throw;
             }
             return result;
         }

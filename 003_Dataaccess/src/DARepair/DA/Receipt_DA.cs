@@ -79,6 +79,7 @@ namespace Data_access
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {

@@ -39,6 +39,7 @@ namespace Data_access
             }
             catch (Exception)
             {
+                throw;
             }
             return list;
         }
@@ -72,6 +73,7 @@ namespace Data_access
             }
             catch (Exception)
             {
+                throw;
             }
         }
 

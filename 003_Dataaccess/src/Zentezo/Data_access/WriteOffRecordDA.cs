@@ -53,6 +53,7 @@ namespace Data_access
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 			return listEntity;
 		}
@@ -106,6 +107,7 @@ namespace Data_access
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 		}
         //条件删除
@@ -119,6 +121,7 @@ namespace Data_access
             }
             catch (Exception)
             {
+                throw;
             }
         }
 

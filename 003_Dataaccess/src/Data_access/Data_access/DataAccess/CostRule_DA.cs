@@ -54,7 +54,7 @@ namespace Data_access
                     }
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { throw; }
             return list;
         }
 

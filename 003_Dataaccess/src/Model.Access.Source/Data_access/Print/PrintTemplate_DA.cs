@@ -45,7 +45,7 @@ namespace Data_access
             }
             catch (Exception ex)
             {
-                
+                throw;
             }
             return list;
         }
@@ -71,7 +71,7 @@ namespace Data_access
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             return list;
         }

@@ -55,7 +55,7 @@ namespace Data_access
            }
            catch (Exception ex)
            {
-
+               throw;
            }
            return list;
        }

@@ -137,7 +137,7 @@ namespace Data_access
             }
             catch (Exception ex)
             {
-                
+                throw;
             }
             return list;
         }
@@ -179,7 +179,7 @@ namespace Data_access
             }
             catch (Exception ex)
             {
-                
+                throw;
             }
             return entitylist;
         }
