@@ -24,6 +24,7 @@ namespace Backend.Tests
             CustomerML detail = customers.getCustomerDetails(new CustomerML { cCusCode = "C001" });
             Assert.Equal("Acme Trading", detail.cCusName);
             Assert.Equal("0571-1", detail.cCusPhone);
+            Assert.Equal("HZ", detail.cUseDot);
             Assert.Equal(new DateTime(2026, 3, 1, 9, 30, 0), detail.dCusCreateDatetime);
 
             Assert.True(customers.updateCustomer(new CustomerML { cCusCode = "C001", cCusName = "Acme Logistics", cCusAbbName = "Acme", cUseDot = "HZ" }));

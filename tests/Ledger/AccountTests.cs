@@ -63,6 +63,8 @@ namespace Backend.Tests.Ledger
             Assert.Equal("工行", sets.getCodeSetDetails(new CodeSetML { cVouchType = "FK" }).ccodeName);
 
             Assert.Equal(new[] { "现金" }, sets.getBusinessTypeList("SK"));
+            Assert.True(sets.CreateCodeSet(new CodeSetML { cVouchType = "SK", cVouchTypeName = "收款单", cBusinessType = "现金", cDirection = "贷", ccode = "1122", ccodeName = "应收账款", cSign = "收", iseq = 3 }));
+            Assert.Equal(new[] { "现金" }, sets.getBusinessTypeList("SK"));
             Assert.Equal("100201", sets.getCcode("FK", "银行", "工行"));
             Assert.Equal(new[] { "1001" }, sets.getCcodeList("where cDirection='借'"));
 
@@ -163,6 +165,8 @@ namespace Backend.Tests.Ledger
 
             Assert.True(cass.DeleteVouchCass(new VouchCassML { ccode = "2202" }));
             Assert.Equal(1, cass.getCounts(""));
+            Assert.True(cass.CreateVouchCass(new VouchCassML { ccode = "1122", ccus_id = "C002", iperiod = 3, cbegind_c = "贷", mb = -40m, me = -40m, iyear = 2026, iYPeriod = 202603 }));
+            Assert.Equal(-40m, cass.getVouchCassDetails(new VouchCassML { ccode = "1122", ccus_id = "C002" }).mb);
             AssertNoErrorLogged();
         }
     }

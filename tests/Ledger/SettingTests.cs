@@ -76,6 +76,7 @@ namespace Backend.Tests.Ledger
 
             Assert.Equal(500m, lines.getMm("where cCashItem='01'"));
             Assert.Equal(200m, lines.getMm("where cCashItem='03'"));
+            Assert.Equal(0m, lines.getMm("where cCashItem='99'"));
 
             Assert.True(lines.DeletecashTable(null, "where iNo_id=2"));
             Assert.Equal(1, lines.getCounts(""));
@@ -179,6 +180,7 @@ namespace Backend.Tests.Ledger
             Assert.True(abstracts.updateAbstract(new AbstractML { cVouchType = "SK", cBusinessType = "现金", cField = "cDigest", iSort = 3 }));
             Assert.Equal("cDigest", abstracts.getAbstractDetails(new AbstractML { cVouchType = "SK" }).cField);
 
+            Assert.False(abstracts.DeleteAbstract(new AbstractML()));
             Assert.True(abstracts.DeleteAbstract(new AbstractML { cVouchType = "FK", cBusinessType = "银行" }));
             Assert.Equal(1, abstracts.getCounts(""));
             AssertNoErrorLogged();

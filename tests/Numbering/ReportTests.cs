@@ -141,6 +141,8 @@ namespace Backend.Tests.Numbering
             Assert.Equal(300m, finance.getBill_BalanceSheetList("202601")[0].mAssFinal);
             Assert.Empty(finance.getBill_BalanceSheetList(""));
             Assert.Equal(6, new Bill_BalanceSheetBL().getCounts(""));
+            Assert.True(new Bill_BalanceSheetBL().DeleteBill_BalanceSheet(new Bill_BalanceSheetML { assets = "Cash", iyperiod = "202602" }));
+            Assert.Equal(5, new Bill_BalanceSheetBL().getCounts(""));
             AssertNoErrorLogged();
         }
     }

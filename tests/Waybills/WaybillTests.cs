@@ -151,6 +151,7 @@ namespace Backend.Tests.Waybills
             Assert.Equal("Zhao", detail.cDriver);
             Assert.Equal(Day.One, detail.dStoDate);
             Assert.Equal(3, detail.iArrivalNum);
+            Assert.Equal(1, detail.bArrival);
             Assert.Equal(9.5m, detail.dWeight);
 
             detail.cDriver = "Qian";
@@ -372,6 +373,7 @@ namespace Backend.Tests.Waybills
             TransportML changed = transports.getTransportList(new TransportML { cPOrderCode = "P001" }, "", FirstPage).Single();
             Assert.Equal(1, changed.bTransportPay);
             Assert.Equal(25m, changed.mPaidTransport);
+            Assert.Equal(25m, transports.getTransportDetails(new TransportML { cPOrderCode = "P001" }).mPaidTransport);
 
             Assert.True(transports.DeleteTransport(new TransportML { cPOrderCode = "P002" }));
             Assert.Equal(1, transports.getCounts(""));
@@ -447,8 +449,10 @@ namespace Backend.Tests.Waybills
 
             HomeDeli_Model delivery = list[1];
             delivery.shlwf = 15m;
+            delivery.Driver = "Sun";
             Assert.Equal(0, deliveries.UpdateHomeDeli(delivery));
             Assert.Equal(15m, deliveries.GetHomeDeliList("where License = 'ZJ-A1'").Single().shlwf);
+            Assert.Equal("Sun", deliveries.GetHomeDeliList("where License = 'ZJ-A1'").Single().Driver);
 
             deliveries.DeleteHomeDeli(list[0].ID);
             Assert.Single(deliveries.GetHomeDeliList(""));
@@ -555,6 +559,7 @@ namespace Backend.Tests.Waybills
             Assert.True(dots.updateDots(new DotsML { transSection = "R1", id = "SH", name = "Shanghai Pudong" }));
             Assert.Equal(1, dots.getCounts("where name = 'Shanghai Pudong'"));
 
+            Assert.False(dots.DeleteDots(new DotsML()));
             Assert.True(dots.DeleteDots(new DotsML { transSection = "R1", id = "HZ" }));
             Assert.Equal(2, dots.getCounts(""));
             AssertNoErrorLogged();

@@ -117,6 +117,11 @@ namespace Backend.Tests.Web
             Assert.Equal("/Login.aspx", browser.Last.Header("Location")[0]);
             browser.Send("MemberCookiePage.aspx", "do=boxCheck");
             Assert.Equal("/Login.aspx", browser.Last.Header("Location")[0]);
+            browser.SetCookie("userIdCookie", "0123456789abcdef0123456789abcdef");
+            browser.Send("MemberCookiePage.aspx", "do=check");
+            Assert.Equal(302, browser.Last.Status);
+            browser.Send("MemberCookiePage.aspx", "do=boxCheck");
+            Assert.Equal(302, browser.Last.Status);
             browser.Send("MemberCookiePage.aspx", "do=ebay&x=1");
             Assert.Equal("/shop/EBayLogin.aspx?returnUrl=http%3a%2f%2f127.0.0.1%2fMemberCookiePage.aspx%3fdo%3debay%26x%3d1", browser.Last.Header("Location")[0]);
 
