@@ -451,8 +451,9 @@ namespace Backend.Tests.Waybills
             delivery.shlwf = 15m;
             delivery.Driver = "Sun";
             Assert.Equal(0, deliveries.UpdateHomeDeli(delivery));
-            Assert.Equal(15m, deliveries.GetHomeDeliList("where License = 'ZJ-A1'").Single().shlwf);
-            Assert.Equal("Sun", deliveries.GetHomeDeliList("where License = 'ZJ-A1'").Single().Driver);
+            HomeDeli_Model changed = deliveries.GetHomeDeliList("where License = 'ZJ-A1'").Single();
+            Assert.Equal(15m, changed.shlwf);
+            Assert.Equal("Sun", changed.Driver);
 
             deliveries.DeleteHomeDeli(list[0].ID);
             Assert.Single(deliveries.GetHomeDeliList(""));

@@ -110,10 +110,6 @@ namespace Data_access
             bool result = false;
             try
             {
-                if (entity == null || (entity.cVouchType == null && entity.cBusinessType == null))
-                {
-                    return result;
-                }
                 string where = "  where 1=1  ";
                 if (entity != null && entity.cVouchType != null)
                 {
@@ -122,6 +118,10 @@ namespace Data_access
                 if (entity != null && entity.cBusinessType != null)
                 {
                     where += "  and cBusinessType=@cBusinessType ";
+                }
+                if (where == "  where 1=1  ")
+                {
+                    return result;
                 }
 
                 DbCommand dbCmd = DbObject.GetSqlStringCommand(string.Format("delete from Abstract  {0}", where));

@@ -91,10 +91,6 @@ namespace Data_access
             bool result = false;
             try
             {
-                if (entity == null || (entity.id == null && entity.transSection == null))
-                {
-                    return result;
-                }
                 String where = " where 1=1  ";
                 if (entity != null && entity.id != null)
                 {
@@ -103,6 +99,10 @@ namespace Data_access
                 if (entity != null && entity.transSection != null)
                 {
                     where += "  and  transSection=@transSection";
+                }
+                if (where == " where 1=1  ")
+                {
+                    return result;
                 }
                 DbCommand cmd = base.DbObject.GetSqlStringCommand(String.Format("delete from Dots {0}", where));
                 if (entity != null && entity.id != null)

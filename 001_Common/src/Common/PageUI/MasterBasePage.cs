@@ -100,7 +100,7 @@ namespace Business.Common.PageUI
         /// </summary>
         public void CheckMemberLogin(string redirectUrl)
         {
-            if (!this.MemberLoginStatus() || string.IsNullOrEmpty(this.GetMmerberCookie()))
+            if (string.IsNullOrEmpty(this.GetMmerberCookie()))
             {
                 Response.Redirect(redirectUrl);
             }
