@@ -112,6 +112,8 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
             // As SQL Server (error 8143), a parameter may be supplied only once.
             foreach (var name in command.Parameters.Cast<DbParameter>().GroupBy(p => p.ParameterName, StringComparer.OrdinalIgnoreCase))
                 if (name.Count() > 1) throw new InvalidOperationException("Parameter '" + name.Key + "' was supplied multiple times.");
+            // As SqlCommand, a command without a text is refused.
+            if (string.IsNullOrEmpty(command.CommandText)) throw new InvalidOperationException("CommandText property has not been initialized.");
             SqliteConnection connection = new SqliteConnection(connectionString);
             connection.Open();
             bool handedOn = false;

@@ -135,6 +135,7 @@ namespace Backend.Tests.Ledger
             Assert.True(sums.DeleteVouchSum(new VouchSumML { ccode = "2202" }));
             Assert.Equal(1, sums.getCounts(""));
             AssertNoErrorLogged();
+            Assert.ThrowsAny<Exception>(() => sums.getMoney("QX", ""));
         }
     }
 
@@ -161,6 +162,7 @@ namespace Backend.Tests.Ledger
             Assert.Equal(100m, cass.getMoney("DF", "where iYPeriod=202603"));
             Assert.Equal(250m, cass.getMoney("QM", "where csup_id='S001'"));
             Assert.Equal(-10m, cass.getMoney("JE", "where iYPeriod=202603"));
+            Assert.Equal(0m, cass.getMoney("JF", "where iYPeriod=202604"));
             Assert.Equal(40m, cass.getSumByCI("202603", "1122"));
 
             Assert.True(cass.DeleteVouchCass(new VouchCassML { ccode = "2202" }));
@@ -168,6 +170,7 @@ namespace Backend.Tests.Ledger
             Assert.True(cass.CreateVouchCass(new VouchCassML { ccode = "1122", ccus_id = "C002", iperiod = 3, cbegind_c = "贷", mb = -40m, me = -40m, iyear = 2026, iYPeriod = 202603 }));
             Assert.Equal(-40m, cass.getVouchCassDetails(new VouchCassML { ccode = "1122", ccus_id = "C002" }).mb);
             AssertNoErrorLogged();
+            Assert.ThrowsAny<Exception>(() => cass.getMoney("QX", ""));
         }
     }
 }

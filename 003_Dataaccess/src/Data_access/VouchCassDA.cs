@@ -517,13 +517,15 @@ namespace Data_access
                 }
 
                 DbCommand cmd = DbObject.GetSqlStringCommand(queryString);
-                money = Convert.ToDecimal(DbObject.ExecuteScalar(cmd));
+                object result = DbObject.ExecuteScalar(cmd);
+                money = result == DBNull.Value ? 0 : Convert.ToDecimal(result);
 
             }
             catch (Exception ex)
             {
 
                 PublicExe.createErrorLog("辅助总账 ", "返回金额 ", ex.Message);
+                throw;
             }
 
             return money;

@@ -411,6 +411,7 @@ namespace Data_access
             catch (Exception e)
             {
                 PublicExe.createErrorLog("总账 ", "返回金额 ", e.Message);
+                throw;
             }
 
 
