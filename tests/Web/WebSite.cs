@@ -63,6 +63,7 @@ namespace Backend.Tests.Web
     <add key=""HtmlFile"" value=""html/"" />
     <add key=""MessageFile"" value=""/Message.aspx"" />
     <add key=""TranslatorUrl"" value=""" + translator.Url + @""" />
+    <add key=""EncryptKey"" value=""test-site-cookie-key"" />
   </appSettings>
   <system.web>
     <globalization requestEncoding=""utf-8"" responseEncoding=""utf-8"" />

@@ -1,6 +1,7 @@
 namespace Business.Common.Encrypt
 {
     using System;
+    using System.Configuration;
     using System.IO;
     using System.Security.Cryptography;
     using System.Text;
@@ -11,9 +12,9 @@ namespace Business.Common.Encrypt
     public static class EncryptString
     {
         /// <summary>
-        /// 生成密钥的种子
+        /// 密钥：appSettings 的 EncryptKey；未设置时为本进程随机生成的密钥
         /// </summary>
-        private const string KeySeed = "Business.Common.Encrypt.EncryptString";
+        private static readonly string Key = ConfigurationManager.AppSettings["EncryptKey"] ?? NewKey();
 
         /// <summary>
         /// 生成密钥：每次调用返回同一个密钥，
@@ -21,10 +22,17 @@ namespace Business.Common.Encrypt
         /// </summary>
         public static string GenerateKey()
         {
-            using (SHA256 sha = SHA256.Create())
+            return Key;
+        }
+
+        private static string NewKey()
+        {
+            byte[] bytes = new byte[32];
+            using (RandomNumberGenerator random = RandomNumberGenerator.Create())
             {
-                return ToHex(sha.ComputeHash(Encoding.UTF8.GetBytes(KeySeed)));
+                random.GetBytes(bytes);
             }
+            return ToHex(bytes);
         }
 
         /// <summary>
