@@ -17,7 +17,7 @@ public partial class Customers : BasePage
         {
             customers.CreateCustomer(new CustomerML
             {
-                cCusCode = "C" + (customers.getCounts("") + 1).ToString("000"),
+                cCusCode = "C" + new PublicBL().getId("Customer", 1).ToString("000"),
                 cCusName = name,
                 cCusAbbName = name,
                 dCusCreateDatetime = DateTime.Now
