@@ -17,6 +17,7 @@ namespace Backend.Tests.Web
     /// The tests themselves do not call System.Web's HttpUtility: under Mono it loads the web
     /// configuration into the calling domain, and the tests' App.config (CubeConn) would be lost.
     /// The translation stand-in runs beside it on 127.0.0.1, and TranslatorUrl points at it.
+    /// Its EncryptKey is this process's cookie key, so that a test can write a cookie the site reads.
     /// </summary>
     public static class WebSite
     {
@@ -63,7 +64,7 @@ namespace Backend.Tests.Web
     <add key=""HtmlFile"" value=""html/"" />
     <add key=""MessageFile"" value=""/Message.aspx"" />
     <add key=""TranslatorUrl"" value=""" + translator.Url + @""" />
-    <add key=""EncryptKey"" value=""test-site-cookie-key"" />
+    <add key=""EncryptKey"" value=""" + Business.Common.Encrypt.EncryptString.GenerateKey() + @""" />
   </appSettings>
   <system.web>
     <globalization requestEncoding=""utf-8"" responseEncoding=""utf-8"" />
